@@ -1,4 +1,3 @@
-using Infragistics.Win.UltraWinEditors;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 
