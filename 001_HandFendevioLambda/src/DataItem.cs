@@ -4,8 +4,6 @@
 //
 //******************************************************************************
 using System;
-using Hand.Fendevio.Common;
-using Hand.Fendevio.PAP;
 
 namespace Hand.Fendevio.Lambda
 {
