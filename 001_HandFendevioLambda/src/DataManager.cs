@@ -75,7 +75,7 @@ namespace Hand.Fendevio.Lambda
             InitialShinkokuKubun = "";
             SaveDBType = DBType.CompressedXml;
             IsCompress = true;
-            AutoSaveMinutes = 10;
+            AutoSaveInterval = TimeSpan.FromMinutes(10);
         }
 
         #region アイテムマップ
@@ -518,8 +518,8 @@ namespace Hand.Fendevio.Lambda
         /// </summary>
         public Action AutoSaveProcedure { get; set; }
 
-        /// <summary>自動保存の間隔（分、0 で停止）。New/Load 時に有効になります</summary>
-        public int AutoSaveMinutes { get; set; }
+        /// <summary>自動保存の間隔（0 で停止）。New/Load 時に有効になります</summary>
+        public TimeSpan AutoSaveInterval { get; set; }
 
         /// <summary>
         /// リカバリーファイル：プログラムのフォルダの Recovery\（製品名）.lrc
@@ -542,8 +542,8 @@ namespace Hand.Fendevio.Lambda
         private void StartAutoSave()
         {
             StopAutoSave();
-            if (AutoSaveMinutes <= 0) return;
-            int interval = AutoSaveMinutes * 60000;
+            if (AutoSaveInterval <= TimeSpan.Zero) return;
+            TimeSpan interval = AutoSaveInterval;
             autoSaveTimer = new Timer(AutoSaveTick, null, interval, interval);
         }
 
