@@ -21,7 +21,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// 計算の登録と実行。DataManager は calculateAllExecute が無いとき、登録順にこれを実行します
     /// </summary>
-    public class CalcManager
+    public partial class CalcManager
     {
         private readonly List<ICalculate> calculates = new List<ICalculate>();
 

@@ -15,7 +15,7 @@ namespace Hand.Fendevio.Lambda
     /// 単一項目（FORMID_T_…, X_…, FORMID_D_…）は名前→DataItem のマップに、
     /// 明細テーブル（FORMIDn、C1..Cn、VIEWIDX）と MainMenu は DataSet T に保持します。
     /// </summary>
-    public class DataManager
+    public partial class DataManager
     {
         #region デリゲート
 

@@ -241,6 +241,9 @@ namespace Hand.Fendevio.Lambda
             foreach (DataItem item in dm_.Items)
             {
                 string name = item.FieldName;
+                bool plain = item.EAA == FieldAttribute.None && item.Tag == null && item.LName == null && item.LItems == null;
+                // 読んだだけで作られた空の項目は保存しない
+                if (plain && string.IsNullOrEmpty(item.S)) continue;
                 bool stored = false;
                 if (name.Length > 9 && name.Substring(6, 3) == "_T_")
                 {
@@ -259,7 +262,7 @@ namespace Hand.Fendevio.Lambda
                         }
                     }
                 }
-                if (!stored || item.EAA != FieldAttribute.None || item.Tag != null || item.LName != null || item.LItems != null)
+                if (!stored || !plain)
                 {
                     hash.Rows.Add(name, item.S, item.EAA.ToString(), item.Tag, item.LName, item.LItems);
                 }

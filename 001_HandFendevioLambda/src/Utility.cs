@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 
 namespace Hand.Fendevio.Lambda
@@ -16,8 +17,6 @@ namespace Hand.Fendevio.Lambda
     public static partial class Utility
     {
         private static readonly DataTable dummyTable = new DataTable("DUMMY");
-        // 重複起動チェックで起動中ずっと保持するロック
-        private static FileStream duplexLock;
 
         /// <summary>
         /// 下位 digits_ 桁を切り捨て（0 に向けて）
@@ -155,21 +154,31 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>
-        /// 同じ製品がすでに起動しているか（一時フォルダのロックファイルで判定し、ロックは終了まで保持）
+        /// 同じ製品がすでに起動しているか。一時フォルダの（製品名）.lock に起動中のプロセスIDと開始時刻を記録し、
+        /// そのプロセスがまだ動いていれば true
         /// </summary>
         public static bool IsDuplexExecution(string productName_)
         {
-            if (duplexLock != null) return false;
             string path = Path.Combine(Path.GetTempPath(), productName_ + ".lock");
+            Process current = Process.GetCurrentProcess();
             try
             {
-                duplexLock = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
-                return false;
+                string[] record = File.Exists(path) ? File.ReadAllText(path).Split(' ') : new string[0];
+                int pid;
+                long start;
+                if (record.Length == 2 && int.TryParse(record[0], out pid) && long.TryParse(record[1], out start) && pid != current.Id)
+                {
+                    Process other = Process.GetProcessById(pid);
+                    // プロセスIDの再利用と区別するため開始時刻も比べる
+                    if (!other.HasExited && Math.Abs(other.StartTime.ToUniversalTime().Ticks - start) < TimeSpan.TicksPerSecond) return true;
+                }
             }
-            catch (IOException)
+            catch (ArgumentException)
             {
-                return true;
+                // 記録のプロセスは終了している
             }
+            File.WriteAllText(path, current.Id + " " + current.StartTime.ToUniversalTime().Ticks);
+            return false;
         }
     }
 }
