@@ -181,5 +181,70 @@ namespace Shotoku26.Tests
             next.CloseProcess();
             Assert.False(next.IsExistRecoveryFile);
         }
+
+        [Fact]
+        public void OldEditionGoesToOldTAndMoves()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "core_old_" + Guid.NewGuid().ToString("N") + ".dat");
+            DataManager dm = NewData();
+            dm["X_Nendo"].SS = "2013";
+            dm.T.Tables["HSZ90012"].Rows.Add(dm.T.Tables["HSZ90012"].NewRow());
+            dm.Save(path);
+            dm.CloseProcess();
+            try
+            {
+                DataManager dm2 = NewData();
+                dm2.afterLoadProc = d => { d.T.Clear(); Assert.True(Utility.MoveToNewDB(d, null, true)); };
+                dm2.Load(path);
+                Assert.True(dm2.IsOldEdition);
+                Assert.Empty(dm2.OldT.Tables);
+                Assert.Equal(1, dm2.T.Tables["HSZ90012"].Rows.Count);
+                Assert.True(MenuUtility.IsFormSelected(dm2, "SINKOKU"));
+                Assert.True(dm2.Modified);
+                dm2.CloseProcess();
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void DeferredRecalcAndInitRows()
+        {
+            DataManager dm = NewData();
+            Calc calc = new Calc();
+            new CalcManager(dm).Add(calc);
+            dm.CreateInitDBRows("HSZ90012", 3);
+            dm.CreateInitDBRows("HSZ90012", 3);
+            Assert.Equal(3, dm.T.Tables["HSZ90012"].Select("", "VIEWIDX")[2]["VIEWIDX"]);
+            Assert.False(dm.Modified);
+            Assert.Equal(0, calc.Count);
+
+            dm.AllCalculate = false;
+            int states = 0;
+            dm.ChangeRecalcState += (s, e) => states++;
+            dm["KOA025_T_1_1_1"].SC = "1";
+            Assert.Equal(0, calc.Count);
+            Assert.True(dm.RecalculateFlag);
+            dm.ForcedInvokeCalculate(null);
+            Assert.False(dm.RecalculateFlag);
+            Assert.Equal(2, states);
+        }
+
+        [Fact]
+        public void UtilityRules()
+        {
+            Assert.Equal(-1200m, Utility.RoundDown(-1299.9m, 2));
+            Assert.Equal(-1300m, Utility.RoundUp(-1201m, 2));
+            Assert.Equal(new DateTime(2014, 1, 2), Utility.WarekiToDateTime("H", "26", "1", "2"));
+            Assert.Throws<LambdaException>(() => Utility.WarekiToDateTime("", "26", "1", "2"));
+            DataManager dm = NewData();
+            dm["KZTMP1_T_1_1_29"].S = "所得税及び復興特別所得税";
+            System.Collections.Generic.Dictionary<string, string> ex = new System.Collections.Generic.Dictionary<string, string>();
+            ex.Add("KZTMP1_T_1_1_29", "所得税及び復興特別所得税");
+            Assert.False(dm.IsExistHashData("KZTMP1", ex));
+            Assert.True(dm.IsExistHashData("KZTMP1", null));
+        }
     }
 }
