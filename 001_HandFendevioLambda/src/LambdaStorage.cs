@@ -273,7 +273,7 @@ namespace Hand.Fendevio.Lambda
         /// <summary>単一項目の帳票テーブル（FORMID_T_… 列を持つ）</summary>
         private static bool IsFieldTable(DataTable table_)
         {
-            if (table_.TableName.Length != 6 || table_.Columns.Contains("VIEWIDX")) return false;
+            if (table_.TableName.Length != 6) return false;
             foreach (DataColumn col in table_.Columns)
             {
                 if (IsFieldColumn(table_, col)) return true;
