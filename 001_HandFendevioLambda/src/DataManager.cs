@@ -246,7 +246,7 @@ namespace Hand.Fendevio.Lambda
 
         private void Table_RowChanged(object sender, DataRowChangeEventArgs e)
         {
-            if (dbEventSuppressed) return;
+            // 番号付けは読込後の再計算（イベント停止中）で追加された行にも行う
             if (e.Action == DataRowAction.Add)
             {
                 DataTable table = e.Row.Table;
@@ -263,6 +263,7 @@ namespace Hand.Fendevio.Lambda
                     }
                 }
             }
+            if (dbEventSuppressed) return;
             if (e.Action == DataRowAction.Add || e.Action == DataRowAction.Change) DBChanged();
         }
 
