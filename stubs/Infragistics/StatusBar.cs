@@ -1,0 +1,96 @@
+// Stand-in for Infragistics.Win.UltraWinStatusBar (the Infragistics WinForms library is not available here):
+// a StatusStrip whose panels are labels found by key.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinStatusBar
+{
+    /// <summary>Stand-in: a status bar with keyed panels.</summary>
+    public class UltraStatusBar : StatusStrip
+    {
+        public UltraStatusBar()
+        {
+            this.Panels = new StatusPanelsCollection(this);
+        }
+
+        public StatusPanelsCollection Panels { get; private set; }
+    }
+
+    /// <summary>Stand-in: the panels of a status bar, by key.</summary>
+    public class StatusPanelsCollection : IEnumerable<UltraStatusPanel>
+    {
+        private readonly List<UltraStatusPanel> list = new List<UltraStatusPanel>();
+        private readonly UltraStatusBar bar;
+
+        internal StatusPanelsCollection(UltraStatusBar bar)
+        {
+            this.bar = bar;
+        }
+
+        public int Count { get { return list.Count; } }
+        public UltraStatusPanel this[int index] { get { return list[index]; } }
+
+        public UltraStatusPanel this[string key]
+        {
+            get
+            {
+                UltraStatusPanel panel = list.Find(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
+                if (panel == null)
+                {
+                    throw new KeyNotFoundException(key);
+                }
+                return panel;
+            }
+        }
+
+        public bool Exists(string key) { return list.Exists(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase)); }
+
+        public UltraStatusPanel Add(string key)
+        {
+            UltraStatusPanel panel = new UltraStatusPanel(key);
+            Add(panel);
+            return panel;
+        }
+
+        public void Add(UltraStatusPanel panel)
+        {
+            list.Add(panel);
+            bar.Items.Add(panel.label);
+        }
+
+        public void AddRange(UltraStatusPanel[] panels)
+        {
+            foreach (UltraStatusPanel panel in panels)
+            {
+                Add(panel);
+            }
+        }
+
+        public IEnumerator<UltraStatusPanel> GetEnumerator() { return list.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    /// <summary>Stand-in: a panel of fixed <see cref="Width"/> showing a text.</summary>
+    public class UltraStatusPanel
+    {
+        internal readonly ToolStripStatusLabel label = new ToolStripStatusLabel();
+
+        public UltraStatusPanel(string key)
+        {
+            this.Key = key;
+            label.Name = key;
+            label.AutoSize = false;
+            label.Width = 100;
+            label.TextAlign = ContentAlignment.MiddleLeft;
+            label.BorderSides = ToolStripStatusLabelBorderSides.All;
+        }
+
+        public string Key { get; private set; }
+        public string Text { get { return label.Text; } set { label.Text = value; } }
+        public int Width { get { return label.Width; } set { label.Width = value; } }
+        public bool Visible { get { return label.Available; } set { label.Available = value; } }
+    }
+}
