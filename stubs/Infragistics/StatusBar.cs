@@ -14,6 +14,8 @@ namespace Infragistics.Win.UltraWinStatusBar
         public UltraStatusBar()
         {
             this.Panels = new StatusPanelsCollection(this);
+            // One row: panels that do not fit are left off rather than wrapped onto a second row.
+            this.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
         }
 
         public StatusPanelsCollection Panels { get; private set; }
@@ -83,7 +85,7 @@ namespace Infragistics.Win.UltraWinStatusBar
             this.Key = key;
             label.Name = key;
             label.AutoSize = false;
-            label.Width = 100;
+            label.Size = new Size(100, 20);
             label.TextAlign = ContentAlignment.MiddleLeft;
             label.BorderSides = ToolStripStatusLabelBorderSides.All;
         }

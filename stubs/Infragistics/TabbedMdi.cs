@@ -115,14 +115,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             ShowStrip();
         }
 
-        // The strip is docked just outside the MDI area, inside the toolbars and panes.
+        // The strip is docked last, just outside the MDI area, inside the toolbars and panes.
         private void ShowStrip()
         {
-            MdiClient client = mdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
-            if (client != null)
-            {
-                mdiParent.Controls.SetChildIndex(strip, mdiParent.Controls.GetChildIndex(client) + 1);
-            }
+            mdiParent.Controls.SetChildIndex(strip, 0);
             strip.Visible = tabs.Count > 0;
         }
 
