@@ -1,13 +1,13 @@
 // Stand-in for Infragistics.Win.UltraWinDock (the Infragistics WinForms library is not available here):
 // panes docked to a side of the form in panels that the user can resize; the layout is saved as XML.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinDock
 {
@@ -32,6 +32,7 @@ namespace Infragistics.Win.UltraWinDock
     public class UltraDockManager : Component, ISupportInitialize
     {
         private bool visible = true;
+        private XmlDocument defaults;
 
         public UltraDockManager()
         {
@@ -71,13 +72,35 @@ namespace Infragistics.Win.UltraWinDock
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>No component settings are kept apart from the XML layout file, so the current layout stays.</summary>
+        /// <summary>
+        /// Goes back to the default layout: the one the form had set up before it first loaded a layout
+        /// (kept as XML at that moment).
+        /// </summary>
         public void LoadComponentSettings()
         {
+            if (defaults == null)
+            {
+                KeepDefaults();
+                return;
+            }
+            Read(defaults);
+        }
+
+        private void KeepDefaults()
+        {
+            if (defaults == null)
+            {
+                defaults = ToXml();
+            }
         }
 
         /// <summary>Writes each dock area's size and each pane's tab text and open/closed state as XML.</summary>
         public void SaveAsXML(string filename)
+        {
+            ToXml().Save(filename);
+        }
+
+        private XmlDocument ToXml()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement top = (XmlElement)doc.AppendChild(doc.CreateElement("DockLayout"));
@@ -95,7 +118,7 @@ namespace Infragistics.Win.UltraWinDock
                     p.SetAttribute("Closed", XmlConvert.ToString(pane.Closed));
                 }
             }
-            doc.Save(filename);
+            return doc;
         }
 
         /// <summary>Applies a layout written by <see cref="SaveAsXML"/> to the areas and panes with the same keys.</summary>
@@ -103,23 +126,29 @@ namespace Infragistics.Win.UltraWinDock
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(filename);
+            KeepDefaults();
+            Read(doc);
+        }
+
+        private void Read(XmlDocument doc)
+        {
             if (doc.DocumentElement.Name != "DockLayout")
             {
-                throw new FormatException(filename + " is not a dock layout.");
+                throw new FormatException("Not a dock layout.");
             }
             foreach (XmlElement a in doc.DocumentElement.SelectNodes("DockArea"))
             {
-                DockAreaPane area = DockAreas.FirstOrDefault(d => d.Key == a.GetAttribute("Key"));
-                if (area == null)
+                if (!DockAreas.Exists(a.GetAttribute("Key")))
                 {
                     continue;
                 }
+                DockAreaPane area = DockAreas[a.GetAttribute("Key")];
                 area.Size = new Size(XmlConvert.ToInt32(a.GetAttribute("Width")), XmlConvert.ToInt32(a.GetAttribute("Height")));
                 foreach (XmlElement p in a.SelectNodes("Pane"))
                 {
-                    DockablePaneBase pane = area.Panes.FirstOrDefault(d => d.Key == p.GetAttribute("Key"));
-                    if (pane != null)
+                    if (area.Panes.Exists(p.GetAttribute("Key")))
                     {
+                        DockablePaneBase pane = area.Panes[p.GetAttribute("Key")];
                         pane.TextTab = p.GetAttribute("TextTab");
                         pane.Closed = XmlConvert.ToBoolean(p.GetAttribute("Closed"));
                     }
@@ -129,9 +158,8 @@ namespace Infragistics.Win.UltraWinDock
     }
 
     /// <summary>Stand-in: the manager's dock areas.</summary>
-    public class DockAreasCollection : IEnumerable<DockAreaPane>
+    public class DockAreasCollection : KeyedList<DockAreaPane>
     {
-        private readonly List<DockAreaPane> list = new List<DockAreaPane>();
         private readonly UltraDockManager manager;
 
         internal DockAreasCollection(UltraDockManager manager)
@@ -139,8 +167,7 @@ namespace Infragistics.Win.UltraWinDock
             this.manager = manager;
         }
 
-        public int Count { get { return list.Count; } }
-        public DockAreaPane this[int index] { get { return list[index]; } }
+        internal override string KeyOf(DockAreaPane item) { return item.Key; }
 
         public void Add(DockAreaPane area)
         {
@@ -156,9 +183,6 @@ namespace Infragistics.Win.UltraWinDock
                 Add(area);
             }
         }
-
-        public IEnumerator<DockAreaPane> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>
@@ -214,9 +238,8 @@ namespace Infragistics.Win.UltraWinDock
     }
 
     /// <summary>Stand-in: the panes of a dock area.</summary>
-    public class DockablePanesCollection : IEnumerable<DockablePaneBase>
+    public class DockablePanesCollection : KeyedList<DockablePaneBase>
     {
-        private readonly List<DockablePaneBase> list = new List<DockablePaneBase>();
         private readonly DockAreaPane area;
 
         internal DockablePanesCollection(DockAreaPane area)
@@ -224,8 +247,7 @@ namespace Infragistics.Win.UltraWinDock
             this.area = area;
         }
 
-        public int Count { get { return list.Count; } }
-        public DockablePaneBase this[int index] { get { return list[index]; } }
+        internal override string KeyOf(DockablePaneBase item) { return item.Key; }
 
         public void Add(DockablePaneBase pane)
         {
@@ -241,9 +263,6 @@ namespace Infragistics.Win.UltraWinDock
                 Add(pane);
             }
         }
-
-        public IEnumerator<DockablePaneBase> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Stand-in: a pane; it shows in a <see cref="DockableWindow"/> under a caption of its <see cref="TextTab"/>.</summary>
@@ -355,6 +374,12 @@ namespace Infragistics.Win.UltraWinDock
             if (Across) Width = pane.Size.Width; else Height = pane.Size.Height;
             Visible = open.Count > 0 && (pane.Manager == null || pane.Manager.Visible);
             ResumeLayout();
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            Apply();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -1,10 +1,8 @@
 // Stand-in for Infragistics.Win.UltraWinStatusBar (the Infragistics WinForms library is not available here):
 // a StatusStrip whose panels are labels found by key.
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
@@ -22,9 +20,8 @@ namespace Infragistics.Win.UltraWinStatusBar
     }
 
     /// <summary>Stand-in: the panels of a status bar, by key.</summary>
-    public class StatusPanelsCollection : IEnumerable<UltraStatusPanel>
+    public class StatusPanelsCollection : KeyedList<UltraStatusPanel>
     {
-        private readonly List<UltraStatusPanel> list = new List<UltraStatusPanel>();
         private readonly UltraStatusBar bar;
 
         internal StatusPanelsCollection(UltraStatusBar bar)
@@ -32,23 +29,7 @@ namespace Infragistics.Win.UltraWinStatusBar
             this.bar = bar;
         }
 
-        public int Count { get { return list.Count; } }
-        public UltraStatusPanel this[int index] { get { return list[index]; } }
-
-        public UltraStatusPanel this[string key]
-        {
-            get
-            {
-                UltraStatusPanel panel = list.Find(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
-                if (panel == null)
-                {
-                    throw new KeyNotFoundException(key);
-                }
-                return panel;
-            }
-        }
-
-        public bool Exists(string key) { return list.Exists(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase)); }
+        internal override string KeyOf(UltraStatusPanel item) { return item.Key; }
 
         public UltraStatusPanel Add(string key)
         {
@@ -70,9 +51,6 @@ namespace Infragistics.Win.UltraWinStatusBar
                 Add(panel);
             }
         }
-
-        public IEnumerator<UltraStatusPanel> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Stand-in: a panel of fixed <see cref="Width"/> showing a text.</summary>

@@ -1,9 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinTabControl (the Infragistics WinForms library is not available here):
 // a TabControl whose tabs have keys.
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinTabControl
 {
@@ -26,9 +24,8 @@ namespace Infragistics.Win.UltraWinTabControl
     }
 
     /// <summary>Stand-in: the tabs of a tab control, by key.</summary>
-    public class UltraTabsCollection : IEnumerable<UltraTab>
+    public class UltraTabsCollection : KeyedList<UltraTab>
     {
-        private readonly List<UltraTab> list = new List<UltraTab>();
         private readonly UltraTabControl control;
 
         internal UltraTabsCollection(UltraTabControl control)
@@ -36,28 +33,7 @@ namespace Infragistics.Win.UltraWinTabControl
             this.control = control;
         }
 
-        public int Count { get { return list.Count; } }
-        public UltraTab this[int index] { get { return list[index]; } }
-
-        public UltraTab this[string key]
-        {
-            get
-            {
-                int i = IndexOf(key);
-                if (i < 0)
-                {
-                    throw new KeyNotFoundException(key);
-                }
-                return list[i];
-            }
-        }
-
-        public bool Exists(string key) { return IndexOf(key) >= 0; }
-
-        public int IndexOf(string key)
-        {
-            return list.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
-        }
+        internal override string KeyOf(UltraTab item) { return item.Key; }
 
         public UltraTab Add(string key, string text)
         {
@@ -78,9 +54,6 @@ namespace Infragistics.Win.UltraWinTabControl
             list.Clear();
             control.TabPages.Clear();
         }
-
-        public IEnumerator<UltraTab> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Stand-in: a tab; its content goes in <see cref="TabPage"/>.</summary>

@@ -1,13 +1,13 @@
 // Stand-in for Infragistics.Win.UltraWinToolbars (the Infragistics WinForms library is not available here):
 // tools kept by key in the manager and shown on MenuStrip/ToolStrip bars; the layout is saved as XML.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
@@ -221,9 +221,8 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>Stand-in: the tool instances on a toolbar or popup, in order.</summary>
-    public class ToolsCollection : IEnumerable<ToolBase>
+    public class ToolsCollection : KeyedList<ToolBase>
     {
-        private readonly List<ToolBase> list = new List<ToolBase>();
         private readonly object owner;
 
         internal ToolsCollection(object owner)
@@ -240,28 +239,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        public int Count { get { return list.Count; } }
-        public ToolBase this[int index] { get { return list[index]; } }
-
-        public ToolBase this[string key]
-        {
-            get
-            {
-                int i = IndexOf(key);
-                if (i < 0)
-                {
-                    throw new KeyNotFoundException(key);
-                }
-                return list[i];
-            }
-        }
-
-        public bool Exists(string key) { return IndexOf(key) >= 0; }
-
-        public int IndexOf(string key)
-        {
-            return list.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
-        }
+        internal override string KeyOf(ToolBase item) { return item.Key; }
 
         /// <summary>Adds an instance of the manager's root tool with that key at the end.</summary>
         public ToolBase AddTool(string key) { return InsertTool(list.Count, key); }
@@ -309,15 +287,11 @@ namespace Infragistics.Win.UltraWinToolbars
             tool.Apply(item);
             items.Add(item);
         }
-
-        public IEnumerator<ToolBase> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Stand-in: the manager's root tools, by key.</summary>
-    public class RootToolsCollection : IEnumerable<ToolBase>
+    public class RootToolsCollection : KeyedList<ToolBase>
     {
-        internal List<ToolBase> list = new List<ToolBase>();
         private readonly UltraToolbarsManager manager;
 
         internal RootToolsCollection(UltraToolbarsManager manager)
@@ -325,35 +299,11 @@ namespace Infragistics.Win.UltraWinToolbars
             this.manager = manager;
         }
 
-        public int Count { get { return list.Count; } }
-        public ToolBase this[int index] { get { return list[index]; } }
-
-        public ToolBase this[string key]
-        {
-            get
-            {
-                int i = IndexOf(key);
-                if (i < 0)
-                {
-                    throw new KeyNotFoundException(key);
-                }
-                return list[i];
-            }
-        }
-
-        public bool Exists(string key) { return IndexOf(key) >= 0; }
-
-        public int IndexOf(string key)
-        {
-            return list.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
-        }
+        internal override string KeyOf(ToolBase item) { return item.Key; }
 
         public void Add(ToolBase tool)
         {
-            if (Exists(tool.Key))
-            {
-                throw new ArgumentException("A tool with key '" + tool.Key + "' already exists.");
-            }
+            CheckNew(tool.Key);
             tool.manager = manager;
             list.Add(tool);
         }
@@ -385,9 +335,6 @@ namespace Infragistics.Win.UltraWinToolbars
             root.manager = null;
             manager.LayoutChanged();
         }
-
-        public IEnumerator<ToolBase> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Stand-in: a bar holding tool instances.</summary>
@@ -436,9 +383,8 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>Stand-in: the manager's toolbars, by key.</summary>
-    public class ToolbarsCollection : IEnumerable<UltraToolbar>
+    public class ToolbarsCollection : KeyedList<UltraToolbar>
     {
-        internal List<UltraToolbar> list = new List<UltraToolbar>();
         private readonly UltraToolbarsManager manager;
 
         internal ToolbarsCollection(UltraToolbarsManager manager)
@@ -446,35 +392,11 @@ namespace Infragistics.Win.UltraWinToolbars
             this.manager = manager;
         }
 
-        public int Count { get { return list.Count; } }
-        public UltraToolbar this[int index] { get { return list[index]; } }
-
-        public UltraToolbar this[string key]
-        {
-            get
-            {
-                int i = IndexOf(key);
-                if (i < 0)
-                {
-                    throw new KeyNotFoundException(key);
-                }
-                return list[i];
-            }
-        }
-
-        public bool Exists(string key) { return IndexOf(key) >= 0; }
-
-        public int IndexOf(string key)
-        {
-            return list.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
-        }
+        internal override string KeyOf(UltraToolbar item) { return item.Key; }
 
         public void Add(UltraToolbar toolbar)
         {
-            if (Exists(toolbar.Key))
-            {
-                throw new ArgumentException("A toolbar with key '" + toolbar.Key + "' already exists.");
-            }
+            CheckNew(toolbar.Key);
             toolbar.manager = manager;
             list.Add(toolbar);
             manager.LayoutChanged();
@@ -496,9 +418,6 @@ namespace Infragistics.Win.UltraWinToolbars
             Add(toolbar);
             return toolbar;
         }
-
-        public IEnumerator<UltraToolbar> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>
@@ -511,6 +430,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private int updateCount;
         private bool layoutDirty;
         private bool visible = true;
+        private XmlDocument defaults;
 
         public UltraToolbarsManager()
         {
@@ -612,13 +532,35 @@ namespace Infragistics.Win.UltraWinToolbars
             return (dockArea == DockedPosition.Left || dockArea == DockedPosition.Right) ? area.Width : area.Height;
         }
 
-        /// <summary>No component settings are kept apart from the XML layout file, so the current layout stays.</summary>
+        /// <summary>
+        /// Goes back to the default layout: the one the form had set up before it first loaded a layout
+        /// (kept as XML at that moment).
+        /// </summary>
         public void LoadComponentSettings()
         {
+            if (defaults == null)
+            {
+                KeepDefaults();
+                return;
+            }
+            Read(defaults);
+        }
+
+        private void KeepDefaults()
+        {
+            if (defaults == null)
+            {
+                defaults = ToXml();
+            }
         }
 
         /// <summary>Writes every tool and toolbar (keys, captions, states, places) as XML.</summary>
         public void SaveAsXml(string filename, bool saveCustomizations)
+        {
+            ToXml().Save(filename);
+        }
+
+        private XmlDocument ToXml()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement top = (XmlElement)doc.AppendChild(doc.CreateElement("ToolbarsLayout"));
@@ -653,7 +595,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 e.SetAttribute("DockedColumn", XmlConvert.ToString(bar.DockedColumn));
                 WriteInstances(e, bar.Tools);
             }
-            doc.Save(filename);
+            return doc;
         }
 
         private static XmlElement Child(XmlElement parent, string name)
@@ -679,9 +621,15 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(filename);
+            KeepDefaults();
+            Read(doc);
+        }
+
+        private void Read(XmlDocument doc)
+        {
             if (doc.DocumentElement.Name != "ToolbarsLayout")
             {
-                throw new FormatException(filename + " is not a toolbar layout.");
+                throw new FormatException("Not a toolbar layout.");
             }
             UltraToolbarsManager loaded = new UltraToolbarsManager();
             loaded.BeginUpdate();

@@ -1,11 +1,11 @@
 // Stand-in for Infragistics.Win.UltraWinTree (the Infragistics WinForms library is not available here):
 // a TreeView whose nodes have keys and can be hidden without being removed.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinTree
 {
@@ -122,9 +122,8 @@ namespace Infragistics.Win.UltraWinTree
     }
 
     /// <summary>Stand-in: the child nodes of a tree or node, by key (direct children only).</summary>
-    public class TreeNodesCollection : IEnumerable<UltraTreeNode>
+    public class TreeNodesCollection : KeyedList<UltraTreeNode>
     {
-        private readonly List<UltraTreeNode> list = new List<UltraTreeNode>();
         private readonly UltraTree tree;
         private readonly UltraTreeNode parent;
 
@@ -136,28 +135,7 @@ namespace Infragistics.Win.UltraWinTree
 
         private TreeNodeCollection View { get { return parent != null ? parent.view.Nodes : tree.ViewNodes; } }
 
-        public int Count { get { return list.Count; } }
-        public UltraTreeNode this[int index] { get { return list[index]; } }
-
-        public UltraTreeNode this[string key]
-        {
-            get
-            {
-                int i = IndexOf(key);
-                if (i < 0)
-                {
-                    throw new KeyNotFoundException(key);
-                }
-                return list[i];
-            }
-        }
-
-        public bool Exists(string key) { return IndexOf(key) >= 0; }
-
-        public int IndexOf(string key)
-        {
-            return list.FindIndex(n => string.Equals(n.Key, key, StringComparison.OrdinalIgnoreCase));
-        }
+        internal override string KeyOf(UltraTreeNode item) { return item.Key; }
 
         public UltraTreeNode Add(string key, string text)
         {
@@ -168,10 +146,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public void Add(UltraTreeNode node)
         {
-            if (Exists(node.Key))
-            {
-                throw new ArgumentException("A node with key '" + node.Key + "' already exists.");
-            }
+            CheckNew(node.Key);
             node.collection = this;
             node.Parent = parent;
             list.Add(node);
@@ -213,8 +188,5 @@ namespace Infragistics.Win.UltraWinTree
             }
             node.shown = node.Visible;
         }
-
-        public IEnumerator<UltraTreeNode> GetEnumerator() { return list.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 }
