@@ -266,6 +266,15 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        public void Clear()
+        {
+            list.Clear();
+            if (Manager != null)
+            {
+                Manager.LayoutChanged();
+            }
+        }
+
         internal void RemoveInstancesOf(ToolBase root) { list.RemoveAll(t => t.Root == root); }
 
         /// <summary>Makes the items of these tools, a separator before each first-in-group tool.</summary>
