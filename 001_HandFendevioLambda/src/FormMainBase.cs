@@ -12,9 +12,7 @@ using Microsoft.Win32;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinTree;
@@ -24,7 +22,6 @@ using Infragistics.Win.UltraWinToolTip;
 using Hand.Fendevio;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.DenshiMaster.Common.User;        //ユーザ管理
 
 namespace Hand.Fendevio.Lambda
 {

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinEditors;
 using Hand.Fendevio;
-using Hand.Fendevio.Control;
 using System.Diagnostics;
 using System.Windows.Forms;
 

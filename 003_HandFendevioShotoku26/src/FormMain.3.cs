@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using System.Management; // プロセッサのクロック数を確認するために必要
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.DataManager;
-using Hand.Fendevio.Lambda.MessageManager;
-using Hand.Fendevio.Lambda.Strings;
 using Hand.Fendevio.Athena.DenshiMaster2;
 using Hand.Fendevio.Cassie.GenkaData24Command;
 

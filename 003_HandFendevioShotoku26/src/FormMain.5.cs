@@ -3,15 +3,11 @@ using System.Data;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Hand.Fendevio.DenshiMaster2;
-using Hand.Fendevio.FendevioShared;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.EventArgs;
 using Hand.Fendevio.SchemaCheck;
 
 using Infragistics.Win;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinDock;

@@ -8,7 +8,6 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinDock;

@@ -2,16 +2,12 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Microsoft.Win32;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 
 using Hand;
 using Hand.Fendevio;
 using Hand.Fendevio.Shotoku26;
-using Hand.Fendevio.FendevioCommon;
-using Hand.Fendevio.DenshiMaster;
-using Hand.Fendevio.GenkaData;
 
 namespace Hand.Fendevio.Shotoku26
 {
