@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MDK = Hand.Fendevio.DialogKit4;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Common;
 
 namespace Hand.Fendevio.Shotoku26 {
     public class CalculateKOA023:ICalculate {

@@ -197,7 +197,7 @@ namespace Hand.Fendevio.Shotoku26
 
                 if (k_prevCarry)
                 {
-                    decimal a = (Table_KKIHON.GetAoSiroKubun(D) == AO_SIRO_KUBUN.AO ? D["KOA211_T_2_5_11"].C : 0);
+                    decimal a = (Table_KKIHON.GetAoSiroKubun(D) == Table_KKIHON.AoSiro.青色 ? D["KOA211_T_2_5_11"].C : 0);
                     decimal b = (D["KOF010_T_2_2_2"].S == "課税" ? D["KOA025_T_4_2_10"].C : 0);
                     // The sum of a and b is capped at 650,000.
                     D["KOF010_T_2_3_5"].C = Math.Min(a + b, 650000);
