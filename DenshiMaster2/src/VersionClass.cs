@@ -1,0 +1,22 @@
+using System;
+using System.Reflection;
+
+namespace Hand.Fendevio.Athena.DenshiMaster2 {
+    /// <summary>
+    /// バージョン情報取得用クラス
+    /// </summary>
+    public class VersionClass {
+
+        /// <summary>
+        /// バージョン情報取得 (このDLLのアセンブリバージョン)
+        /// </summary>
+        public static string GetVersion() {
+            try {
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            }
+            catch (Exception) {
+            }
+            return "";
+        }
+    }
+}
