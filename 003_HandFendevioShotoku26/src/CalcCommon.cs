@@ -38,13 +38,16 @@ namespace Hand.Fendevio.Shotoku26
         /// </summary>
         public static decimal CalcZeigakuHyo(decimal kazeiShotoku)
         {
-            if (kazeiShotoku <= 0M) return 0M;
-            if (kazeiShotoku <= 1950000M) return kazeiShotoku * 0.05M;
-            if (kazeiShotoku <= 3300000M) return kazeiShotoku * 0.10M - 97500M;
-            if (kazeiShotoku <= 6950000M) return kazeiShotoku * 0.20M - 427500M;
-            if (kazeiShotoku <= 9000000M) return kazeiShotoku * 0.23M - 636000M;
-            if (kazeiShotoku <= 18000000M) return kazeiShotoku * 0.33M - 1536000M;
-            return kazeiShotoku * 0.40M - 2796000M;
+            decimal zeigaku;
+            if (kazeiShotoku <= 0M) zeigaku = 0M;
+            else if (kazeiShotoku <= 1950000M) zeigaku = kazeiShotoku * 0.05M;
+            else if (kazeiShotoku <= 3300000M) zeigaku = kazeiShotoku * 0.10M - 97500M;
+            else if (kazeiShotoku <= 6950000M) zeigaku = kazeiShotoku * 0.20M - 427500M;
+            else if (kazeiShotoku <= 9000000M) zeigaku = kazeiShotoku * 0.23M - 636000M;
+            else if (kazeiShotoku <= 18000000M) zeigaku = kazeiShotoku * 0.33M - 1536000M;
+            else zeigaku = kazeiShotoku * 0.40M - 2796000M;
+            // 円未満切捨て（小数の桁を残さない）
+            return Utility.RoundDown(zeigaku, 0);
         }
 
         /// <summary>

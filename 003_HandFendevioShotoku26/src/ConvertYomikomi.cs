@@ -1,5 +1,4 @@
 using Hand.Fendevio.Lambda;
-using FendevioCommon2;
 using FendevioShared26;
 using System;
 using System.Windows.Forms;
