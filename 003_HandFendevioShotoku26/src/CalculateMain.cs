@@ -42,13 +42,23 @@ namespace Hand.Fendevio.Shotoku26
 
         /// <summary>
         /// 全帳票を計算します。読取専用のデータは計算しません。
+        /// 計算中は変更イベントを止めます（HSZ900 が明細表の行を作り直すたびに再計算が入らないように）。
         /// </summary>
         public static void AllExecute(DataManager D, EventArgs e)
         {
             if (D.IsReadOnly) return;
-            foreach (ICalculate calculate in Calculates)
+            bool invokeEvent = D.InvokeEvent;
+            D.InvokeEvent = false;
+            try
             {
-                calculate.Calculate(D, e);
+                foreach (ICalculate calculate in Calculates)
+                {
+                    calculate.Calculate(D, e);
+                }
+            }
+            finally
+            {
+                D.InvokeEvent = invokeEvent;
             }
         }
 

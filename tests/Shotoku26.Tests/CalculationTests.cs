@@ -12,10 +12,11 @@ namespace Shotoku26.Tests
     /// </summary>
     public class CalculationTests
     {
-        // 組み込みのスキーマとメニューを読んだ新規データ（一般B・青色）
+        // 組み込みのスキーマとメニューを読んだ新規データ（一般B・青色）。計算は FormMain と同じくつなぐ
         private static DataManager NewData()
         {
             DataManager D = new DataManager();
+            D.calculateAllExecute = new DataManager.CalculateAllExecute(CalculateMain.AllExecute);
             System.Reflection.Assembly asm = typeof(CalculateMain).Assembly;
             using (Stream s = asm.GetManifestResourceStream("Hand.Fendevio.Shotoku26.Shotoku2014.xsd")) D.T.ReadXmlSchema(s);
             D.DBChangeEventEntry();
@@ -79,7 +80,6 @@ namespace Shotoku26.Tests
         public void DKIHON_項目変更で再計算()
         {
             DataManager D = NewData();
-            D.calculateAllExecute = new DataManager.CalculateAllExecute(CalculateMain.AllExecute);
             D["X_NOZEISHANM"].SC = "山田太郎";
             Assert.Equal("山田太郎", D["DKIHON_T_1_1_1"].S);
         }
@@ -189,6 +189,7 @@ namespace Shotoku26.Tests
         public void HSZ900_財産の合計()
         {
             // 合計 35,000,000 + 1,000,000 = 36,000,000、明細表 土地2行+土地計+預託金等 = 4行
+            // 変更イベントを止めずに呼んでも（ConvertYomikomi）明細表の作り直しに再計算が割り込まない
             DataManager D = Zaisan();
             Run(D);
             Assert.Equal(35000000M, D["HSZ900_T_3_1_1"].C);
