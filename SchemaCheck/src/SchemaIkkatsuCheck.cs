@@ -63,8 +63,7 @@ namespace Hand.Fendevio.SchemaCheck
                 {
                     continue;
                 }
-                Dictionary<string, DataRow[]> seqRows = (GetSeqRows != null) ? GetSeqRows(id) : new Dictionary<string, DataRow[]>();
-                if (!_schema.Tables.Contains(id) && seqRows.Count == 0)
+                if (!HasSchema(id))
                 {
                     continue;
                 }
@@ -73,6 +72,7 @@ namespace Hand.Fendevio.SchemaCheck
                 {
                     continue;
                 }
+                Dictionary<string, DataRow[]> seqRows = (GetSeqRows != null) ? GetSeqRows(id) : new Dictionary<string, DataRow[]>();
                 checkedIds.Add(id);
                 string text = id;
                 if (_tree != null && _tree.GetNodeByKey(id + "_" + kubun) != null)
@@ -141,6 +141,21 @@ namespace Hand.Fendevio.SchemaCheck
                 AfterExecute(false, errors.ToArray());
             }
             return errors.ToArray();
+        }
+
+        /// <summary>
+        /// スキーマに帳票の表 (単票 FORMID、明細 FORMIDn) があるか
+        /// </summary>
+        private bool HasSchema(string id_)
+        {
+            foreach (DataTable table in _schema.Tables)
+            {
+                if (table.TableName.StartsWith(id_))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
