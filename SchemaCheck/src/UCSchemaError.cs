@@ -48,7 +48,7 @@ namespace Hand.Fendevio.SchemaCheck
             this.tabControlSchema = new UltraTabControl();
             this.tabControlSchema.Dock = DockStyle.Top;
             this.tabControlSchema.Height = 24;
-            this.tabControlSchema.SelectedTabChanged += new SelectedTabChangedEventHandler(this.tabControlSchema_SelectedTabChanged);
+            this.tabControlSchema.SelectedIndexChanged += new EventHandler(this.tabControlSchema_SelectedIndexChanged);
 
             this.toolStrip = new ToolStrip();
             this.toolStrip.GripStyle = ToolStripGripStyle.Hidden;
@@ -99,7 +99,7 @@ namespace Hand.Fendevio.SchemaCheck
         private void ShowErrors()
         {
             this.gridError.Rows.Clear();
-            UltraTab tab = this.tabControlSchema.SelectedTab;
+            UltraTab tab = this.tabControlSchema.ActiveTab;
             foreach (SchemaErrorClass error in _errors)
             {
                 if (tab != null && error.Kubun == tab.Key)
@@ -175,7 +175,7 @@ namespace Hand.Fendevio.SchemaCheck
             File.Delete(Path.Combine(Application.StartupPath, GRIDSETTING));
         }
 
-        private void tabControlSchema_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
+        private void tabControlSchema_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.ShowErrors();
         }
