@@ -24,7 +24,6 @@ using Infragistics.Win.UltraWinToolTip;
 using Hand.Fendevio;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.DenshiMaster.Common.User;        //ユーザ管理
 
 namespace Hand.Fendevio.Lambda
 {

@@ -1,0 +1,11 @@
+// [dialogs] の画面：FormMainBase とメイン画面がコンパイルできるよう、使われるメンバーだけを置いています
+// （本体は [dialogs] で書かれます）。
+using System;
+
+namespace Hand.Fendevio.Lambda
+{
+    public class FormBackupLog : FormBase
+    {
+        public FormBackupLog() { throw new NotImplementedException("[dialogs]"); }
+    }
+}
