@@ -56,10 +56,6 @@ namespace Hand.Fendevio.Lambda
 
     #endregion
 
-    //行のコピー元（テーブル名と値）
-    private string copyRowTable;
-    private object[] copyRowValues;
-
     //ツリーの選択を子画面に合わせている最中
     private bool isTreeActivating;
 
@@ -105,8 +101,11 @@ namespace Hand.Fendevio.Lambda
           break;
         case "前のページ":
         case "次のページ":
-          if (ActiveMdiChild is FormMDIBase) {
-            ((FormMDIBase)ActiveMdiChild).PageChange(key == "次のページ");
+          //子画面を画面の高さ分スクロール
+          if (ActiveMdiChild != null) {
+            Point position = ActiveMdiChild.AutoScrollPosition;
+            int page = ActiveMdiChild.ClientSize.Height * (key == "次のページ" ? 1 : -1);
+            ActiveMdiChild.AutoScrollPosition = new Point(-position.X, Math.Max(0, -position.Y + page));
           }
           break;
         case "アップデート":
@@ -378,92 +377,15 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 明細の行の編集（明細項目 "ID_D_n_Cm" のテーブル "IDn" を VIEWIDX 順に扱います）。
-    /// Clear=現在行に空行を挿入、InsertBegin=現在行を削除、Delete=上の行と入替、Insert=下の行と入替。
+    /// 行の編集。基底では明細の選択中の行を編集します（Clear=現在行に空行を挿入、InsertBegin=現在行を削除、
+    /// Delete=上の行と入替、Insert=下の行と入替、Copy・Paste=行の複写）。継承先で帳票ごとの編集を加えます。
     /// </summary>
     protected virtual void RowEdit(FormMDIBase mdi_, DBEditType type_)
     {
-      if (mdi_ == null || _dataManager.IsReadOnly) {
-        return;
+      if (mdi_ != null && !_dataManager.IsReadOnly) {
+        mdi_.RowEdit(type_);
+        mdi_.StateChange();
       }
-      string fNo = mdi_.GetActiveFldNo() ?? "";
-      string[] parts = fNo.Split('_');
-      if (parts.Length < 4 || parts[1] != "D" || !_dataManager.T.Tables.Contains(parts[0] + parts[2])) {
-        return;
-      }
-      DataTable table = _dataManager.T.Tables[parts[0] + parts[2]];
-      List<DataRow> rows = table.Select("", "VIEWIDX").ToList();
-      int index = ActiveRecordNum();
-      if (index < 0 || index >= rows.Count) {
-        return;
-      }
-
-      int target = index;
-      _dataManager.InvokeEvent = false;
-      try {
-        switch (type_) {
-          case DBEditType.Copy:
-            copyRowTable = table.TableName;
-            copyRowValues = rows[index].ItemArray;
-            return;
-          case DBEditType.Paste:
-            if (copyRowTable != table.TableName) {
-              return;
-            }
-            foreach (DataColumn column in table.Columns) {
-              if (column.ColumnName != "VIEWIDX") {
-                rows[index][column] = copyRowValues[column.Ordinal];
-              }
-            }
-            break;
-          case DBEditType.Clear:
-            DataRow blank = table.NewRow();
-            table.Rows.Add(blank);
-            rows.Insert(index, blank);
-            break;
-          case DBEditType.InsertBegin:
-            rows[index].Delete();
-            rows.RemoveAt(index);
-            target = Math.Max(0, Math.Min(index, rows.Count - 1));
-            break;
-          case DBEditType.Delete:
-          case DBEditType.Insert:
-            target = type_ == DBEditType.Delete ? index - 1 : index + 1;
-            if (target < 0 || target >= rows.Count) {
-              return;
-            }
-            DataRow moved = rows[index];
-            rows[index] = rows[target];
-            rows[target] = moved;
-            break;
-        }
-        for (int i = 0; i < rows.Count; i++) {
-          rows[i]["VIEWIDX"] = i + 1;
-        }
-      } finally {
-        _dataManager.InvokeEvent = true;
-      }
-      _dataManager.Modified = true;
-      _dataManager.ForcedInvokeCalculate(parts[0]);
-      RedrawMDIChildren();
-      mdi_.StateChange();
-      mdi_.MoveFieldNo(fNo, target);
-    }
-
-    /// <summary>入力中の明細の行（0始まり、明細でなければ -1）</summary>
-    private int ActiveRecordNum()
-    {
-      Control editor = ActiveEditor();
-      if (editor is laTextBox) {
-        return ((laTextBox)editor).CurrentRecordNum;
-      }
-      if (editor is laComboBox) {
-        return ((laComboBox)editor).CurrentRecordNum;
-      }
-      if (editor is laCheckBox) {
-        return ((laCheckBox)editor).CurrentRecordNum;
-      }
-      return -1;
     }
 
     //--------------------------------------------------------------------
@@ -892,25 +814,24 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 行（IsLength のときは列）の編集ツールの使用可を設定します（IsTop=上/左へ、IsBottom=下/右へ）。
+    /// 行の編集ツールの使用可を設定します（IsTop=上へ移動、IsBottom=下へ移動）。
+    /// 列を編集できる入力画面は無いので、列の編集ツールは使用不可のままです。
     /// </summary>
     protected void ChangeRowEditState(RowEditState state_)
     {
       bool[] flags = { state_.IsInsert, state_.IsDelete, state_.IsCopy, state_.IsPaste, state_.IsTop, state_.IsBottom };
-      bool writable = !_dataManager.IsReadOnly;
       for (int i = 0; i < flags.Length; i++) {
-        bool enabled = flags[i] && (writable || ROW_EDIT_TYPES[i] == DBEditType.Copy);
-        MenuEnableSetSub(ROW_TOOLS[i], enabled && !state_.IsLength);
-        MenuEnableSetSub(COLUMN_TOOLS[i], enabled && state_.IsLength);
+        MenuEnableSetSub(ROW_TOOLS[i], flags[i]);
+        MenuEnableSetSub(COLUMN_TOOLS[i], false);
       }
     }
 
     /// <summary>複数ページの子画面ではページ変更ツールバーを表示します。</summary>
-    protected void ChangePageState(bool isPrevPage_, bool isNextPage_)
+    protected void ChangePageState(bool isMultiPage_)
     {
-      ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = isPrevPage_ || isNextPage_;
-      MenuEnableSetSub("前のページ", isPrevPage_);
-      MenuEnableSetSub("次のページ", isNextPage_);
+      ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = isMultiPage_;
+      MenuEnableSetSub("前のページ", isMultiPage_);
+      MenuEnableSetSub("次のページ", isMultiPage_);
     }
 
     /// <summary>互換チェックのペインを閉じます。</summary>
