@@ -1,0 +1,205 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Shotoku26.Tests
+{
+    /// <summary>
+    /// The main window's shell (FormMainBase) through a small derived window that, like FormMain, forwards toolbar
+    /// clicks to the base, opens a child per form key and reads a menu definition.
+    /// </summary>
+    public class ShellTests : IDisposable
+    {
+        private class MainWindow : FormMainBase
+        {
+            public MainWindow()
+            {
+                Toolbars.ToolClick += (s, e) => ultraToolbarsManager1_ToolClick(s, e);
+                Load += (s, e) =>
+                {
+                    System.Data.DataTable menu = mainMenuDataSet.Tables["MainMenu"];
+                    menu.Rows.Add("KKIHON", "KIHON", "基本情報", "", "", 1, 1, true, true, "");
+                    menu.Rows.Add("KZKIHO", "KIHON", "税理士情報", "", "", 2, 1, true, true, "");
+                    _dataManager.T.Tables.Add(menu.Copy());
+                    AddToolPopup(2, "基本情報", "(&1)基本情報", true);
+                };
+            }
+
+            public DataManager Data { get { return _dataManager; } }
+
+            public void Click(string key) { ultraToolbarsManager1_ToolClick(this, new ToolClickEventArgs(Toolbars.Tools[key], null)); }
+
+            public override void TyouhyouShow(string key_, string text_)
+            {
+                string[] id = key_.Split('_');
+                MakeMdiChild(id[0], id[1], text_);
+            }
+
+            protected override void MakeMdiChild(string id_, string kubun_, string text_)
+            {
+                if (IsMdiChildExistence(id_ + "_" + kubun_)) {
+                    ActivateMdi(id_ + "_" + kubun_);
+                    return;
+                }
+                new FormMDIBase { Name = id_ + "_" + kubun_, Text = text_, MdiParent = this }.Show();
+            }
+
+            protected override void MenuInitialize()
+            {
+                MenuClear("KIHON", "基本情報");
+            }
+
+            protected override void LoadMenu()
+            {
+                base.LoadMenu();
+                SetMenuList("KIHON", "基本情報");
+            }
+
+            protected override bool SchemaMapFileLoad()
+            {
+                return true;
+            }
+        }
+
+        private static readonly string[] SettingFiles = { "ToolbarSetting.xml", "DockSetting_Main.xml", ConfigManager.SETTING_FILENAME,
+            "ToolbarSettingDefault.xml", "ultraDockManagerDefault.xml" };
+
+        private readonly string dataFile = Path.GetTempFileName();
+
+        public ShellTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            foreach (string f in SettingFiles.Select(f => Path.Combine(Application.StartupPath, f)).Concat(new[] { dataFile })) {
+                if (File.Exists(f)) File.Delete(f);
+            }
+        }
+
+        private static MainWindow Open()
+        {
+            MainWindow w = new MainWindow();
+            w.Show();
+            Application.DoEvents();
+            return w;
+        }
+
+        private static void Close(MainWindow w)
+        {
+            w.Data.Modified = false;
+            w.Close();
+            Application.DoEvents();
+        }
+
+        // Job: the main window opens with its toolbar, form-menu tree and status bar; new data fills the tree.
+        [Fact]
+        public void WindowOpensWithToolbarTreeAndStatusBar()
+        {
+            MainWindow w = Open();
+            Assert.True(w.Toolbars.Toolbars["MainMenu"].Visible);
+            Assert.True(w.Toolbars.Tools.Exists("上書き"));
+            Assert.True(w.TreeTyohyo.Visible);
+            Assert.False(w.Toolbars.Tools["上書き"].SharedProps.Enabled);
+
+            w.Click("新規作成");
+            Assert.True(w.Data.IsDataAlive);
+            Assert.True(w.TreeTyohyo.Nodes["基本情報"].Nodes.Exists("KKIHON_KIHON"));
+            Assert.True(((PopupMenuTool)w.Toolbars.Tools["基本情報"]).Tools.Exists("KZKIHO_KIHON"));
+            Assert.Equal("新規データ", w.Controls.OfType<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>().Single().Panels["StatusText"].Text);
+            Close(w);
+        }
+
+        // Job: a tree click opens the form's child window once; a second click activates it.
+        [Fact]
+        public void TreeOpensChildOnceThenActivatesIt()
+        {
+            MainWindow w = Open();
+            w.Click("新規作成");
+            Action<string> click = key =>
+            {
+                TreeNode node = ((TreeView)w.TreeTyohyo).Nodes.Find(key, true).Single();
+                typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(w.TreeTyohyo, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+                Application.DoEvents();
+            };
+            click("KKIHON_KIHON");
+            click("KZKIHO_KIHON");
+            click("KKIHON_KIHON");
+            Assert.Equal(2, w.MdiChildren.Length);
+            Assert.Equal("KKIHON_KIHON", w.ActiveMdiChild.Name);
+            Close(w);
+        }
+
+        // Job: 上書き writes the open data to its file.
+        [Fact]
+        public void OverwriteSavesOpenDataToItsFile()
+        {
+            MainWindow w = Open();
+            w.Click("新規作成");
+            w.Data.Save(dataFile);
+            w.Data["KKIHON_T_1_1_1"].SC = "山田";
+            Assert.True(w.Toolbars.Tools["上書き"].SharedProps.Enabled);
+            w.Click("上書き");
+            Assert.False(w.Data.Modified);
+            Close(w);
+
+            DataManager reread = new DataManager();
+            reread.Load(dataFile);
+            Assert.Equal("山田", reread["KKIHON_T_1_1_1"].S);
+            reread.CloseProcess();
+        }
+
+        // Job: closing with unsaved data asks (M10); "cancel" keeps the window open.
+        [Fact]
+        public void CloseWithUnsavedDataAsksAndCancelKeepsWindow()
+        {
+            MainWindow w = Open();
+            w.Click("新規作成");
+            w.Data["KKIHON_T_1_1_1"].SC = "山田";
+            string asked = null;
+            Timer answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                MessageBase box = Application.OpenForms.OfType<MessageBase>().FirstOrDefault();
+                if (box != null) {
+                    answer.Stop();
+                    asked = box.ID;
+                    box.Result = "LambdaCancel";
+                    box.Close();
+                }
+            };
+            answer.Start();
+            w.Close();
+            Application.DoEvents();
+            Assert.Equal("M10(03)", asked);
+            Assert.False(w.IsDisposed);
+            Assert.True(w.Visible);
+            Close(w);
+        }
+
+        // Job: settings and the toolbar layout survive a restart.
+        [Fact]
+        public void SettingsAndToolbarLayoutSurviveRestart()
+        {
+            MainWindow w = Open();
+            ConfigManager.GetInstance().Setting.IsTooltipShow = false;
+            w.Toolbars.Toolbars["標準"].Visible = false;
+            w.Toolbars.Tools["開く"].SharedProps.Caption = "開く(&K)";
+            Close(w);
+            ConfigManager.GetInstance().Setting.IsTooltipShow = true;
+
+            w = Open();
+            Assert.False(ConfigManager.GetInstance().Setting.IsTooltipShow);
+            Assert.False(w.Toolbars.Toolbars["標準"].Visible);
+            Assert.Equal("開く(&K)", w.Toolbars.Tools["開く"].SharedProps.Caption);
+            ConfigManager.GetInstance().Setting.IsTooltipShow = true;
+            Close(w);
+        }
+    }
+}
