@@ -11,6 +11,7 @@ namespace Shotoku26.Tests
         {
             Assert.Equal("1.0.1.0", FendevioShared26.VersionClass.GetVersion());
             Assert.Equal("4.0.0.0", Hand.Fendevio.Athena.DenshiMaster2.VersionClass.GetVersion());
+            Assert.Equal("1.0.2.0", Hand.Fendevio.SchemaCheck.VersionClass.GetVersion());
         }
 
         // ConvertMain.CheckCityCodeAndName が使う市区町村コードの有無
