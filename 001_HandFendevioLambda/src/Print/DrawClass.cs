@@ -166,87 +166,91 @@ namespace Hand.Fendevio.Lambda.Print
         }
 
         /// <summary>
-        /// 現在の頁（CurPageNo）を描く。単位は mm、原点は Margin＋Config.PrinterAdjust。
+        /// 現在の頁（CurPageNo）を描く。座標は mm、原点は Margin＋Config.PrinterAdjust。
         /// flags_ に 8 があればデータのみ（見出しを印字しない）。
         /// </summary>
         public virtual void Draw(Graphics g_, int flags_)
         {
-            g_.PageUnit = GraphicsUnit.Millimeter;
-            float dx = margin.X + (config == null ? 0 : config.PrinterAdjust.X);
-            float dy = margin.Y + (config == null ? 0 : config.PrinterAdjust.Y);
-            foreach (Layout.Line l in layout.Lines)
+            // Drawn in device pixels: Mono's DrawString places a layout rectangle in pixels
+            // whatever the PageUnit, so mm are converted here.
+            g_.PageUnit = GraphicsUnit.Pixel;
+            SizeF k = new SizeF(g_.DpiX / 25.4f, g_.DpiY / 25.4f);
+            PointF origin = new PointF(margin.X + (config == null ? 0 : config.PrinterAdjust.X),
+                                       margin.Y + (config == null ? 0 : config.PrinterAdjust.Y));
+            using (Font labelFont = new Font(layout.LabelFont.FontFamily, layout.LabelFont.Size * k.Height, GraphicsUnit.Pixel))
             {
-                OutRecClass o = new OutRecClass();
-                o.FieldName = new FieldNameClass(l.Record.Name);
-                o.Range = l.Value;
-                o.Font = layout.Font;
-                o.Position = new StringFormat();
-                o.Position.LineAlignment = StringAlignment.Center;
-                o.Jyoken.個別判定要素 = l.Record.Jyoken;
-                if (l.Record.Text != null)
+                foreach (Layout.Line l in layout.Lines)
                 {
-                    o.Text = (string[])l.Record.Text.Clone();
-                    o.IsJustify = new bool[Math.Max(2, o.Text.Length)];
-                }
-                // 明細は頁ごとに Rows 行ずつ送る。要素要素は名前の行番号の固定行。
-                int recno = o.FieldName._データ種類 == DataKind.要素要素 ? int.Parse(o.FieldName.要素３) - 1
-                          : l.Row + (curPageNo - 1) * l.Record.Rows;
+                    OutRecClass o = new OutRecClass();
+                    o.FieldName = new FieldNameClass(l.Record.Name);
+                    o.Range = l.Value;
+                    o.Font = layout.Font;
+                    o.Position = new StringFormat();
+                    o.Position.LineAlignment = StringAlignment.Center;
+                    o.Jyoken.個別判定要素 = l.Record.Jyoken;
+                    if (l.Record.Text != null)
+                    {
+                        o.Text = (string[])l.Record.Text.Clone();
+                        o.IsJustify = new bool[Math.Max(2, o.Text.Length)];
+                    }
+                    // 明細は頁ごとに Rows 行ずつ送る。要素要素は名前の行番号の固定行。
+                    int recno = o.FieldName._データ種類 == DataKind.要素要素 ? int.Parse(o.FieldName.要素３) - 1
+                              : l.Row + (curPageNo - 1) * l.Record.Rows;
 
-                OnDataManager(ref o, recno);
-                if (onJudgeJyoken != null) onJudgeJyoken(ref o, dataManager, recno);
-                if (onProcessData != null) onProcessData(ref o);
-                if (!o.IsPrint) continue;
+                    OnDataManager(ref o, recno);
+                    if (onJudgeJyoken != null) onJudgeJyoken(ref o, dataManager, recno);
+                    if (onProcessData != null) onProcessData(ref o);
+                    if (!o.IsPrint) continue;
 
-                if ((flags_ & DataOnly) == 0 && l.Label != null)
-                {
-                    g_.DrawString(l.Label, layout.LabelFont, Brushes.Black, Offset(l.LabelRange, dx, dy), layout.LabelFormat);
+                    if ((flags_ & DataOnly) == 0 && l.Label != null)
+                    {
+                        g_.DrawString(l.Label, labelFont, Brushes.Black, ToPixel(l.LabelRange, origin, k), layout.LabelFormat);
+                    }
+                    DrawText(g_, o, ToPixel(o.Range, origin, k), k.Height);
                 }
-                DrawText(g_, o, Offset(o.Range, dx, dy));
             }
         }
 
-        private static RectangleF Offset(RectangleF r_, float dx_, float dy_)
+        private static RectangleF ToPixel(RectangleF r_, PointF origin_, SizeF k_)
         {
-            r_.Offset(dx_, dy_);
-            return r_;
+            return new RectangleF((r_.X + origin_.X) * k_.Width, (r_.Y + origin_.Y) * k_.Height, r_.Width * k_.Width, r_.Height * k_.Height);
         }
 
         /// <summary>
         /// Text の各行を Range を縦に等分して描く。負数は頭に△、均等割付は１文字ずつ等間隔、Stretch は横に伸ばす。
         /// </summary>
-        private static void DrawText(Graphics g_, OutRecClass o_, RectangleF r_)
+        private static void DrawText(Graphics g_, OutRecClass o_, RectangleF r_, float k_)
         {
             int n = o_.Text.Length;
             if (n == 0) return;
             float h = r_.Height / n;
-            Font font = o_.Font.Size > h * 0.9f ? new Font(o_.Font.FontFamily, h * 0.9f, o_.Font.Style, o_.Font.Unit) : o_.Font;
             System.Drawing.Drawing2D.GraphicsState state = g_.Save();
             g_.TranslateTransform(r_.X, r_.Y);
             g_.ScaleTransform(o_.Stretch, 1f);
             float w = r_.Width / o_.Stretch;
-            for (int i = 0; i < n; i++)
+            using (Font font = new Font(o_.Font.FontFamily, Math.Min(o_.Font.Size * k_, h * 0.9f), o_.Font.Style, GraphicsUnit.Pixel))
+            using (StringFormat center = new StringFormat())
             {
-                string s = (i == 0 && o_.IsMinus ? "△" : "") + (o_.Text[i] ?? "");
-                if (i < o_.IsJustify.Length && o_.IsJustify[i] && s.Length > 1)
+                center.Alignment = StringAlignment.Center;
+                center.LineAlignment = StringAlignment.Center;
+                for (int i = 0; i < n; i++)
                 {
-                    using (StringFormat center = new StringFormat())
+                    string s = (i == 0 && o_.IsMinus ? "△" : "") + (o_.Text[i] ?? "");
+                    if (i < o_.IsJustify.Length && o_.IsJustify[i] && s.Length > 1)
                     {
-                        center.Alignment = StringAlignment.Center;
-                        center.LineAlignment = StringAlignment.Center;
                         float cw = w / s.Length;
-                        for (int k = 0; k < s.Length; k++)
+                        for (int c = 0; c < s.Length; c++)
                         {
-                            g_.DrawString(s[k].ToString(), font, Brushes.Black, new RectangleF(k * cw, i * h, cw, h), center);
+                            g_.DrawString(s[c].ToString(), font, Brushes.Black, new RectangleF(c * cw, i * h, cw, h), center);
                         }
                     }
-                }
-                else
-                {
-                    g_.DrawString(s, font, Brushes.Black, new RectangleF(0, i * h, w, h), o_.Position);
+                    else
+                    {
+                        g_.DrawString(s, font, Brushes.Black, new RectangleF(0, i * h, w, h), o_.Position);
+                    }
                 }
             }
             g_.Restore(state);
-            if (font != o_.Font) font.Dispose();
         }
 
         /// <summary>
@@ -377,7 +381,7 @@ namespace Hand.Fendevio.Lambda.Print
                 perColumn = Math.Max(perColumn, (slots + columns - 1) / columns);
                 float pitch = Math.Min(Pitch, Height / perColumn);
                 float cw = Width / columns;
-                float lw = cw * 0.45f;
+                float lw = Math.Min(cw * 0.45f, 40f);
                 Font = new Font("MS Gothic", pitch * 0.7f, GraphicsUnit.Millimeter);
                 LabelFont = new Font("MS Gothic", pitch * 0.55f, GraphicsUnit.Millimeter);
                 LabelFormat.LineAlignment = StringAlignment.Center;
