@@ -171,43 +171,50 @@ namespace Hand.Fendevio.Lambda.Print
         /// </summary>
         public virtual void Draw(Graphics g_, int flags_)
         {
-            // Drawn in device pixels: Mono's DrawString places a layout rectangle in pixels
-            // whatever the PageUnit, so mm are converted here.
+            // Drawn in device pixels, text as filled paths: Mono's DrawString places text in
+            // pixels whatever the PageUnit, and on a printer at 72 dpi, while paths keep the geometry.
             g_.PageUnit = GraphicsUnit.Pixel;
+            g_.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             SizeF k = new SizeF(g_.DpiX / 25.4f, g_.DpiY / 25.4f);
             PointF origin = new PointF(margin.X + (config == null ? 0 : config.PrinterAdjust.X),
                                        margin.Y + (config == null ? 0 : config.PrinterAdjust.Y));
-            using (Font labelFont = new Font(layout.LabelFont.FontFamily, layout.LabelFont.Size * k.Height, GraphicsUnit.Pixel))
+            foreach (Layout.Line l in layout.Lines)
             {
-                foreach (Layout.Line l in layout.Lines)
+                OutRecClass o = new OutRecClass();
+                o.FieldName = new FieldNameClass(l.Record.Name);
+                o.Range = l.Value;
+                o.Font = layout.Font;
+                o.Position = new StringFormat();
+                o.Position.LineAlignment = StringAlignment.Center;
+                o.Jyoken.個別判定要素 = l.Record.Jyoken;
+                if (l.Record.Text != null)
                 {
-                    OutRecClass o = new OutRecClass();
-                    o.FieldName = new FieldNameClass(l.Record.Name);
-                    o.Range = l.Value;
-                    o.Font = layout.Font;
-                    o.Position = new StringFormat();
-                    o.Position.LineAlignment = StringAlignment.Center;
-                    o.Jyoken.個別判定要素 = l.Record.Jyoken;
-                    if (l.Record.Text != null)
-                    {
-                        o.Text = (string[])l.Record.Text.Clone();
-                        o.IsJustify = new bool[Math.Max(2, o.Text.Length)];
-                    }
-                    // 明細は頁ごとに Rows 行ずつ送る。要素要素は名前の行番号の固定行。
-                    int recno = o.FieldName._データ種類 == DataKind.要素要素 ? int.Parse(o.FieldName.要素３) - 1
-                              : l.Row + (curPageNo - 1) * l.Record.Rows;
-
-                    OnDataManager(ref o, recno);
-                    if (onJudgeJyoken != null) onJudgeJyoken(ref o, dataManager, recno);
-                    if (onProcessData != null) onProcessData(ref o);
-                    if (!o.IsPrint) continue;
-
-                    if ((flags_ & DataOnly) == 0 && l.Label != null)
-                    {
-                        g_.DrawString(l.Label, labelFont, Brushes.Black, ToPixel(l.LabelRange, origin, k), layout.LabelFormat);
-                    }
-                    DrawText(g_, o, ToPixel(o.Range, origin, k), k.Height);
+                    o.Text = (string[])l.Record.Text.Clone();
+                    o.IsJustify = new bool[Math.Max(2, o.Text.Length)];
                 }
+                // 明細は頁ごとに Rows 行ずつ送る。要素要素は名前の行番号の固定行。
+                int recno = o.FieldName._データ種類 == DataKind.要素要素 ? int.Parse(o.FieldName.要素３) - 1
+                          : l.Row + (curPageNo - 1) * l.Record.Rows;
+
+                OnDataManager(ref o, recno);
+                if (onJudgeJyoken != null) onJudgeJyoken(ref o, dataManager, recno);
+                if (onProcessData != null) onProcessData(ref o);
+                if (!o.IsPrint) continue;
+
+                if ((flags_ & DataOnly) == 0 && l.Label != null)
+                {
+                    DrawString(g_, l.Label, layout.LabelFont, layout.LabelFont.Size * k.Height, ToPixel(l.LabelRange, origin, k), layout.LabelFormat);
+                }
+                DrawText(g_, o, ToPixel(o.Range, origin, k), k.Height);
+            }
+        }
+
+        private static void DrawString(Graphics g_, string s_, Font font_, float em_, RectangleF r_, StringFormat format_)
+        {
+            using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                path.AddString(s_, font_.FontFamily, (int)font_.Style, em_, r_, format_);
+                g_.FillPath(Brushes.Black, path);
             }
         }
 
@@ -228,7 +235,7 @@ namespace Hand.Fendevio.Lambda.Print
             g_.TranslateTransform(r_.X, r_.Y);
             g_.ScaleTransform(o_.Stretch, 1f);
             float w = r_.Width / o_.Stretch;
-            using (Font font = new Font(o_.Font.FontFamily, Math.Min(o_.Font.Size * k_, h * 0.9f), o_.Font.Style, GraphicsUnit.Pixel))
+            float em = Math.Min(o_.Font.Size * k_, h * 0.9f);
             using (StringFormat center = new StringFormat())
             {
                 center.Alignment = StringAlignment.Center;
@@ -241,12 +248,12 @@ namespace Hand.Fendevio.Lambda.Print
                         float cw = w / s.Length;
                         for (int c = 0; c < s.Length; c++)
                         {
-                            g_.DrawString(s[c].ToString(), font, Brushes.Black, new RectangleF(c * cw, i * h, cw, h), center);
+                            DrawString(g_, s[c].ToString(), o_.Font, em, new RectangleF(c * cw, i * h, cw, h), center);
                         }
                     }
                     else
                     {
-                        g_.DrawString(s, font, Brushes.Black, new RectangleF(0, i * h, w, h), o_.Position);
+                        DrawString(g_, s, o_.Font, em, new RectangleF(0, i * h, w, h), o_.Position);
                     }
                 }
             }
