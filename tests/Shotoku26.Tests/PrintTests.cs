@@ -89,6 +89,8 @@ public class PrintTests
         List<string> log = new List<string>();
         Probe p = new Probe("KOB550", dm, log);
         p.MaxPageNo = (PrintUtility.RecordCount(dm.T.Tables["KOB5501"], "") + 2) / 3;
+        // As DrawKOB550 does: the zero hook reads the row, so it must not be asked past the last row.
+        p.Zero = (f, d, r) => (decimal)p.DataRows[0][r]["C11"] != 0;
         Assert.Equal(3, Preview(p));
         Assert.Contains("KOB550 p1 KOB550_D_1_C19=3", log);
         Assert.Contains("KOB550 p3 KOB550_D_1_C19=7", log);
@@ -123,5 +125,30 @@ public class PrintTests
             if (!pages.Contains(page)) pages.Add(page);
         }
         Assert.Equal(new[] { "KOA070_2 p1", "KOA070_2 p2", "KOB100 p1" }, pages);
+    }
+
+    // DrawKOC112 renames a field before the base reads it.
+    class Shift : DrawClass
+    {
+        public string Seen;
+        public Shift(DataManager dm) : base("KOB100", "ShotokuPrn26.dll", dm) { }
+        public override void OnDataManager(ref OutRecClass o, int recno)
+        {
+            if (o.FieldName.ToString() == "KOB100_T_2_1_1") o.FieldName.要素３ = "9";
+            base.OnDataManager(ref o, recno);
+            if (o.FieldName.要素３ == "9") Seen = o.Text[0];
+        }
+    }
+
+    [Fact]
+    public void ReadsTheRenamedFieldAndRejectsAnUnknownSheet()
+    {
+        DataManager dm = new DataManager();
+        dm["KOB100_T_2_1_9"].S = "shifted";
+        using (Bitmap bmp = new Bitmap(10, 10))
+        Shift p = new Shift(dm);
+        using (Graphics g = Graphics.FromImage(bmp)) p.Draw(g, 0);
+        Assert.Equal("shifted", p.Seen);
+        Assert.Throws<System.IO.FileNotFoundException>(() => new DrawClass("KOZ999", "ShotokuPrn26.dll", dm));
     }
 }
