@@ -145,8 +145,8 @@ public class PrintTests
     {
         DataManager dm = new DataManager();
         dm["KOB100_T_2_1_9"].S = "shifted";
-        using (Bitmap bmp = new Bitmap(10, 10))
         Shift p = new Shift(dm);
+        using (Bitmap bmp = new Bitmap(10, 10))
         using (Graphics g = Graphics.FromImage(bmp)) p.Draw(g, 0);
         Assert.Equal("shifted", p.Seen);
         Assert.Throws<System.IO.FileNotFoundException>(() => new DrawClass("KOZ999", "ShotokuPrn26.dll", dm));
