@@ -1,0 +1,15 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 申告書 第四表(一)(損失申告用)
+    /// </summary>
+    public class Table_KOA027 : FormMDIBase
+    {
+        public Table_KOA027(DataManager dataManager_)
+        {
+            this.D = dataManager_;
+        }
+    }
+}

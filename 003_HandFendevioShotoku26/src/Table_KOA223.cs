@@ -1,0 +1,15 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 青色申告決算書(不動産所得用) 三頁
+    /// </summary>
+    public class Table_KOA223 : FormMDIBase
+    {
+        public Table_KOA223(DataManager dataManager_)
+        {
+            this.D = dataManager_;
+        }
+    }
+}

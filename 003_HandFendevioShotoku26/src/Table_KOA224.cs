@@ -1,0 +1,15 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 青色申告決算書(不動産所得用) 四頁
+    /// </summary>
+    public class Table_KOA224 : FormMDIBase
+    {
+        public Table_KOA224(DataManager dataManager_)
+        {
+            this.D = dataManager_;
+        }
+    }
+}

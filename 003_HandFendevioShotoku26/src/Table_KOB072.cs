@@ -1,0 +1,15 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 給与所得の計算書 計算書(2)
+    /// </summary>
+    public class Table_KOB072 : FormMDIBase
+    {
+        public Table_KOB072(DataManager dataManager_)
+        {
+            this.D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 住宅借入金等特別控除額の計算明細書 計算明細書(2)
+    /// </summary>
+    public class Table_KOB132 : FormMDIBase
+    {
+        public Table_KOB132(DataManager dataManager_)
+        {
+            this.D = dataManager_;
+        }
+    }
+}

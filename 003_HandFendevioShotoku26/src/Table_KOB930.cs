@@ -1,0 +1,15 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 公益社団法人等寄附金特別控除額の計算明細書
+    /// </summary>
+    public class Table_KOB930 : FormMDIBase
+    {
+        public Table_KOB930(DataManager dataManager_)
+        {
+            this.D = dataManager_;
+        }
+    }
+}

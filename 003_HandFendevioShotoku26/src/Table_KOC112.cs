@@ -1,0 +1,17 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku26
+{
+    /// <summary>
+    /// 株式等に係る譲渡所得等の金額の計算明細書(2) 二面（KOC114の明細表 KOC1141 を入力）
+    /// </summary>
+    public class Table_KOC112 : FormMDIBase
+    {
+        public Table_KOC112(DataManager dataManager_)
+        {
+            TableLayout.AddRow(this, dataManager_, "KOC112");
+            TableLayout.AddDetail(this, dataManager_, "KOC114", 1);
+            this.D = dataManager_;
+        }
+    }
+}
