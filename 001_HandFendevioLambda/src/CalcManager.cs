@@ -33,6 +33,9 @@ namespace Hand.Fendevio.Lambda
 
         protected DataManager DataManager { get; private set; }
 
+        /// <summary>計算中に表示するメッセージ</summary>
+        public MessageManager MessageMan { get; set; }
+
         /// <summary>計算を登録します（実行は登録順）</summary>
         public void Add(ICalculate calculate_)
         {

@@ -408,6 +408,11 @@ namespace Hand.Fendevio.Lambda
         public object DataFile { get; set; }
         public object ProgressDialog2 { get; set; }
 
+        /// <summary>フレームワークのメッセージ</summary>
+        public MessageManager MessageMan { get; set; }
+        /// <summary>製品個別のメッセージ</summary>
+        public MessageManager MessageManKobetu { get; set; }
+
         #endregion
 
         #region 新規・読込・保存

@@ -134,7 +134,7 @@ namespace Hand.Fendevio.Shotoku26
                     D_[fieldNo].A == FieldAttribute.ComboBox)
                 {
                     // DefaultValueTypes must hold an entry for ID_, or the indexer throws.
-                    if (ShotokuUtility.DefaultValueTypes[ID_].GetValueType(fieldNo) == Lambda.Controls.ValueType.String)
+                    if (ShotokuUtility.DefaultValueTypes[ID_].GetValueType(fieldNo) == Lambda.Controls.ValueType.Text)
                     {
                         // 文字列型の場合
                         if (D_[fieldNo].S != "") return true;

@@ -512,7 +512,8 @@ namespace Hand.Fendevio.Lambda
             ChangeOverWriteState?.Invoke(RowBase.OverWrite);
             ChangeSelectComboBox?.Invoke(c != null && c.Attribute == FieldAttribute.ComboBox);
             ChangeRowEditState?.Invoke(ChangeRowEditStateEx());
-            ChangeCellEditState?.Invoke(new CellEditState());
+            bool text = activeRow != null && activeRow.Editor is laTextBox && !((laTextBox)activeRow.Editor).ReadOnly;
+            ChangeCellEditState?.Invoke(new CellEditState { IsCut = text, IsCopy = text, IsPaste = text });
             ChangePageState?.Invoke(false);
         }
 
