@@ -231,10 +231,6 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     public class CellEditState
     {
-        /// <summary>切り取り・コピー・貼り付けができるか</summary>
-        public bool IsCut { get; set; }
-        public bool IsCopy { get; set; }
-        public bool IsPaste { get; set; }
     }
 
     /// <summary>

@@ -13,12 +13,20 @@ namespace Shotoku26.Tests
     [CollectionDefinition("WinForms", DisableParallelization = true)]
     public class WinFormsCollection { }
 
-    /// <summary>Row を持たない帳票（簡易レイアウト）。1_2_1 からの Tab は 1_1_1 へ戻す</summary>
+    /// <summary>Row を持たない帳票（簡易レイアウト）。1_2_1 は大文字にして自分で保存し、1_2_1 からの Tab は 1_1_1 へ戻す</summary>
     public class Table_TST001 : FormMDIBase
     {
         public Table_TST001(DataManager dm_)
         {
             D = dm_;
+        }
+
+        public override void FormMDIBase_BeforeCalculate(CalcEventArgs e)
+        {
+            if (e.FNo != "TST001_T_1_2_1") return;
+            e.Handled = true;
+            D[e.FNo].SC = e.Value.ToUpper();
+            FormMDIBase_CalculatedCell(e.FNo);
         }
 
         public override void FormMDIBase_MovingCell(MoveEventArgs e)
@@ -125,17 +133,65 @@ namespace Shotoku26.Tests
             DataManager dm = NewData();
             using (Table_TST001 form = Show(dm))
             {
-                form.MoveFieldNo("TST001_D_1_C2", 1);
-                form.RowEdit(DBEditType.Clear);
                 DataTable table = dm.T.Tables["TST0011"];
-                Assert.Equal(6, table.Rows.Count);
+                table.Rows.Add(table.NewRow());
+                form.ReDraw();
+                RowList list = form.Controls.OfType<RowList>().Single();
+                Assert.Equal(6, list.meisai.DataRows.Length);
+                form.MoveFieldNo("TST001_D_1_C2", 5);
+                Assert.True(form.GetIsFinalRow());
                 Type(form, "700", Keys.Tab);
-                DataRow[] rows = table.Select("", "VIEWIDX");
-                Assert.Equal(700m, rows[1]["C2"]);
-                Assert.Equal(0m, rows[2]["C2"]);
-                Assert.Equal("TST001_D_1_C1", form.GetActiveFldNo());
-                Assert.False(form.GetIsFirstRow());
+                Assert.Equal(700m, table.Select("VIEWIDX = 6")[0]["C2"]);
+                Assert.Equal(0m, table.Select("VIEWIDX = 5")[0]["C2"]);
+                Type(form, "", Keys.Tab | Keys.Shift);
+                Assert.Equal("TST001_D_1_C2", form.GetActiveFldNo());
+                Assert.Equal(5, ((laTextBox)list.Editor).CurrentRecordNum);
             }
+        }
+
+        [Fact]
+        public void HandledInputIsStoredByTheFormOnly()
+        {
+            DataManager dm = NewData();
+            using (Table_TST001 form = Show(dm))
+            {
+                form.MoveFieldNo("TST001_T_1_2_1");
+                Type(form, "abc", Keys.Return);
+                Assert.Equal("ABC", dm["TST001_T_1_2_1"].S);
+                Assert.Equal("ABC", form.GetCell("TST001_T_1_2_1").Text);
+            }
+        }
+
+        [Fact]
+        public void InputIntoCalculatedFieldOverridesItAndBadAmountIsRefused()
+        {
+            DataManager dm = NewData();
+            dm["TST001_T_1_3_1"].A = FieldAttribute.計算;
+            using (Table_TST001 form = Show(dm))
+            {
+                form.MoveFieldNo("TST001_T_1_3_1");
+                Type(form, "９００", Keys.Return);
+                Assert.Equal(FieldAttribute.上書入力, dm["TST001_T_1_3_1"].A);
+                form.MoveFieldNo("TST001_T_1_1_1");
+                Type(form, "12", Keys.Return);
+                Assert.Equal(900m, dm["TST001_T_1_3_1"].C);
+                form.MoveFieldNo("TST001_T_1_3_1");
+                Type(form, "", Keys.Return);
+                Assert.Equal(FieldAttribute.計算, dm["TST001_T_1_3_1"].A);
+                Assert.Equal(24m, dm["TST001_T_1_3_1"].C);
+                form.MoveFieldNo("TST001_T_1_1_1");
+                Type(form, "1O0", Keys.Return);
+                Assert.Equal(12m, dm["TST001_T_1_1_1"].C);
+            }
+        }
+
+        [Fact]
+        public void MultiInputCheckStrWrapsBySjisBytes()
+        {
+            Cell cell = new Cell { MultiLine = true, MaxLine = 2, MaxInt = 4 };
+            Assert.Equal("ab所\r\n得ｶﾅ", new Row().MultiInputCheckStr(cell, "ab所得ｶﾅ税金"));
+            cell.MultiLine = false;
+            Assert.Equal("ab所", new Row().MultiInputCheckStr(cell, "ab所得"));
         }
 
         [Fact]

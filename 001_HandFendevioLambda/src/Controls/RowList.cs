@@ -37,7 +37,6 @@ namespace Hand.Fendevio.Lambda.Controls
     public class RowList : RowBase
     {
         private int topRecord;
-        private static readonly Dictionary<string, object[]> copiedRows = new Dictionary<string, object[]>();
 
         public RowList()
         {
@@ -163,57 +162,6 @@ namespace Hand.Fendevio.Lambda.Controls
             }
             PaintFixed(g, FooterFixedCells, Height - FooterHeight);
             foreach (Cell c in FooterCells) PaintCell(g, c, 0);
-        }
-
-        /// <summary>
-        /// 選択中の明細行の編集。FormMain の行編集と同じ意味で、Delete は上の行と、Insert は下の行と入れ替え、
-        /// Clear はこの位置に空行を挿入、InsertBegin はこの行を削除（後ろの行を詰める）、Copy・Paste は行の値の複写です
-        /// </summary>
-        internal void RowEdit(DBEditType type_)
-        {
-            DataRow row = RecordRow(ActiveRecord);
-            if (row == null) return;
-            DataTable table = row.Table;
-            string key = table.TableName;
-            List<DataColumn> cols = table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "VIEWIDX").ToList();
-            int rec = ActiveRecord;
-            switch (type_)
-            {
-                case DBEditType.Delete:
-                case DBEditType.Insert:
-                    DataRow other = RecordRow(type_ == DBEditType.Delete ? rec - 1 : rec + 1);
-                    if (other == null) return;
-                    object v = row["VIEWIDX"];
-                    row["VIEWIDX"] = other["VIEWIDX"];
-                    other["VIEWIDX"] = v;
-                    rec += type_ == DBEditType.Delete ? -1 : 1;
-                    break;
-                case DBEditType.Clear:
-                    int at = Convert.ToInt32(row["VIEWIDX"]);
-                    foreach (DataRow r in DataRows.Reverse().Where(r => Convert.ToInt32(r["VIEWIDX"]) >= at)) r["VIEWIDX"] = Convert.ToInt32(r["VIEWIDX"]) + 1;
-                    DataRow added = table.NewRow();
-                    added["VIEWIDX"] = at;
-                    table.Rows.Add(added);
-                    break;
-                case DBEditType.InsertBegin:
-                    table.Rows.Remove(row);
-                    int idx = 1;
-                    foreach (DataRow r in table.Select("", "VIEWIDX")) r["VIEWIDX"] = idx++;
-                    break;
-                case DBEditType.Copy:
-                    copiedRows[key] = cols.Select(c => row[c]).ToArray();
-                    return;
-                case DBEditType.Paste:
-                    object[] values;
-                    if (!copiedRows.TryGetValue(key, out values)) return;
-                    for (int i = 0; i < cols.Count; i++) row[cols[i]] = values[i];
-                    break;
-            }
-            if (MDI != null)
-            {
-                MDI.ReDraw();
-                Activate(ActiveCell, rec);
-            }
         }
     }
 }

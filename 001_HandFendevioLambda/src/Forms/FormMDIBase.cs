@@ -80,8 +80,8 @@ namespace Hand.Fendevio.Lambda
         public event Action<CellEditState> ChangeCellEditState;
         /// <summary>入力でデータが変わった</summary>
         public event EventHandler ChangeSaveState;
-        /// <summary>ページ切替の可否（この画面は１ページなので常に false）</summary>
-        public event Action<bool> ChangePageState;
+        /// <summary>前・次のページへ移れるか（この画面は１ページなので常に false）</summary>
+        public event Action<bool, bool> ChangePageState;
 
         /// <summary>
         /// 簡易レイアウトで使う帳票ID（既定は型名 Table_X の X）
@@ -373,15 +373,6 @@ namespace Hand.Fendevio.Lambda
             activeRow = row_;
         }
 
-        /// <summary>
-        /// 選択中の明細行の編集（DBEditType の意味は RowList の行編集を参照）
-        /// </summary>
-        public void RowEdit(DBEditType type_)
-        {
-            RowList list = activeRow as RowList;
-            if (list != null && d != null && !d.IsReadOnly && list.ActiveCell != null && RowBase.IsDetail(list.ActiveCell.FNo)) list.RowEdit(type_);
-        }
-
         #endregion
 
         #region 入力と計算
@@ -492,7 +483,6 @@ namespace Hand.Fendevio.Lambda
             RowList list = activeRow as RowList;
             if (list != null && list.ActiveCell != null && RowBase.IsDetail(list.ActiveCell.FNo) && d != null && !d.IsReadOnly)
             {
-                s.IsLength = true;
                 s.IsInsert = true;
                 s.IsDelete = true;
                 s.IsCopy = true;
@@ -512,9 +502,8 @@ namespace Hand.Fendevio.Lambda
             ChangeOverWriteState?.Invoke(RowBase.OverWrite);
             ChangeSelectComboBox?.Invoke(c != null && c.Attribute == FieldAttribute.ComboBox);
             ChangeRowEditState?.Invoke(ChangeRowEditStateEx());
-            bool text = activeRow != null && activeRow.Editor is laTextBox && !((laTextBox)activeRow.Editor).ReadOnly;
-            ChangeCellEditState?.Invoke(new CellEditState { IsCut = text, IsCopy = text, IsPaste = text });
-            ChangePageState?.Invoke(false);
+            ChangeCellEditState?.Invoke(new CellEditState());
+            ChangePageState?.Invoke(false, false);
         }
 
         /// <summary>
