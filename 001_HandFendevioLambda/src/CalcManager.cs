@@ -21,7 +21,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// 計算の登録と実行。DataManager は calculateAllExecute が無いとき、登録順にこれを実行します
     /// </summary>
-    public class CalcManager
+    public partial class CalcManager
     {
         private readonly List<ICalculate> calculates = new List<ICalculate>();
 
@@ -32,9 +32,6 @@ namespace Hand.Fendevio.Lambda
         }
 
         protected DataManager DataManager { get; private set; }
-
-        /// <summary>計算中に表示するメッセージ</summary>
-        public MessageManager MessageMan { get; set; }
 
         /// <summary>計算を登録します（実行は登録順）</summary>
         public void Add(ICalculate calculate_)

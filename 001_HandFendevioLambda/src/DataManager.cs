@@ -15,7 +15,7 @@ namespace Hand.Fendevio.Lambda
     /// 単一項目（FORMID_T_…, X_…, FORMID_D_…）は名前→DataItem のマップに、
     /// 明細テーブル（FORMIDn、C1..Cn、VIEWIDX）と MainMenu は DataSet T に保持します。
     /// </summary>
-    public class DataManager
+    public partial class DataManager
     {
         #region デリゲート
 
@@ -169,6 +169,13 @@ namespace Hand.Fendevio.Lambda
                 if (hookedTables.Contains(table)) continue;
                 hookedTables.Add(table);
                 SetColumnDefaults(table);
+                if (table.Columns.Contains("VIEWIDX"))
+                {
+                    // VIEWIDX は 1 からの連番をここで振る（AutoIncrement は消去後も続くため使わない）
+                    table.Columns["VIEWIDX"].AutoIncrement = false;
+                    table.Columns["VIEWIDX"].AllowDBNull = true;
+                    table.TableNewRow += Table_TableNewRow;
+                }
                 table.ColumnChanged += Table_ColumnChanged;
                 table.RowChanged += Table_RowChanged;
                 table.RowDeleted += Table_RowDeleted;
@@ -227,6 +234,11 @@ namespace Hand.Fendevio.Lambda
             return max + 1;
         }
 
+        private void Table_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        {
+            e.Row["VIEWIDX"] = NextViewIdx(e.Row.Table);
+        }
+
         private void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             if (!dbEventSuppressed && e.Row.RowState != DataRowState.Detached) Modified = true;
@@ -241,7 +253,8 @@ namespace Hand.Fendevio.Lambda
                 if (table.Columns.Contains("VIEWIDX"))
                 {
                     object v = e.Row["VIEWIDX"];
-                    if (v == DBNull.Value || Convert.ToInt32(v) == 0)
+                    // 未設定、または NewRow 後に別の行が先に追加されて重なった番号は振り直す
+                    if (v == DBNull.Value || Convert.ToInt32(v) == 0 || table.Select("VIEWIDX = " + Convert.ToInt32(v)).Length > 1)
                     {
                         bool suppressed = dbEventSuppressed;
                         dbEventSuppressed = true;
@@ -407,11 +420,6 @@ namespace Hand.Fendevio.Lambda
         /// <summary>開いているファイルのロック（FileStream）</summary>
         public object DataFile { get; set; }
         public object ProgressDialog2 { get; set; }
-
-        /// <summary>フレームワークのメッセージ</summary>
-        public MessageManager MessageMan { get; set; }
-        /// <summary>製品個別のメッセージ</summary>
-        public MessageManager MessageManKobetu { get; set; }
 
         #endregion
 

@@ -37,6 +37,7 @@ namespace Hand.Fendevio.Lambda.Controls
     public class RowList : RowBase
     {
         private int topRecord;
+        private static readonly Dictionary<string, object[]> copiedRows = new Dictionary<string, object[]>();
 
         public RowList()
         {
@@ -162,6 +163,72 @@ namespace Hand.Fendevio.Lambda.Controls
             }
             PaintFixed(g, FooterFixedCells, Height - FooterHeight);
             foreach (Cell c in FooterCells) PaintCell(g, c, 0);
+        }
+
+        /// <summary>
+        /// 選択中の明細行の編集。FormMain の行編集と同じ意味で、Delete は上の行と、Insert は下の行と入れ替え、
+        /// Clear はこの位置に空行を挿入、InsertBegin はこの行を削除（後ろの行を詰める）、Copy・Paste は行の値の複写です
+        /// </summary>
+        internal void RowEdit(DBEditType type_)
+        {
+            DataRow row = RecordRow(ActiveRecord);
+            if (row == null) return;
+            int rec = ActiveRecord;
+            bool invoke = DataManager.InvokeEvent;
+            DataManager.InvokeEvent = false;
+            try
+            {
+                if (!EditRows(type_, row, ref rec)) return;
+            }
+            finally
+            {
+                DataManager.InvokeEvent = invoke;
+            }
+            DataManager.Modified = true;
+            DataManager.ForcedInvokeCalculate(row.Table.TableName.Substring(0, 6));
+            if (MDI != null)
+            {
+                MDI.ReDraw();
+                Activate(ActiveCell, rec);
+            }
+        }
+
+        private bool EditRows(DBEditType type_, DataRow row_, ref int record_)
+        {
+            DataTable table = row_.Table;
+            List<DataColumn> cols = table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "VIEWIDX").ToList();
+            switch (type_)
+            {
+                case DBEditType.Delete:
+                case DBEditType.Insert:
+                    DataRow other = RecordRow(type_ == DBEditType.Delete ? record_ - 1 : record_ + 1);
+                    if (other == null) return false;
+                    object v = row_["VIEWIDX"];
+                    row_["VIEWIDX"] = other["VIEWIDX"];
+                    other["VIEWIDX"] = v;
+                    record_ += type_ == DBEditType.Delete ? -1 : 1;
+                    return true;
+                case DBEditType.Clear:
+                    int at = Convert.ToInt32(row_["VIEWIDX"]);
+                    foreach (DataRow r in DataRows.Reverse().Where(r => Convert.ToInt32(r["VIEWIDX"]) >= at)) r["VIEWIDX"] = Convert.ToInt32(r["VIEWIDX"]) + 1;
+                    DataRow added = table.NewRow();
+                    added["VIEWIDX"] = at;
+                    table.Rows.Add(added);
+                    return true;
+                case DBEditType.InsertBegin:
+                    table.Rows.Remove(row_);
+                    int idx = 1;
+                    foreach (DataRow r in table.Select("", "VIEWIDX")) r["VIEWIDX"] = idx++;
+                    return true;
+                case DBEditType.Copy:
+                    copiedRows[table.TableName] = cols.Select(c => row_[c]).ToArray();
+                    return false;
+                default:
+                    object[] values;
+                    if (!copiedRows.TryGetValue(table.TableName, out values)) return false;
+                    for (int i = 0; i < cols.Count; i++) row_[cols[i]] = values[i];
+                    return true;
+            }
         }
     }
 }

@@ -80,8 +80,8 @@ namespace Hand.Fendevio.Lambda
         public event Action<CellEditState> ChangeCellEditState;
         /// <summary>入力でデータが変わった</summary>
         public event EventHandler ChangeSaveState;
-        /// <summary>前・次のページへ移れるか（この画面は１ページなので常に false）</summary>
-        public event Action<bool, bool> ChangePageState;
+        /// <summary>複数ページの画面か（この画面は１ページなので常に false）</summary>
+        public event Action<bool> ChangePageState;
 
         /// <summary>
         /// 簡易レイアウトで使う帳票ID（既定は型名 Table_X の X）
@@ -373,6 +373,15 @@ namespace Hand.Fendevio.Lambda
             activeRow = row_;
         }
 
+        /// <summary>
+        /// 選択中の明細行の編集（DBEditType の意味は RowList の行編集を参照）
+        /// </summary>
+        public void RowEdit(DBEditType type_)
+        {
+            RowList list = activeRow as RowList;
+            if (list != null && d != null && !d.IsReadOnly && list.ActiveCell != null && RowBase.IsDetail(list.ActiveCell.FNo)) list.RowEdit(type_);
+        }
+
         #endregion
 
         #region 入力と計算
@@ -503,7 +512,7 @@ namespace Hand.Fendevio.Lambda
             ChangeSelectComboBox?.Invoke(c != null && c.Attribute == FieldAttribute.ComboBox);
             ChangeRowEditState?.Invoke(ChangeRowEditStateEx());
             ChangeCellEditState?.Invoke(new CellEditState());
-            ChangePageState?.Invoke(false, false);
+            ChangePageState?.Invoke(false);
         }
 
         /// <summary>
