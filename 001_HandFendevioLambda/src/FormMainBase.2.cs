@@ -36,10 +36,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>保存確認：処理を中止</summary>
     protected const string BUTTON_CANCEL = "LambdaCancel";
 
-    //起動時のツールバー配置（レイアウトの初期化で読み込む）
-    private const string TOOLBARSETTING_DEFAULT = "ToolbarSettingDefault.xml";
-
-    //起動時のドッキング配置（DockSettingLoad が初期値として扱う名前）
+    //起動時のドッキング配置の名前（このファイルは無いので DockSettingLoad はデザイナの配置に戻します）
     private const string DOCKSETTING_DEFAULT = "ultraDockManagerDefault.xml";
 
     //外部アップデートプログラム
@@ -55,10 +52,6 @@ namespace Hand.Fendevio.Lambda
     private static readonly DBEditType[] ROW_EDIT_TYPES = { DBEditType.Clear, DBEditType.InsertBegin, DBEditType.Copy, DBEditType.Paste, DBEditType.Delete, DBEditType.Insert };
 
     #endregion
-
-    //行のコピー元（テーブル名と値）
-    private string copyRowTable;
-    private object[] copyRowValues;
 
     //ツリーの選択を子画面に合わせている最中
     private bool isTreeActivating;
@@ -381,90 +374,15 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 行の編集。基底では明細（項目 "ID_D_n_Cm" のテーブル "IDn"、VIEWIDX 順）の入力中の行を編集します：
-    /// Clear=現在行に空行を挿入、InsertBegin=現在行を削除、Delete=上の行と入替、Insert=下の行と入替、
-    /// Copy・Paste=行の複写。継承先で帳票ごとの編集を加えます。
+    /// 行の編集。基底では入力中の明細の行を編集します（Clear=現在行に空行を挿入、InsertBegin=現在行を削除、
+    /// Delete=上の行と入替、Insert=下の行と入替、Copy・Paste=行の複写）。継承先で帳票ごとの編集を加えます。
     /// </summary>
     protected virtual void RowEdit(FormMDIBase mdi_, DBEditType type_)
     {
-      if (mdi_ == null || _dataManager.IsReadOnly) {
-        return;
+      if (mdi_ != null && !_dataManager.IsReadOnly) {
+        mdi_.RowEdit(type_);
+        mdi_.StateChange();
       }
-      string fNo = mdi_.GetActiveFldNo() ?? "";
-      string[] parts = fNo.Split('_');
-      if (parts.Length < 4 || parts[1] != "D" || !_dataManager.T.Tables.Contains(parts[0] + parts[2])) {
-        return;
-      }
-      DataTable table = _dataManager.T.Tables[parts[0] + parts[2]];
-      List<DataRow> rows = table.Select("", "VIEWIDX").ToList();
-      int index = ActiveRecordNum();
-      if (index < 0 || index >= rows.Count) {
-        return;
-      }
-
-      int target = index;
-      _dataManager.InvokeEvent = false;
-      try {
-        switch (type_) {
-          case DBEditType.Copy:
-            copyRowTable = table.TableName;
-            copyRowValues = rows[index].ItemArray;
-            return;
-          case DBEditType.Paste:
-            if (copyRowTable != table.TableName) {
-              return;
-            }
-            foreach (DataColumn column in table.Columns) {
-              if (column.ColumnName != "VIEWIDX") {
-                rows[index][column] = copyRowValues[column.Ordinal];
-              }
-            }
-            break;
-          case DBEditType.Clear:
-            DataRow blank = table.NewRow();
-            table.Rows.Add(blank);
-            rows.Insert(index, blank);
-            break;
-          case DBEditType.InsertBegin:
-            rows[index].Delete();
-            rows.RemoveAt(index);
-            target = Math.Max(0, Math.Min(index, rows.Count - 1));
-            break;
-          case DBEditType.Delete:
-          case DBEditType.Insert:
-            target = type_ == DBEditType.Delete ? index - 1 : index + 1;
-            if (target < 0 || target >= rows.Count) {
-              return;
-            }
-            DataRow moved = rows[index];
-            rows[index] = rows[target];
-            rows[target] = moved;
-            break;
-        }
-        for (int i = 0; i < rows.Count; i++) {
-          rows[i]["VIEWIDX"] = i + 1;
-        }
-      } finally {
-        _dataManager.InvokeEvent = true;
-      }
-      _dataManager.Modified = true;
-      _dataManager.ForcedInvokeCalculate(parts[0]);
-      RedrawMDIChildren();
-      mdi_.StateChange();
-      mdi_.MoveFieldNo(fNo, target);
-    }
-
-    /// <summary>入力中の明細の行（0始まり、入力中でなければ -1）</summary>
-    private int ActiveRecordNum()
-    {
-      Control editor = ActiveEditor();
-      if (editor is laTextBox) {
-        return ((laTextBox)editor).CurrentRecordNum;
-      }
-      if (editor is laComboBox) {
-        return ((laComboBox)editor).CurrentRecordNum;
-      }
-      return -1;
     }
 
     //--------------------------------------------------------------------
@@ -906,11 +824,11 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>複数ページの子画面ではページ変更ツールバーを表示します。</summary>
-    protected void ChangePageState(bool isPrevPage_, bool isNextPage_)
+    protected void ChangePageState(bool isMultiPage_)
     {
-      ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = isPrevPage_ || isNextPage_;
-      MenuEnableSetSub("前のページ", isPrevPage_);
-      MenuEnableSetSub("次のページ", isNextPage_);
+      ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = isMultiPage_;
+      MenuEnableSetSub("前のページ", isMultiPage_);
+      MenuEnableSetSub("次のページ", isMultiPage_);
     }
 
     /// <summary>互換チェックのペインを閉じます。</summary>
@@ -1143,9 +1061,8 @@ namespace Hand.Fendevio.Lambda
     {
       string[] tools = { "デバッグ", "非圧縮", "繰越変換モード", "上書き", "データ名" };
       string[] bars = { "MainMenu", "Gyo_Edit_ToolBar", "ページ変更ツールバー", "情報ツールバー" };
-      string defaultFile = Path.Combine(Application.StartupPath, TOOLBARSETTING_DEFAULT);
-      if ((!tools.All(ultraToolbarsManager1.Tools.Exists) || !bars.All(ultraToolbarsManager1.Toolbars.Exists)) && File.Exists(defaultFile)) {
-        ultraToolbarsManager1.LoadFromXml(defaultFile);
+      if (!tools.All(ultraToolbarsManager1.Tools.Exists) || !bars.All(ultraToolbarsManager1.Toolbars.Exists)) {
+        ultraToolbarsManager1.LoadComponentSettings();
       }
       MenuInitialize();
     }
@@ -1159,7 +1076,7 @@ namespace Hand.Fendevio.Lambda
       try {
         ultraToolbarsManager1.BeginUpdate();
         try {
-          ultraToolbarsManager1.LoadFromXml(Path.Combine(Application.StartupPath, TOOLBARSETTING_DEFAULT));
+          ultraToolbarsManager1.LoadComponentSettings();
           ToolBarVersionUp();
           MenuVisibleSet("デバッグ", configManager.Setting.IsDebugMode);
           ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = false;
@@ -1174,18 +1091,6 @@ namespace Hand.Fendevio.Lambda
         return true;
       } catch (Exception) {
         return false;
-      }
-    }
-
-    /// <summary>
-    /// 起動時（デザイナの状態）の配置を初期化用に書き出します。
-    /// </summary>
-    private void DefaultSettingSave()
-    {
-      try {
-        ultraToolbarsManager1.SaveAsXml(Path.Combine(Application.StartupPath, TOOLBARSETTING_DEFAULT), true);
-        ultraDockManager1.SaveAsXML(Path.Combine(Application.StartupPath, DOCKSETTING_DEFAULT));
-      } catch (Exception) {
       }
     }
   }

@@ -353,9 +353,6 @@ namespace Hand.Fendevio.Lambda
       this.panel1.ResumeLayout(false);
       this.ResumeLayout(false);
       this.PerformLayout();
-
-      //この状態を「レイアウトの初期化」の配置として書き出す
-      this.DefaultSettingSave();
     }
 
     #endregion

@@ -65,8 +65,7 @@ namespace Shotoku26.Tests
             }
         }
 
-        private static readonly string[] SettingFiles = { "ToolbarSetting.xml", "DockSetting_Main.xml", ConfigManager.SETTING_FILENAME,
-            "ToolbarSettingDefault.xml", "ultraDockManagerDefault.xml" };
+        private static readonly string[] SettingFiles = { "ToolbarSetting.xml", "DockSetting_Main.xml", ConfigManager.SETTING_FILENAME };
 
         private readonly string dataFile = Path.GetTempFileName();
 
