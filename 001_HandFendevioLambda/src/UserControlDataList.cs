@@ -167,6 +167,24 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>
+        /// 閉じるときに列の幅・順序を保存します。
+        /// </summary>
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            if (grid.Columns.Count > 0)
+            {
+                try
+                {
+                    SaveGridSetting();
+                }
+                catch (Exception)
+                {
+                }
+            }
+            base.OnHandleDestroyed(e);
+        }
+
+        /// <summary>
         /// 保存された列の幅・順序の設定で、列のキーを置き換えます（旧版の列名の移行）。
         /// </summary>
         public static void GridSettingFileFix(string oldKey_, string newKey_)
