@@ -24,12 +24,24 @@ namespace Shotoku26.Tests
                     System.Data.DataTable menu = mainMenuDataSet.Tables["MainMenu"];
                     menu.Rows.Add("KKIHON", "KIHON", "基本情報", "", "", 1, 1, true, true, "");
                     menu.Rows.Add("KZKIHO", "KIHON", "税理士情報", "", "", 2, 1, true, true, "");
+                    menu.Rows.Add("KOA210", "KIHON", "青色決算書", "", "", 3, 1, true, true, "");
+                    menu.Rows.Add("KOA211", "KIHON", "一頁", "KOA210", "KIHON", 1, 2, true, true, "");
+                    menu.Rows.Add("KOA212", "KIHON", "二頁", "KOA210", "KIHON", 2, 2, false, true, "");
                     _dataManager.T.Tables.Add(menu.Copy());
                     AddToolPopup(2, "基本情報", "(&1)基本情報", true);
                 };
             }
 
             public DataManager Data { get { return _dataManager; } }
+
+            public System.Collections.Generic.List<DBEditType> RowEdits = new System.Collections.Generic.List<DBEditType>();
+
+            protected override void RowEdit(FormMDIBase mdi_, DBEditType type_)
+            {
+                RowEdits.Add(type_);
+            }
+
+            public bool Reset() { return UltraSettingReset(); }
 
             public void Click(string key) { ultraToolbarsManager1_ToolClick(this, new ToolClickEventArgs(Toolbars.Tools[key], null)); }
 
@@ -198,6 +210,42 @@ namespace Shotoku26.Tests
             Assert.False(w.Toolbars.Toolbars["標準"].Visible);
             Assert.Equal("開く(&K)", w.Toolbars.Tools["開く"].SharedProps.Caption);
             ConfigManager.GetInstance().Setting.IsTooltipShow = true;
+            Close(w);
+        }
+    
+        // Rule: a parent form row becomes a popup (tool and node keyed "ID_KUBUN") holding its visible children only;
+        // the row tools send the DBEditType that FormMain's RowEdit gives that meaning (Delete = move up, Clear = insert).
+        [Fact]
+        public void MenuHierarchyAndRowToolTypes()
+        {
+            MainWindow w = Open();
+            w.Click("新規作成");
+            PopupMenuTool parent = (PopupMenuTool)w.Toolbars.Tools["KOA210_KIHON"];
+            Assert.True(parent.Tools.Exists("KOA211_KIHON"));
+            Assert.False(w.Toolbars.Tools.Exists("KOA212_KIHON"));
+            Assert.True(w.TreeTyohyo.Nodes["基本情報"].Nodes["KOA210_KIHON"].Nodes.Exists("KOA211_KIHON"));
+
+            foreach (string key in new[] { "上へ移動", "下へ移動", "行の挿入", "行の削除", "行のコピー", "行の貼付け" }) {
+                w.Click(key);
+            }
+            Assert.Equal(new[] { DBEditType.Delete, DBEditType.Insert, DBEditType.Clear, DBEditType.InsertBegin, DBEditType.Copy, DBEditType.Paste }, w.RowEdits.ToArray());
+            Close(w);
+        }
+
+        // Job: レイアウトの初期化 puts back the designer layout after the saved one was loaded, keeping the form menus.
+        [Fact]
+        public void LayoutResetRestoresDesignerLayout()
+        {
+            MainWindow w = Open();
+            w.Toolbars.Toolbars["標準"].Visible = false;
+            Close(w);
+
+            w = Open();
+            w.Click("新規作成");
+            Assert.False(w.Toolbars.Toolbars["標準"].Visible);
+            Assert.True(w.Reset());
+            Assert.True(w.Toolbars.Toolbars["標準"].Visible);
+            Assert.True(w.Toolbars.Tools.Exists("KKIHON_KIHON"));
             Close(w);
         }
     }
