@@ -533,16 +533,19 @@ namespace Hand.Fendevio.Lambda
         popup.SharedProps.Caption = parentKey_;
         ultraToolbarsManager1.Tools.Add(popup);
       }
-      UltraTreeNode root;
+      //ツリーのルートはメインメニューに置かれた区分だけ
+      UltraTreeNode root = null;
       if (ultraTreeTyohyoMenu.Nodes.Exists(parentKey_)) {
         root = ultraTreeTyohyoMenu.Nodes[parentKey_];
-      } else {
+      } else if (UtilityToolbar.IsContainTool(ultraToolbarsManager1, parentKey_)) {
         root = new UltraTreeNode(parentKey_, parentKey_);
         ultraTreeTyohyoMenu.Nodes.Add(root);
         SortTreeRoots();
       }
-      AddMenuItems(menu, kubun_, "", (PopupMenuTool)ultraToolbarsManager1.Tools[parentKey_], root.Nodes);
-      root.Expanded = true;
+      AddMenuItems(menu, kubun_, "", (PopupMenuTool)ultraToolbarsManager1.Tools[parentKey_], root == null ? null : root.Nodes);
+      if (root != null) {
+        root.Expanded = true;
+      }
     }
 
     // 親帳票 parentId_ の子（トップは PARENT_ID が空）をツールとノードにします。
@@ -566,9 +569,11 @@ namespace Hand.Fendevio.Lambda
         popup_.Tools.AddTool(key);
 
         UltraTreeNode node = new UltraTreeNode(key, caption);
-        nodes_.Add(node);
+        if (nodes_ != null) {
+          nodes_.Add(node);
+        }
         if (hasChild) {
-          AddMenuItems(menu_, kubun_, row["ID"].ToString(), (PopupMenuTool)tool, node.Nodes);
+          AddMenuItems(menu_, kubun_, row["ID"].ToString(), (PopupMenuTool)tool, nodes_ == null ? null : node.Nodes);
         }
       }
     }
@@ -1003,7 +1008,6 @@ namespace Hand.Fendevio.Lambda
       if (!ultraToolbarsManager1.Toolbars.Exists("情報ツールバー")) {
         return;
       }
-      ultraToolbarsManager1.Toolbars["情報ツールバー"].Visible = true;
       foreach (ToolBase tool in ultraToolbarsManager1.Toolbars["情報ツールバー"].Tools) {
         MenuEnableSetSub(tool.Key, false);
       }
