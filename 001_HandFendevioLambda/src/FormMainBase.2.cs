@@ -152,6 +152,10 @@ namespace Hand.Fendevio.Lambda
       if (editor == null) {
         return;
       }
+      //選択が無ければセルの内容全体
+      if (editor.SelectionLength == 0) {
+        editor.SelectAll();
+      }
       if (key_ == "コピー") {
         editor.Copy();
       } else if (!editor.ReadOnly && !_dataManager.IsReadOnly) {
@@ -797,9 +801,9 @@ namespace Hand.Fendevio.Lambda
     {
       TextBoxBase editor = ActiveEditor() as TextBoxBase;
       bool canEdit = editor != null && !editor.ReadOnly && !_dataManager.IsReadOnly;
-      bool selected = editor != null && editor.SelectionLength > 0;
-      MenuEnableSetSub("切り取り", canEdit && selected);
-      MenuEnableSetSub("コピー", selected);
+      bool hasText = editor != null && editor.TextLength > 0;
+      MenuEnableSetSub("切り取り", canEdit && hasText);
+      MenuEnableSetSub("コピー", hasText);
       MenuEnableSetSub("貼り付け", canEdit);
     }
 
