@@ -69,7 +69,8 @@ namespace Hand.Fendevio.Lambda
         所得税 = ptShotoku,
     }
 
-    public enum DataStatusType { NORMAL }
+    /// <summary>データのステータス（X_STATUS）：通常・完了・申告済</summary>
+    public enum DataStatusType { NORMAL, COMPLETE, SUBMITTED }
 
     public enum OldTSetVersionUpType { None, Shotoku }
 
