@@ -36,10 +36,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>保存確認：処理を中止</summary>
     protected const string BUTTON_CANCEL = "LambdaCancel";
 
-    //起動時のツールバー配置（レイアウトの初期化で読み込む）
-    private const string TOOLBARSETTING_DEFAULT = "ToolbarSettingDefault.xml";
-
-    //起動時のドッキング配置（DockSettingLoad が初期値として扱う名前）
+    //起動時のドッキング配置の名前（このファイルは無いので DockSettingLoad はデザイナの配置に戻します）
     private const string DOCKSETTING_DEFAULT = "ultraDockManagerDefault.xml";
 
     //外部アップデートプログラム
@@ -377,7 +374,7 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 行の編集。基底では明細の選択中の行を編集します（Clear=現在行に空行を挿入、InsertBegin=現在行を削除、
+    /// 行の編集。基底では入力中の明細の行を編集します（Clear=現在行に空行を挿入、InsertBegin=現在行を削除、
     /// Delete=上の行と入替、Insert=下の行と入替、Copy・Paste=行の複写）。継承先で帳票ごとの編集を加えます。
     /// </summary>
     protected virtual void RowEdit(FormMDIBase mdi_, DBEditType type_)
@@ -536,16 +533,19 @@ namespace Hand.Fendevio.Lambda
         popup.SharedProps.Caption = parentKey_;
         ultraToolbarsManager1.Tools.Add(popup);
       }
-      UltraTreeNode root;
+      //ツリーのルートはメインメニューに置かれた区分だけ
+      UltraTreeNode root = null;
       if (ultraTreeTyohyoMenu.Nodes.Exists(parentKey_)) {
         root = ultraTreeTyohyoMenu.Nodes[parentKey_];
-      } else {
+      } else if (UtilityToolbar.IsContainTool(ultraToolbarsManager1, parentKey_)) {
         root = new UltraTreeNode(parentKey_, parentKey_);
         ultraTreeTyohyoMenu.Nodes.Add(root);
         SortTreeRoots();
       }
-      AddMenuItems(menu, kubun_, "", (PopupMenuTool)ultraToolbarsManager1.Tools[parentKey_], root.Nodes);
-      root.Expanded = true;
+      AddMenuItems(menu, kubun_, "", (PopupMenuTool)ultraToolbarsManager1.Tools[parentKey_], root == null ? null : root.Nodes);
+      if (root != null) {
+        root.Expanded = true;
+      }
     }
 
     // 親帳票 parentId_ の子（トップは PARENT_ID が空）をツールとノードにします。
@@ -569,9 +569,11 @@ namespace Hand.Fendevio.Lambda
         popup_.Tools.AddTool(key);
 
         UltraTreeNode node = new UltraTreeNode(key, caption);
-        nodes_.Add(node);
+        if (nodes_ != null) {
+          nodes_.Add(node);
+        }
         if (hasChild) {
-          AddMenuItems(menu_, kubun_, row["ID"].ToString(), (PopupMenuTool)tool, node.Nodes);
+          AddMenuItems(menu_, kubun_, row["ID"].ToString(), (PopupMenuTool)tool, nodes_ == null ? null : node.Nodes);
         }
       }
     }
@@ -1006,7 +1008,6 @@ namespace Hand.Fendevio.Lambda
       if (!ultraToolbarsManager1.Toolbars.Exists("情報ツールバー")) {
         return;
       }
-      ultraToolbarsManager1.Toolbars["情報ツールバー"].Visible = true;
       foreach (ToolBase tool in ultraToolbarsManager1.Toolbars["情報ツールバー"].Tools) {
         MenuEnableSetSub(tool.Key, false);
       }
@@ -1064,9 +1065,8 @@ namespace Hand.Fendevio.Lambda
     {
       string[] tools = { "デバッグ", "非圧縮", "繰越変換モード", "上書き", "データ名" };
       string[] bars = { "MainMenu", "Gyo_Edit_ToolBar", "ページ変更ツールバー", "情報ツールバー" };
-      string defaultFile = Path.Combine(Application.StartupPath, TOOLBARSETTING_DEFAULT);
-      if ((!tools.All(ultraToolbarsManager1.Tools.Exists) || !bars.All(ultraToolbarsManager1.Toolbars.Exists)) && File.Exists(defaultFile)) {
-        ultraToolbarsManager1.LoadFromXml(defaultFile);
+      if (!tools.All(ultraToolbarsManager1.Tools.Exists) || !bars.All(ultraToolbarsManager1.Toolbars.Exists)) {
+        ultraToolbarsManager1.LoadComponentSettings();
       }
       MenuInitialize();
     }
@@ -1080,7 +1080,7 @@ namespace Hand.Fendevio.Lambda
       try {
         ultraToolbarsManager1.BeginUpdate();
         try {
-          ultraToolbarsManager1.LoadFromXml(Path.Combine(Application.StartupPath, TOOLBARSETTING_DEFAULT));
+          ultraToolbarsManager1.LoadComponentSettings();
           ToolBarVersionUp();
           MenuVisibleSet("デバッグ", configManager.Setting.IsDebugMode);
           ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = false;
@@ -1095,18 +1095,6 @@ namespace Hand.Fendevio.Lambda
         return true;
       } catch (Exception) {
         return false;
-      }
-    }
-
-    /// <summary>
-    /// 起動時（デザイナの状態）の配置を初期化用に書き出します。
-    /// </summary>
-    private void DefaultSettingSave()
-    {
-      try {
-        ultraToolbarsManager1.SaveAsXml(Path.Combine(Application.StartupPath, TOOLBARSETTING_DEFAULT), true);
-        ultraDockManager1.SaveAsXML(Path.Combine(Application.StartupPath, DOCKSETTING_DEFAULT));
-      } catch (Exception) {
       }
     }
   }

@@ -173,46 +173,61 @@ namespace Hand.Fendevio.Lambda.Controls
         {
             DataRow row = RecordRow(ActiveRecord);
             if (row == null) return;
-            DataTable table = row.Table;
-            string key = table.TableName;
-            List<DataColumn> cols = table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "VIEWIDX").ToList();
             int rec = ActiveRecord;
-            switch (type_)
+            bool invoke = DataManager.InvokeEvent;
+            DataManager.InvokeEvent = false;
+            try
             {
-                case DBEditType.Delete:
-                case DBEditType.Insert:
-                    DataRow other = RecordRow(type_ == DBEditType.Delete ? rec - 1 : rec + 1);
-                    if (other == null) return;
-                    object v = row["VIEWIDX"];
-                    row["VIEWIDX"] = other["VIEWIDX"];
-                    other["VIEWIDX"] = v;
-                    rec += type_ == DBEditType.Delete ? -1 : 1;
-                    break;
-                case DBEditType.Clear:
-                    int at = Convert.ToInt32(row["VIEWIDX"]);
-                    foreach (DataRow r in DataRows.Reverse().Where(r => Convert.ToInt32(r["VIEWIDX"]) >= at)) r["VIEWIDX"] = Convert.ToInt32(r["VIEWIDX"]) + 1;
-                    DataRow added = table.NewRow();
-                    added["VIEWIDX"] = at;
-                    table.Rows.Add(added);
-                    break;
-                case DBEditType.InsertBegin:
-                    table.Rows.Remove(row);
-                    int idx = 1;
-                    foreach (DataRow r in table.Select("", "VIEWIDX")) r["VIEWIDX"] = idx++;
-                    break;
-                case DBEditType.Copy:
-                    copiedRows[key] = cols.Select(c => row[c]).ToArray();
-                    return;
-                case DBEditType.Paste:
-                    object[] values;
-                    if (!copiedRows.TryGetValue(key, out values)) return;
-                    for (int i = 0; i < cols.Count; i++) row[cols[i]] = values[i];
-                    break;
+                if (!EditRows(type_, row, ref rec)) return;
             }
+            finally
+            {
+                DataManager.InvokeEvent = invoke;
+            }
+            DataManager.Modified = true;
+            DataManager.ForcedInvokeCalculate(row.Table.TableName.Substring(0, 6));
             if (MDI != null)
             {
                 MDI.ReDraw();
                 Activate(ActiveCell, rec);
+            }
+        }
+
+        private bool EditRows(DBEditType type_, DataRow row_, ref int record_)
+        {
+            DataTable table = row_.Table;
+            List<DataColumn> cols = table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "VIEWIDX").ToList();
+            switch (type_)
+            {
+                case DBEditType.Delete:
+                case DBEditType.Insert:
+                    DataRow other = RecordRow(type_ == DBEditType.Delete ? record_ - 1 : record_ + 1);
+                    if (other == null) return false;
+                    object v = row_["VIEWIDX"];
+                    row_["VIEWIDX"] = other["VIEWIDX"];
+                    other["VIEWIDX"] = v;
+                    record_ += type_ == DBEditType.Delete ? -1 : 1;
+                    return true;
+                case DBEditType.Clear:
+                    int at = Convert.ToInt32(row_["VIEWIDX"]);
+                    foreach (DataRow r in DataRows.Reverse().Where(r => Convert.ToInt32(r["VIEWIDX"]) >= at)) r["VIEWIDX"] = Convert.ToInt32(r["VIEWIDX"]) + 1;
+                    DataRow added = table.NewRow();
+                    added["VIEWIDX"] = at;
+                    table.Rows.Add(added);
+                    return true;
+                case DBEditType.InsertBegin:
+                    table.Rows.Remove(row_);
+                    int idx = 1;
+                    foreach (DataRow r in table.Select("", "VIEWIDX")) r["VIEWIDX"] = idx++;
+                    return true;
+                case DBEditType.Copy:
+                    copiedRows[table.TableName] = cols.Select(c => row_[c]).ToArray();
+                    return false;
+                default:
+                    object[] values;
+                    if (!copiedRows.TryGetValue(table.TableName, out values)) return false;
+                    for (int i = 0; i < cols.Count; i++) row_[cols[i]] = values[i];
+                    return true;
             }
         }
     }

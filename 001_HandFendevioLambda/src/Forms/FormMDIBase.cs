@@ -80,7 +80,7 @@ namespace Hand.Fendevio.Lambda
         public event Action<CellEditState> ChangeCellEditState;
         /// <summary>入力でデータが変わった</summary>
         public event EventHandler ChangeSaveState;
-        /// <summary>ページ切替の可否（この画面は１ページなので常に false）</summary>
+        /// <summary>複数ページの画面か（この画面は１ページなので常に false）</summary>
         public event Action<bool> ChangePageState;
 
         /// <summary>
@@ -492,7 +492,6 @@ namespace Hand.Fendevio.Lambda
             RowList list = activeRow as RowList;
             if (list != null && list.ActiveCell != null && RowBase.IsDetail(list.ActiveCell.FNo) && d != null && !d.IsReadOnly)
             {
-                s.IsLength = true;
                 s.IsInsert = true;
                 s.IsDelete = true;
                 s.IsCopy = true;
