@@ -26,6 +26,7 @@ namespace Shotoku26.Tests
             public bool Open(FormOpen f) { return FormOpenShowProc(f, "データを開く", "02", null); }
             public void DeleteStatus(FormOpen f) { DeleteStatusFormShowProc(f, null); }
             public void Zeirishi(FormSearch f) { ZeirishiIkkatuProc(f, FormOpen.DataColumnInitialize); }
+            public void Kurikoshi(FormOpen f, Action<DataManager> p) { FormKurikoshiShowProc(f, p, "データ繰越", "04-1", null); }
         }
 
         private readonly string dir = Path.Combine(Path.GetTempPath(), "dialogs" + Guid.NewGuid().ToString("N"));
@@ -238,6 +239,62 @@ namespace Shotoku26.Tests
                 dm.Load(path);
                 Assert.Equal("山田太郎", dm["KZKIHO_T_1_1_5"].S);
                 dm.CloseProcess();
+            }
+        }
+
+        // Job C1: 繰越。元のデータから作ったデータを今のデータのフォルダに保存し、元は変えない。選ばずに実行しても進まない
+        [Fact]
+        public void KurikoshiSavesIntoDataFolder()
+        {
+            string old = Path.Combine(dir, "old");
+            Directory.CreateDirectory(old);
+            File.Move(SaveData("a.dat"), Path.Combine(old, "a.dat"));
+            DataFileUtility.DataFolder = dir;
+            using (TestMain main = new TestMain(template))
+            using (FormOpen f = new FormOpen { Folder = old })
+            {
+                Drive<FormOpen>(o =>
+                {
+                    o.OKButton.PerformClick();
+                    Assert.Equal(DialogResult.None, o.DialogResult);
+                    Check(o, 0);
+                    o.OKButton.PerformClick();
+                });
+                main.Kurikoshi(f, dm => dm["X_JUNBI"].SS = "準備");
+            }
+            Assert.Null(driveError);
+            Assert.Equal(dir, DataFileUtility.DataFolder);
+            Assert.Equal("準備", DataFileUtility.GetFieldValue(Path.Combine(dir, "a.dat"), "X_JUNBI"));
+            Assert.Equal("", DataFileUtility.GetFieldValue(Path.Combine(old, "a.dat"), "X_JUNBI"));
+        }
+
+        // Job A7: スタート画面。無くなったファイルは開かず、新規作成は "New"
+        [Fact]
+        public void OpeningPage()
+        {
+            string a = SaveData("a.dat");
+            Setting setting = ConfigManager.GetInstance().Setting;
+            List<string> log = setting.OpenFileLog;
+            setting.OpenFileLog = new List<string> { Path.Combine(dir, "gone.dat"), a };
+            try
+            {
+                using (FormOpening f = new FormOpening { DataManager = template })
+                {
+                    f.Show();
+                    DataGridView grid = f.DataList.Grid;
+                    grid.CurrentCell = grid.Rows[0].Cells[UserControlDataList.COLUMN_FILENAME];
+                    f.OpenButton.PerformClick();
+                    Assert.Equal("", f.FileName);
+                    grid.CurrentCell = grid.Rows[1].Cells[UserControlDataList.COLUMN_FILENAME];
+                    f.OpenButton.PerformClick();
+                    Assert.Equal(a, f.FileName);
+                    f.NewButton.PerformClick();
+                    Assert.Equal(FormOpening.NEW, f.FileName);
+                }
+            }
+            finally
+            {
+                setting.OpenFileLog = log;
             }
         }
 

@@ -18,7 +18,7 @@ namespace Hand.Fendevio.Lambda
         public const string NEW = "New";
 
         /// <summary>メッセージ：ファイルが見つからない（&lt;0&gt; = ファイル）</summary>
-        public const string MESSAGEID_NOTFOUND = "M146";
+        public const string MESSAGEID_NOTFOUND = "M145";
 
         private readonly UserControlDataList dataList = new UserControlDataList();
         private readonly Button buttonNew = new Button();

@@ -20,7 +20,7 @@ namespace Hand.Fendevio.Lambda
         public const string MASTER_FILENAME = "ZeirishiMaster.xml";
 
         /// <summary>メッセージ：登録名が入力されていない</summary>
-        public const string MESSAGEID_NONAME = "M149";
+        public const string MESSAGEID_NONAME = "M146";
 
         /// <summary>税理士情報の項目（所得税の税理士情報 KZKIHO）</summary>
         public static readonly string[] ZeirishiFields = {
