@@ -119,6 +119,32 @@ namespace Shotoku26.Tests
             }
         }
 
+        // データを開く画面のプロパティでファイル名を変える。既にある名前には変えない
+        [Fact]
+        public void RenameInProperty()
+        {
+            SaveData("a.dat");
+            SaveData("b.dat");
+            using (DialogPropertyEdit pe = new DialogPropertyEdit())
+            using (FormOpen f = new FormOpen { Folder = dir, PropertyEdit = pe })
+            {
+                f.Show();
+                f.DataList.Grid.CurrentCell = f.DataList.Grid.Rows[0].Cells[UserControlDataList.COLUMN_FILENAME];
+                Drive<DialogPropertyEdit>(p =>
+                {
+                    p.NewName = "b.dat";
+                    p.OKButton.PerformClick();
+                    Assert.Equal(DialogResult.None, p.DialogResult);
+                    p.NewName = "c.dat";
+                    p.OKButton.PerformClick();
+                });
+                f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "プロパティ").PerformClick();
+                Assert.Equal(new[] { "b", "c" }, ((DataTable)f.DataList.Grid.DataSource).Rows.Cast<DataRow>().Select(r => r[UserControlDataList.COLUMN_FILENAME]));
+            }
+            Assert.Null(driveError);
+            Assert.True(File.Exists(Path.Combine(dir, "c.dat")) && !File.Exists(Path.Combine(dir, "a.dat")));
+        }
+
         // Job B4/B5: 2つをバックアップし、1つをリストア。選ばずに実行しても何もしない
         [Fact]
         public void BackupTwoRestoreOne()

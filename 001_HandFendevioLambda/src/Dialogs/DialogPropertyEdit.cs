@@ -65,9 +65,14 @@ namespace Hand.Fendevio.Lambda
             get { return buttonOK; }
         }
 
-        protected override void OnLoad(EventArgs e)
+        /// <summary>一覧の画面から何度も開かれるため、表示のたびに対象のファイルを読みます</summary>
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            base.OnLoad(e);
+            base.OnVisibleChanged(e);
+            if (!Visible)
+            {
+                return;
+            }
             textName.Text = Path.GetFileName(FilePath);
             labelInfo.Text = "フォルダ：" + Path.GetDirectoryName(FilePath)
                 + "\n更新日時：" + File.GetLastWriteTime(FilePath).ToString("yyyy/MM/dd HH:mm")
