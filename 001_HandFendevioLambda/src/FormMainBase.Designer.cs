@@ -73,6 +73,13 @@ namespace Hand.Fendevio.Lambda
       this.messageSetting6 = new MessageSetting();
       this.messageSetting7 = new MessageSetting();
       this.messageSetting8 = new MessageSetting();
+      this.messageSetting9 = new MessageSetting();
+      this.messageSetting10 = new MessageSetting();
+      this.messageSetting11 = new MessageSetting();
+      this.messageSetting12 = new MessageSetting();
+      this.messageSetting13 = new MessageSetting();
+      this.messageSetting14 = new MessageSetting();
+      this.messageSetting15 = new MessageSetting();
       this.ultraTabbedMdiManager1 = new UltraTabbedMdiManager(this.components);
       this.ultraToolTipManager1 = new UltraToolTipManager(this.components);
       this.ultraTreeTyohyoMenu = new FendevioTree();
@@ -237,13 +244,25 @@ namespace Hand.Fendevio.Lambda
       // 
       this.MessageSettingSet(this.messageSetting8, "M131", "互換チェック", "エラーが存在します。\r\nアラートリストペインを確認して下さい。", "", MessageIconType.Information);
       // 
+      // messageSetting9～15：データファイルのダイアログ
+      // 
+      this.MessageSettingSet(this.messageSetting9, "M140", "<0>", "データが選択されていません。\r\n処理するデータを選択して下さい。", "", MessageIconType.Information);
+      this.MessageSettingSet(this.messageSetting10, "M141", "データを開く", "データを開けませんでした。\r\n<0>", "<1>", MessageIconType.Error);
+      this.MessageSettingSet(this.messageSetting11, "M142", "データを開く", "データは他で使用中のため、読み取り専用で開きました。\r\n<0>", "", MessageIconType.Information);
+      this.MessageSettingSet(this.messageSetting12, "M143", "データ名の変更", "データ名を変更できませんでした。", "<0>", MessageIconType.Error);
+      this.MessageSettingSet(this.messageSetting13, "M144", "<0>", "<0>の結果は次のとおりです。", "<1>", MessageIconType.Information);
+      this.MessageSettingSet(this.messageSetting14, "M145", "データを開く", "データが見つかりません。\r\n<0>", "", MessageIconType.Error);
+      this.MessageSettingSet(this.messageSetting15, "M146", "税理士マスタ", "登録名が入力されていません。", "", MessageIconType.Information);
+      // 
       // messageManagerLambda（framework のメッセージ）、messageManagerKobetu（継承先が設定）
       // 
       this.messageManagerLambda.MessageButtons.AddRange(new MessageButton[] {
         this.messageButton1, this.messageButton2, this.messageButton3, this.messageButton4});
       this.messageManagerLambda.MessageSettings.AddRange(new MessageSetting[] {
         this.messageSetting1, this.messageSetting2, this.messageSetting3, this.messageSetting4,
-        this.messageSetting5, this.messageSetting6, this.messageSetting7, this.messageSetting8});
+        this.messageSetting5, this.messageSetting6, this.messageSetting7, this.messageSetting8,
+        this.messageSetting9, this.messageSetting10, this.messageSetting11, this.messageSetting12,
+        this.messageSetting13, this.messageSetting14, this.messageSetting15});
       // 
       // ultraTabbedMdiManager1
       // 
