@@ -32,6 +32,8 @@ namespace Shotoku26.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "dialogs" + Guid.NewGuid().ToString("N"));
         private readonly DataManager template = new DataManager { Edition = 2014, Version = "1.2", Ban = "26", AutoSaveInterval = TimeSpan.Zero };
         private Exception driveError;
+        // 処理が表示するメッセージ（M140 など）を閉じます
+        private readonly Timer messageCloser = new Timer { Interval = 50 };
 
         public DialogsTests()
         {
@@ -48,10 +50,19 @@ namespace Shotoku26.Tests
             rows.Rows.Add("KOB010", "KEISAN", "計算書", "", "", 1, 1, true, false, "");
             template.T.Tables.Add(rows.Copy());
             File.WriteAllText(Path.Combine(dir, "memo.txt"), "not data");
+            messageCloser.Tick += (s, e) =>
+            {
+                foreach (Form message in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f is MessageBase).ToList())
+                {
+                    message.Close();
+                }
+            };
+            messageCloser.Start();
         }
 
         public void Dispose()
         {
+            messageCloser.Dispose();
             Directory.Delete(dir, true);
         }
 
