@@ -132,18 +132,18 @@ namespace Shotoku26.Tests
             using (Table_TST001 form = Show(dm))
             {
                 DataTable table = dm.T.Tables["TST0011"];
-                table.Rows.Add(table.NewRow());
-                form.ReDraw();
-                RowList list = form.Controls.OfType<RowList>().Single();
-                Assert.Equal(6, list.meisai.DataRows.Length);
-                form.MoveFieldNo("TST001_D_1_C2", 5);
-                Assert.True(form.GetIsFinalRow());
+                form.MoveFieldNo("TST001_D_1_C2", 4);
+                Type(form, "50", Keys.Tab);
+                // 行の挿入（Clear）：2行目に空行を入れ、後ろの行を下げる
+                form.MoveFieldNo("TST001_D_1_C2", 1);
+                form.RowEdit(DBEditType.Clear);
+                Assert.Equal(6, form.Controls.OfType<RowList>().Single().meisai.DataRows.Length);
                 Type(form, "700", Keys.Tab);
-                Assert.Equal(700m, table.Select("VIEWIDX = 6")[0]["C2"]);
-                Assert.Equal(0m, table.Select("VIEWIDX = 5")[0]["C2"]);
-                Type(form, "", Keys.Tab | Keys.Shift);
-                Assert.Equal("TST001_D_1_C2", form.GetActiveFldNo());
-                Assert.Equal(5, ((laTextBox)list.Editor).CurrentRecordNum);
+                DataRow[] rows = table.Select("", "VIEWIDX");
+                Assert.Equal(700m, rows[1]["C2"]);
+                Assert.Equal(50m, rows[5]["C2"]);
+                Assert.Equal("TST001_D_1_C1", form.GetActiveFldNo());
+                Assert.False(form.GetIsFirstRow());
             }
         }
 
