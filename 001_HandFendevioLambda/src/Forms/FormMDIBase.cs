@@ -15,12 +15,13 @@ namespace Hand.Fendevio.Lambda
     /// Tab・Enter のセル移動を受け持ちます。Row も RowList も持たないフォームは、T の帳票の表（Table_X なら X）
     /// の列を１つの Row（見出し＝項目番号）に、明細表 Xn ごとに RowList に並べます。
     /// </summary>
-    public class FormMDIBase : Form
+    public class FormMDIBase : FormBase
     {
         private DataManager d;
         private bool bound;
         private RowBase activeRow;
         private LaColorIndex calcColor;
+        private bool dpiChanged;
 
         /// <summary>スクロール範囲を広げる見えないコントロール</summary>
         protected Control DummyScrollControl;
@@ -124,7 +125,8 @@ namespace Hand.Fendevio.Lambda
                 r.MDI = this;
             }
             foreach (Control c in AllControls(this).Where(x => x is laTextBox || x is laComboBox)) c.Visible = false;
-            if (ControlsManager.GetInstance().DPI != 96) DPISizeChange();
+            if (!dpiChanged && ControlsManager.GetInstance().DPI != 96) DPISizeChange();
+            dpiChanged = true;
         }
 
         /// <summary>
@@ -134,7 +136,7 @@ namespace Hand.Fendevio.Lambda
         {
             EnsureBound();
             ReDraw();
-            Rectangle all = AllControls(this).Where(c => c != DummyScrollControl && c.Parent == this).Select(c => c.Bounds).DefaultIfEmpty().Aggregate(Rectangle.Union);
+            Rectangle all = Controls.Cast<Control>().Where(c => c != DummyScrollControl).Select(c => c.Bounds).DefaultIfEmpty().Aggregate(Rectangle.Union);
             DummyScrollControl.Location = new Point(all.Right + 8, all.Bottom + 8);
         }
 

@@ -47,7 +47,7 @@ namespace Hand.Fendevio.Lambda
     /// メッセージ画面：題名、本文、詳細、アイコン、ID ごとのボタン（Enter・Esc のボタン）、チェックボックス。
     /// Result は押されたボタンの ID
     /// </summary>
-    public class MessageBase : Form
+    public class MessageBase : FormBase
     {
         private readonly ToolTip toolTip = new ToolTip();
 
