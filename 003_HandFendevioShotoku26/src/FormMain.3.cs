@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Athena.DenshiMaster2;
-using Hand.Fendevio.Cassie.GenkaData24Command;
 
 namespace Hand.Fendevio.Shotoku26
 {

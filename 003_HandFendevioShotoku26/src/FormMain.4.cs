@@ -12,7 +12,6 @@ using Infragistics.Win;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.SchemaCheck;
-using Hand.Fendevio.Shotoku26.Common;
 
 
 namespace Hand.Fendevio.Shotoku26
