@@ -694,12 +694,15 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 情報バーのツールを項目名だけの表示に戻します。
+    /// 情報バーのツールの使用可否を決め、使えない（データが無い）ときは項目名だけの表示に戻します。
+    /// 値の表示（SetHojinJohoBarCaption）はデータがある間そのまま残します。
     /// </summary>
     protected void MenuTextInitialize(string key_, string caption_, bool enabled_)
     {
       if (ultraToolbarsManager1.Tools.Exists(key_)) {
-        ultraToolbarsManager1.Tools[key_].SharedProps.Caption = caption_;
+        if (!enabled_) {
+          ultraToolbarsManager1.Tools[key_].SharedProps.Caption = caption_;
+        }
         ultraToolbarsManager1.Tools[key_].SharedProps.Enabled = enabled_;
       }
     }
@@ -758,7 +761,10 @@ namespace Hand.Fendevio.Lambda
     protected virtual void JohoBarChange(object sender_, EventArgs eventArgs_)
     {
       string name = !_dataManager.IsDataAlive ? "" : string.IsNullOrEmpty(_dataManager.FilePath) ? "新規データ" : Path.GetFileNameWithoutExtension(_dataManager.FilePath);
-      MenuTextInitialize("データ名", name == "" ? "データ名" : "データ名：" + name, _dataManager.IsDataAlive);
+      MenuTextInitialize("データ名", "データ名", _dataManager.IsDataAlive);
+      if (_dataManager.IsDataAlive) {
+        SetHojinJohoBarCaption("データ名", "データ名", name);
+      }
       StatusTextSet();
     }
 

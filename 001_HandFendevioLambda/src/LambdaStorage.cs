@@ -222,6 +222,8 @@ namespace Hand.Fendevio.Lambda
         private static DataSet BuildFile(DataManager dm_)
         {
             DataSet ds = dm_.T.Copy();
+            // T がスキーマ（Shotoku2014.xsd など）を読んで名前が変わっていても、ファイルは LambdaData（データファイルの目印）
+            ds.DataSetName = "LambdaData";
             foreach (DataTable table in ds.Tables)
             {
                 if (!IsFieldTable(table)) continue;

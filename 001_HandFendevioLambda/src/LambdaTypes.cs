@@ -256,9 +256,17 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     public class ListCell<T> : List<T> where T : CopyCell
     {
+        /// <summary>
+        /// 項目のコピー元のセル：同じ項目番号か、別の行へ貼るときは同じ列（最後の要素だけが違う項目番号）のセル
+        /// </summary>
         public CopyCell GetCopyCell(string fieldNo_)
         {
-            return this.Find(c => c.FieldNo == fieldNo_);
+            return this.Find(c => c.FieldNo == fieldNo_) ?? this.Find(c => Column(c.FieldNo) == Column(fieldNo_));
+        }
+
+        private static string Column(string fieldNo_)
+        {
+            return fieldNo_.Substring(0, Math.Max(0, fieldNo_.LastIndexOf('_')));
         }
     }
 }

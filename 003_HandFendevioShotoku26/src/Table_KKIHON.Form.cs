@@ -18,5 +18,17 @@ namespace Hand.Fendevio.Shotoku26
             this.tabControl1 = TableLayout.AddTabs(this, dataManager_, "KKIHON", new string[] { "1", "2" }, e1 => e1 - 1);
             this.D = dataManager_;
         }
+
+        /// <summary>
+        /// 申告の種類・申告区分を変えたら申告書の、青白区分を変えたら決算書（収支内訳書）のメニューをメイン画面で作り直します
+        /// </summary>
+        public override void FormMDIBase_CalculatedCell(string fNo_)
+        {
+            base.FormMDIBase_CalculatedCell(fNo_);
+            FormMain main = this.MdiParent as FormMain;
+            if (main == null) return;
+            if (fNo_ == "X_KKIHON_T_1_22_1" || fNo_ == "KKIHON_T_1_21_1") main.LoadMenuEx(true, false, false, false, false);
+            else if (fNo_ == "X_KKIHON_T_1_23_1") main.KessanChange(true);
+        }
     }
 }

@@ -456,13 +456,16 @@ namespace Infragistics.Win.UltraWinDock
         }
     }
 
-    /// <summary>Stand-in: the fly-out of unpinned panes (panes are not unpinned here; it stays empty).</summary>
+    /// <summary>Stand-in: the fly-out of unpinned panes (panes are not unpinned here; it stays empty and hidden,
+    /// so that the size a designer gives it covers nothing).</summary>
     public class AutoHideControl : Control
     {
+        public AutoHideControl() { Visible = false; }
     }
 
-    /// <summary>Stand-in: the tabs of unpinned panes on one side (panes are not unpinned here; it stays empty).</summary>
+    /// <summary>Stand-in: the tabs of unpinned panes on one side (panes are not unpinned here; it stays empty and hidden).</summary>
     public class UnpinnedTabArea : Control
     {
+        public UnpinnedTabArea() { Visible = false; }
     }
 }
