@@ -25,6 +25,11 @@ namespace Shotoku26.Tests
         public ProgramTests()
         {
             Dispose();
+            // the settings other tests leave in the shared ConfigManager: start page on, settings of this edition
+            Setting setting = ConfigManager.GetInstance().Setting;
+            setting.IsStartPageShow = true;
+            setting.Ban = "26";
+            setting.ListVersion = "1.2";
         }
 
         public void Dispose()
