@@ -7,9 +7,6 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Xunit;
 
-// 画面（WinForms）を使うテストが並行に動くと Mono のテストホストが落ちるので、全テストを順に実行する
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Shotoku26.Tests
 {
     /// <summary>Row を持たない帳票（簡易レイアウト）。1_2_1 は大文字にして自分で保存し、1_2_1 からの Tab は 1_1_1 へ戻す</summary>
