@@ -125,158 +125,35 @@ namespace Hand.Fendevio.Shotoku26
         public static bool IsJiyo(DataManager dm_) { throw new NotImplementedException("[print]"); }
     }
 
-    internal class PrintKKIHON : PrintClass
-    {
-        public PrintKKIHON(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKZDAIS : PrintClass
-    {
-        public PrintKZDAIS(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKZTMP1 : PrintClass
-    {
-        public PrintKZTMP1(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintShinkoku : PrintClass
-    {
-        public PrintShinkoku(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKessan : PrintClass
-    {
-        public PrintKessan(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintShushi : PrintClass
-    {
-        public PrintShushi(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintShotokuUchiwake : PrintClass
-    {
-        public PrintShotokuUchiwake(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintIryohi : PrintClass
-    {
-        public PrintIryohi(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintZaisan : PrintClass
-    {
-        public PrintZaisan(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintHeikin : PrintClass
-    {
-        public PrintHeikin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintJyutaku : PrintClass
-    {
-        public PrintJyutaku(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintSeitoKifukin : PrintClass
-    {
-        public PrintSeitoKifukin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintNpoHojinKifukin : PrintClass
-    {
-        public PrintNpoHojinKifukin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKoekiShadanHojinKifukin : PrintClass
-    {
-        public PrintKoekiShadanHojinKifukin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKyuyoShotoku : PrintClass
-    {
-        public PrintKyuyoShotoku(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintDKIHON : PrintClass
-    {
-        public PrintDKIHON(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE010 : PrintClass
-    {
-        public PrintKOE010(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE020 : PrintClass
-    {
-        public PrintKOE020(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE030 : PrintClass
-    {
-        public PrintKOE030(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE040 : PrintClass
-    {
-        public PrintKOE040(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE050 : PrintClass
-    {
-        public PrintKOE050(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE060 : PrintClass
-    {
-        public PrintKOE060(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE070 : PrintClass
-    {
-        public PrintKOE070(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE080 : PrintClass
-    {
-        public PrintKOE080(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE090 : PrintClass
-    {
-        public PrintKOE090(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE100 : PrintClass
-    {
-        public PrintKOE100(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOE999 : PrintClass
-    {
-        public PrintKOE999(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOF010 : PrintClass
-    {
-        public PrintKOF010(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOF020 : PrintClass
-    {
-        public PrintKOF020(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintKOF030 : PrintClass
-    {
-        public PrintKOF030(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
-
-    internal class PrintHSZ900 : PrintClass
-    {
-        public PrintHSZ900(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); }
-    }
+    internal class PrintKKIHON : PrintClass { public PrintKKIHON(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKZDAIS : PrintClass { public PrintKZDAIS(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKZTMP1 : PrintClass { public PrintKZTMP1(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintShinkoku : PrintClass { public PrintShinkoku(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKessan : PrintClass { public PrintKessan(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintShushi : PrintClass { public PrintShushi(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintShotokuUchiwake : PrintClass { public PrintShotokuUchiwake(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintIryohi : PrintClass { public PrintIryohi(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintZaisan : PrintClass { public PrintZaisan(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintHeikin : PrintClass { public PrintHeikin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintJyutaku : PrintClass { public PrintJyutaku(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintSeitoKifukin : PrintClass { public PrintSeitoKifukin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintNpoHojinKifukin : PrintClass { public PrintNpoHojinKifukin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKoekiShadanHojinKifukin : PrintClass { public PrintKoekiShadanHojinKifukin(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKyuyoShotoku : PrintClass { public PrintKyuyoShotoku(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintDKIHON : PrintClass { public PrintDKIHON(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE010 : PrintClass { public PrintKOE010(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE020 : PrintClass { public PrintKOE020(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE030 : PrintClass { public PrintKOE030(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE040 : PrintClass { public PrintKOE040(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE050 : PrintClass { public PrintKOE050(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE060 : PrintClass { public PrintKOE060(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE070 : PrintClass { public PrintKOE070(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE080 : PrintClass { public PrintKOE080(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE090 : PrintClass { public PrintKOE090(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE100 : PrintClass { public PrintKOE100(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOE999 : PrintClass { public PrintKOE999(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOF010 : PrintClass { public PrintKOF010(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOF020 : PrintClass { public PrintKOF020(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintKOF030 : PrintClass { public PrintKOF030(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
+    internal class PrintHSZ900 : PrintClass { public PrintHSZ900(string id_, DataManager dm_) : base(id_, dm_) { throw new NotImplementedException("[print]"); } }
 }
