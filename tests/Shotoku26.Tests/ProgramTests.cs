@@ -173,6 +173,19 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // Job: values entered on the forms are calculated (申告書B: 所得 5,000,000, 所得控除 1,234,567, 源泉 300,000).
+        [Fact]
+        public void EnteredValuesAreCalculated()
+        {
+            Main w = Start();
+            Enter(Show(w, "KOA021_SINKOKU"), "KOA021_T_2_7_14", "5,000,000");
+            Enter(Show(w, "KOA024_SINKOKU"), "KOA024_T_10_1_16", "1234567");
+            Enter(Show(w, "KOA025_SINKOKU"), "KOA025_T_1_4_1", "300000");
+            Assert.Equal(325500M, w.Data["KOA025_T_6_1_2"].C);
+            Assert.Equal(32300M, w.Data["KOA025_T_6_1_14"].C);
+            Close(w);
+        }
+
         // Job: 上書き saves the values entered and 開く reads them back.
         [Fact]
         public void SaveAndReopen()
