@@ -222,7 +222,7 @@ namespace Hand.Fendevio.Lambda
         private static DataSet BuildFile(DataManager dm_)
         {
             DataSet ds = dm_.T.Copy();
-            // T がスキーマ（Shotoku2014.xsd など）を読んで名前が変わっていても、ファイルは LambdaData（データファイルの目印）
+            // 製品のスキーマを読むと T の名前がスキーマの名前になるので、ファイルは常に LambdaData（一覧が判別に使います）
             ds.DataSetName = "LambdaData";
             foreach (DataTable table in ds.Tables)
             {
