@@ -166,10 +166,11 @@ namespace Shotoku26.Tests
             DataManager dm = NewData();
             dm.DeleteRecoveryFile();
             dm.AutoSaveInterval = TimeSpan.FromMilliseconds(100);
-            dm.AutoSaveProcedure = dm.AutoSave;
+            ManualResetEvent saved = new ManualResetEvent(false);
+            dm.AutoSaveProcedure = () => { dm.AutoSave(); saved.Set(); };
             dm.New();
             dm["X_JUNBI"].SC = "準備";
-            for (int i = 0; i < 50 && !dm.IsExistRecoveryFile; i++) Thread.Sleep(100);
+            Assert.True(saved.WaitOne(5000));
             dm.AutoSaveInterval = TimeSpan.Zero;
             dm.New();   // タイマー停止
 
