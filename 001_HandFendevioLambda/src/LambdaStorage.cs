@@ -222,6 +222,8 @@ namespace Hand.Fendevio.Lambda
         private static DataSet BuildFile(DataManager dm_)
         {
             DataSet ds = dm_.T.Copy();
+            // 製品のスキーマを読むと T の名前がスキーマの名前になるので、ファイルは常に LambdaData（一覧が判別に使います）
+            ds.DataSetName = "LambdaData";
             foreach (DataTable table in ds.Tables)
             {
                 if (!IsFieldTable(table)) continue;

@@ -10,11 +10,62 @@ using Xunit;
 namespace Shotoku26.Tests
 {
     /// <summary>
-    /// データ繰越・準備データ読込・修正申告データ作成・準備データ作成・古いファイルを開く（ConvertMain）
+    /// データ繰越・準備データ読込・修正申告データ作成・準備データ作成・古いファイルを開く（ConvertMain と変換の画面）
     /// </summary>
-    public class ConvertTests
+    [Collection("Dialogs")]
+    public class ConvertTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "ConvertTests" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            DataFileUtility.DataFolder = null;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+
+        // FormMain と同じく設定したデータで、FormMain.3.cs の変換・準備入力の画面の処理を呼びます
+        private class TestMain : FormMainBase
+        {
+            public TestMain()
+            {
+                configManager = ConfigManager.GetInstance();
+                DataManager D = NewData(2014, "1.2");
+                _dataManager.T.Merge(D.T.Clone());
+                _dataManager.Edition = D.Edition;
+                _dataManager.Version = D.Version;
+                _dataManager.Ban = D.Ban;
+                _dataManager.calculateAllExecute = D.calculateAllExecute;
+                _dataManager.afterLoadProc = D.afterLoadProc;
+                _dataManager.MessageManKobetu = D.MessageManKobetu;
+                _dataManager.AutoSaveInterval = TimeSpan.Zero;
+            }
+            public DataManager DM { get { return _dataManager; } }
+            public void Convert(FormOpen f, Action<DataManager> proc) { FormKurikoshiShowProc(f, proc, f.Text, "04-1", null, false); }
+            public bool Open(FormOpen f) { return FormOpenShowProc(f, "準備入力データを開く", "13", null, false); }
+        }
+
+        private Exception driveError;
+
+        // 次に表示された T の画面で act_ を行います（失敗したら画面を閉じ、driveError に残します）
+        private void Drive<T>(Action<T> act_) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (form == null) return;
+                timer.Dispose();
+                try { act_(form); }
+                catch (Exception ex) { driveError = ex; form.Close(); }
+            };
+            timer.Start();
+        }
+
+        private static void Choose(FormOpen f_)
+        {
+            foreach (DataRow row in ((DataTable)f_.DataList.Grid.DataSource).Rows) row[FormOpen.COLUMN_CHECK] = true;
+            f_.OKButton.PerformClick();
+        }
 
         // 組み込みのスキーマとメニューを持つデータ（edition 年度版のプログラムが作るもの）。開くと ConvertMain.Open
         private static DataManager NewData(int edition, string version)
@@ -50,15 +101,19 @@ namespace Shotoku26.Tests
             return D;
         }
 
-        // action_ の間に出たメッセージ画面を閉じて数えます
-        private static int Messages(Action action_)
+        // action_ を行い、その間に出たメッセージ画面を閉じます。SHOTOKU008 の数を返します
+        private static int Run(Action action_)
         {
             int count = 0;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
-                    foreach (MessageBase win in Application.OpenForms.OfType<MessageBase>().Where(f => f.Visible).ToList()) { count++; win.Close(); }
+                    foreach (MessageBase win in Application.OpenForms.OfType<MessageBase>().Where(f => f.Visible).ToList())
+                    {
+                        if (win.Title.Contains("SHOTOKU008")) count++;
+                        win.Close();
+                    }
                 };
                 timer.Start();
                 action_();
@@ -80,10 +135,10 @@ namespace Shotoku26.Tests
         public void Kurikoshi_2013年度版の2件を繰越()
         {
             string[] cities = { "13101：東京都千代田区", "99999：どこにもない市" };
-            string[] files = new string[2];
+            DataManager old = null;
             for (int i = 0; i < 2; i++)
             {
-                DataManager old = NewData(2013, "1.3");
+                old = NewData(2013, "1.3");
                 IppanB(old);
                 old["X_NOZEISHANM"].SS = "繰越　太郎" + i;
                 old["KKIHON_T_1_5_3"].SS = cities[i];
@@ -102,15 +157,25 @@ namespace Shotoku26.Tests
                 row["C7"] = 5000000M;
                 old.T.Tables["KOB0601"].Rows.Add(row);
                 CalculateMain.AllExecute(old, EventArgs.Empty);
-                files[i] = Save(old, "old" + i + ".dat");
+                Save(old, "old" + i + ".dat");
+            }
+
+            old = NewData(2014, "1.2");
+            Save(old, "this2014.dat");
+            string output = Path.Combine(dir, "out");
+            DataFileUtility.DataFolder = output;
+            using (TestMain main = new TestMain())
+            using (FormConvert f = new FormConvert(ConvertType.繰越) { DataManager = main.DM, Folder = dir })
+            {
+                // 一覧は前年度版の申告データの2件だけ
+                Drive<FormConvert>(c => { Assert.Equal(2, c.DataList.Grid.Rows.Count); Choose(c); });
+                int n = Run(() => main.Convert(f, ConvertMain.Kurikoshi)); Assert.Null(driveError); Assert.Equal(1, n);
+                Assert.Null(driveError);
             }
 
             for (int i = 0; i < 2; i++)
             {
-                DataManager D = Open(files[i]);
-                Assert.Equal(i, Messages(() => ConvertMain.Kurikoshi(D)));
-                D = Open(Save(D, "new" + i + ".dat"));
-
+                DataManager D = Open(Path.Combine(output, "old" + i + ".dat"));
                 Assert.Equal(new[] { "2014", "26", "1.2", "", "NORMAL" }, new[] { "X_Nendo", "X_Ban", "X_Version", "X_JUNBI", "X_STATUS" }.Select(f => D[f].S));
                 Assert.Equal("繰越　太郎" + i, D["X_NOZEISHANM"].S);
                 Assert.Equal(i == 0 ? cities[0] : "", D["KKIHON_T_1_5_3"].S);
@@ -171,11 +236,56 @@ namespace Shotoku26.Tests
             D["X_TEISYUTSUDAYyy"].SS = "27";
             CalculateMain.AllExecute(D, EventArgs.Empty);
 
-            ConvertMain.JunbiSakusei(D);
-            D = Open(Save(D, "junbi.dat"));
+            Save(D, "a.dat");
+            DataFileUtility.DataFolder = dir;
+            using (TestMain main = new TestMain())
+            {
+                using (FormJunbiSakusei f = new FormJunbiSakusei())
+                {
+                    Drive<FormJunbiSakusei>(Choose);
+                    Run(() => main.Convert(f, ConvertMain.JunbiSakusei));
+                }
+                // 準備入力の一覧は準備データ a(2).dat だけ
+                using (FormJunbiInput f = new FormJunbiInput())
+                {
+                    Drive<FormJunbiInput>(j =>
+                    {
+                        Assert.Equal(1, j.DataList.Grid.Rows.Count);
+                        j.DataList.Grid.CurrentCell = j.DataList.Grid.Rows[0].Cells[UserControlDataList.COLUMN_FILENAME];
+                        j.OKButton.PerformClick();
+                    });
+                    bool opened = false;
+                    Run(() => opened = main.Open(f));
+                    Assert.True(opened);
+                    Assert.Null(driveError);
+                }
+                D = main.DM;
+                Assert.Equal(Path.Combine(dir, "a(2).dat"), D.FilePath);
+                Assert.Equal(new[] { "準備", "NORMAL", "2014", "準備　次郎", "28", "" },
+                    new[] { "X_JUNBI", "X_STATUS", "X_Nendo", "X_NOZEISHANM", "X_TEISYUTSUDAYyy", "KOA021_T_2_7_14" }.Select(f => D[f].S));
+                D.CloseProcess();
+            }
+        }
 
-            Assert.Equal(new[] { "準備", "NORMAL", "2014", "準備　次郎", "28", "" },
-                new[] { "X_JUNBI", "X_STATUS", "X_Nendo", "X_NOZEISHANM", "X_TEISYUTSUDAYyy", "KOA021_T_2_7_14" }.Select(f => D[f].S));
+        // 元のデータを選ばずに実行しても何も作らない
+        [Fact]
+        public void Convert_選ばずに実行()
+        {
+            Save(NewData(2013, "1.3"), "old.dat");
+            DataFileUtility.DataFolder = Path.Combine(dir, "out");
+            using (TestMain main = new TestMain())
+            using (FormConvert f = new FormConvert(ConvertType.繰越))
+            {
+                Drive<FormConvert>(c =>
+                {
+                    c.OKButton.PerformClick();
+                    Assert.Equal(DialogResult.None, c.DialogResult);
+                    c.Close();
+                });
+                Run(() => main.Convert(f, ConvertMain.Kurikoshi));
+            }
+            Assert.Null(driveError);
+            Assert.False(Directory.Exists(Path.Combine(dir, "out")));
         }
 
         [Fact]
