@@ -59,8 +59,11 @@ namespace Hand.Fendevio.Shotoku26
 
             if (D.IsOldEdition)
             {
-                // 前年度版のデータ：今年の様式への変更（削除された項目・帳票、属性）と全計算
+                // 前年度版のデータ：今年の様式への変更（削除された項目・帳票、属性）と全計算。
+                // 「読込データ」の印は準備データの読込だけのものなので、繰越では元のままにします
+                string mark = D["KKIHON_T_1_3_1"].S;
                 ConvertYomikomi.Execute(D);
+                D["KKIHON_T_1_3_1"].SS = mark;
             }
             else
             {

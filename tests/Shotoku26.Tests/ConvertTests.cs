@@ -146,6 +146,7 @@ namespace Shotoku26.Tests
                 old["X_TEISYUTSUDAYyy"].SS = "26";
                 old["KOA024_T_7_9_1"].SS = "前年の様式の項目";
                 old["KOS011_T_0_1_1"].SS = "23";
+                old.T.Tables["MainMenu"].Select("ID = 'KOB060'")[0]["VISIBLE"] = true;
                 if (i == 1)
                 {
                     old["KKIHON_T_1_21_1"].SS = "修正";
@@ -184,10 +185,12 @@ namespace Shotoku26.Tests
                 Assert.Equal("確定", D["KKIHON_T_1_21_1"].S);
                 Assert.Equal("27", D["X_TEISYUTSUDAYyy"].S);
                 Assert.Equal("23", D["KOS011_T_0_1_1"].S);
+                Assert.Equal("", D["KKIHON_T_1_3_1"].S);
                 Assert.Equal(0M, D["KOA021_T_2_7_14"].C);
                 Assert.Equal(0M, D["KOA025_T_1_4_1"].C);
                 Assert.Equal(0M, D["KOA029_T_3_3_17"].C);
                 Assert.DoesNotContain(D.Items, item => item.FieldName == "KOA024_T_7_9_1");
+                Assert.True(MenuUtility.IsFormSelected(D, "KOB060", "KEISAN"));   // 帳票の選択は引き継ぐ
                 DataRow row = D.T.Tables["KOB0601"].Rows[0];
                 Assert.Equal(new object[] { "給与", "株式会社取引先", 0M }, new[] { row["C1"], row["C2"], row["C7"] });
             }
