@@ -34,37 +34,6 @@ namespace Hand.Fendevio.Shotoku26
         public static string FendevioCommon2DLLVersion { get { throw new NotImplementedException("[extras]"); } }
     }
 
-    // [convert]
-    public partial class ConvertKurikoshi
-    {
-        public static void Kurikoshi(DataManager D) { throw new NotImplementedException("[convert]"); }
-    }
-
-    public static class ConvertSyusei
-    {
-        public static void Execute(DataManager D) { throw new NotImplementedException("[convert]"); }
-    }
-
-    public class FormConvert : FormOpen
-    {
-        public FormConvert(ConvertType type_) { throw new NotImplementedException("[convert]"); }
-    }
-
-    public class FormSyusei : FormOpen
-    {
-        public FormSyusei() { throw new NotImplementedException("[convert]"); }
-    }
-
-    public class FormJunbiSakusei : FormOpen
-    {
-        public FormJunbiSakusei() { throw new NotImplementedException("[convert]"); }
-    }
-
-    public class FormJunbiInput : FormOpen
-    {
-        public FormJunbiInput() { throw new NotImplementedException("[convert]"); }
-    }
-
     // [print]
     public class PrintPreviewDialog : Form
     {
