@@ -67,6 +67,13 @@ namespace Hand.Fendevio.Shotoku26
                 {
                     A3Document a3 = new A3Document();
                     a3.DocumentName = ((DrawClass)tags_[i]).DocumentName;
+                    foreach (PaperSize size in a3.PrinterSettings.PaperSizes)
+                    {
+                        if (size.Kind == PaperKind.A3)
+                        {
+                            a3.DefaultPageSettings.PaperSize = size;
+                        }
+                    }
                     a3.DrawClassList.Add(tags_[i]);
                     a3.DrawClassList.Add(tags_[i + 1]);
                     docs.Add(a3);

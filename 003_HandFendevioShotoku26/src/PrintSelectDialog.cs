@@ -38,8 +38,17 @@ namespace Hand.Fendevio.Shotoku26
             this.buttonPrint.Enabled = false;
             this.buttonPrint.Click += delegate(object sender, EventArgs e)
             {
-                this.Print();
-                this.DialogResult = DialogResult.OK;
+                // 印刷の失敗は PrintShotoku と同じく M64 で知らせる
+                try
+                {
+                    this.Print();
+                    this.DialogResult = DialogResult.OK;
+                }
+                catch (Exception ex)
+                {
+                    LambdaException lex = new LambdaException("", ex);
+                    this.dataManager.MessageMan.MessageShow("M64", lex.GetExceptionDetailString());
+                }
             };
             Button close = new Button();
             close.SetBounds(328, 362, 80, 26);

@@ -16,6 +16,7 @@ namespace Shotoku26.Tests
     /// 印刷の仕事（プレビュー、白紙印刷、申告書印刷、A3印刷、印字設定）。頁はプレビューの画像で数え、比べる
     /// （Mono はプレビューにもプリンタを要る：CUPS のプリンタがあること）
     /// </summary>
+    [Collection("WinForms")]
     public class PrintJobTests
     {
         private static DataManager NewData()
