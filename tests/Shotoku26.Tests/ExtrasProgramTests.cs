@@ -96,7 +96,6 @@ namespace Shotoku26.Tests
         [Fact]
         public void CtrlF12OnKOA211OpensImportPlugIn()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TMSData.dll"), Path.Combine(Application.StartupPath, "TMSData.dll"), true);
             string title = null;
             Timer close = new Timer { Interval = 50 };
             close.Tick += (s, e) =>
@@ -109,6 +108,9 @@ namespace Shotoku26.Tests
             };
             using (FormMain main = new FormMain())
             {
+                // FormMain loads TMSData.dll from the program's folder; under the test host that is elsewhere, so load it the same way from here
+                Type plugIn = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TMSData.dll")).GetType("Hand.Fendevio.TMSData.FormTMSImport");
+                typeof(FormMain).GetField("TypeFormTMSImport", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, plugIn);
                 main.Show();
                 main.TyouhyouShow("KOA211_KESSAN", "一頁");
                 Form child = main.MdiChildren.Single(f => f.Name == "KOA211_KESSAN");
