@@ -5,13 +5,19 @@ namespace Shotoku26.Tests
 {
     public class LibsTests
     {
-        // FormMain.DLLVersionCheck が期待する版数
+        private class VersionCheckMain : Hand.Fendevio.Shotoku26.FormMain
+        {
+            public string Check() { return DLLVersionCheck(); }
+        }
+
+        // FormMain.DLLVersionCheck が各 DLL の版数を期待どおりと認めます（空文字列＝すべて一致）
         [Fact]
         public void CompanionVersions()
         {
-            Assert.Equal("1.0.1.0", FendevioShared26.VersionClass.GetVersion());
-            Assert.Equal("4.0.0.0", Hand.Fendevio.Athena.DenshiMaster2.VersionClass.GetVersion());
-            Assert.Equal("1.0.2.0", Hand.Fendevio.SchemaCheck.VersionClass.GetVersion());
+            using (VersionCheckMain main = new VersionCheckMain())
+            {
+                Assert.Equal("", main.Check());
+            }
         }
 
         // ConvertMain.CheckCityCodeAndName が使う市区町村コードの有無
