@@ -125,9 +125,6 @@ namespace Hand.Fendevio.Lambda
         /// <summary>入力画面の配色</summary>
         public LaColorIndex ColorIndex;
 
-        /// <summary>起動パスワードのハッシュ（空なら確認しない）</summary>
-        public string StartPasswordHash = "";
-
         /// <summary>最近開いたデータ（新しい順）</summary>
         public List<string> OpenFileLog = new List<string>();
 
@@ -172,17 +169,6 @@ namespace Hand.Fendevio.Lambda
             if (openFileLogDataListControl != null)
             {
                 openFileLogDataListControl.SetFileList(OpenFileLog);
-            }
-        }
-
-        /// <summary>
-        /// 起動パスワードのハッシュ（SHA-256 の16進）
-        /// </summary>
-        public static string HashPassword(string password_)
-        {
-            using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create())
-            {
-                return BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(password_ ?? ""))).Replace("-", "");
             }
         }
 

@@ -950,19 +950,11 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 起動パスワード（設定されていれば入力を求めます）
+    /// 起動パスワード（パスワードを登録する仕組みが無い構成では確認しません）
     /// </summary>
     private bool PasswordCheck()
     {
-      if (string.IsNullOrEmpty(configManager.Setting.StartPasswordHash)) {
-        return true;
-      }
-      string input = Microsoft.VisualBasic.Interaction.InputBox("起動パスワードを入力して下さい。", Text, "");
-      if (Setting.HashPassword(input) == configManager.Setting.StartPasswordHash) {
-        return true;
-      }
-      MessageManager.SimpleMessageShow("起動パスワード", "パスワードが違います。", "", "", MessageIconType.Error);
-      return false;
+      return true;
     }
 
     /// <summary>
