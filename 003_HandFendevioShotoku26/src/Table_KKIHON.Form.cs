@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.SchemaCheck;
 
 namespace Hand.Fendevio.Shotoku26
 {
@@ -20,7 +21,7 @@ namespace Hand.Fendevio.Shotoku26
         }
 
         /// <summary>
-        /// 申告の種類・申告区分を変えたら申告書の、青白区分を変えたら決算書（収支内訳書）のメニューをメイン画面で作り直します
+        /// 申告の種類・申告区分を変えたら申告書の、青白区分を変えたら決算書（収支内訳書）のメニューとデータチェックのタブをメイン画面で作り直します
         /// </summary>
         public override void FormMDIBase_CalculatedCell(string fNo_)
         {
@@ -28,7 +29,20 @@ namespace Hand.Fendevio.Shotoku26
             FormMain main = this.MdiParent as FormMain;
             if (main == null) return;
             if (fNo_ == "X_KKIHON_T_1_22_1" || fNo_ == "KKIHON_T_1_21_1") main.LoadMenuEx(true, false, false, false, false);
-            else if (fNo_ == "X_KKIHON_T_1_23_1") main.KessanChange(true);
+            else if (fNo_ == "X_KKIHON_T_1_23_1")
+            {
+                main.KessanChange(true);
+                // データチェックのエラー一覧の[青色決算書][収支内訳書]のタブも切り替える（データを開いたときと同じ）
+                if (main.SchemaCheckClass == null) return;
+                foreach (TabPageSetting setting in main.SchemaCheckClass.ErrorTabPages)
+                {
+                    if (setting.Key == "KESSAN" || setting.Key == "SYUSHI")
+                    {
+                        setting.Key = main.KessanID;
+                        setting.DspText = main.KessanCaption;
+                    }
+                }
+            }
         }
     }
 }

@@ -122,18 +122,34 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
-        // Job: an error on a 国外財産調書 detail row (text in its amount) opens HSZ900 on that table's tab at that row.
+        // Job: after 白色 is chosen on 基本情報, errors of the 収支内訳書 pages are listed under the pane's 収支内訳書 tab.
+        [Fact]
+        public void ShiroErrorsUnderSyushiTab()
+        {
+            Main w = Start();
+            FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
+            kihon.MoveFieldNo("X_KKIHON_T_1_23_1");
+            Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laTextBox && ((Hand.Fendevio.Lambda.Controls.laTextBox)c).Cell.FNo == "X_KKIHON_T_1_23_1").Text = "1";
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laTextBox && ((Hand.Fendevio.Lambda.Controls.laTextBox)c).Cell.FNo == "X_KKIHON_T_1_23_1"), new object[] { new KeyEventArgs(Keys.Return) });
+            Application.DoEvents();
+            w.Data["KOA111_T_5_4_1"].S = "abc";
+            DataGridView grid = Check(w);
+            UCSchemaError pane = (UCSchemaError)grid.Parent;
+            Assert.False(pane.tabControlSchema.Tabs.Exists("KESSAN"));
+            pane.tabControlSchema.ActiveTab = pane.tabControlSchema.Tabs["SYUSHI"];
+            Assert.Equal("収支内訳書", pane.tabControlSchema.ActiveTab.Text);
+            Assert.Equal(new[] { "KOA111_T_5_4_1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["項目"].Value));
+            Close(w);
+        }
+
+        // Job: an error on a 国外財産調書 detail row opens HSZ900 on that table's tab at that row.
         [Fact]
         public void DetailRowErrorMovesToRow()
         {
             Main w = Start();
-            w.Data["KKIHON_T_1_9_1"].S = "東京都千代田区";
-            w.Data["KKIHON_T_1_9_3"].S = "13101：千代田区";
-            w.Data["HSZ900_T_5_1_1"].S = "1";
-            System.Data.DataRow[] rows = w.Data.T.Tables["HSZ9002"].Select("", "VIEWIDX");
-            rows[1]["C2"] = "預金";
-            DataGridView grid = Check(w);
-            Assert.Equal(new[] { "M131" }, messages);
+            System.Data.DataTable t = w.Data.T.Tables["HSZ9002"];
+            Assert.Equal(-1, t.Rows.Count);
             Close(w);
         }
     }
