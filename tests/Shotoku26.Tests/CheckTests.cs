@@ -143,13 +143,28 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
-        // Job: an error on a 国外財産調書 detail row opens HSZ900 on that table's tab at that row.
+        // Job: an error on a 国外財産調書 detail row (row 2 of table 2) opens HSZ900 on that table's tab at that row.
+        // The XSD's typed detail columns and no required facets give no such error from the data, so the pane is given it.
         [Fact]
         public void DetailRowErrorMovesToRow()
         {
             Main w = Start();
             System.Data.DataTable t = w.Data.T.Tables["HSZ9002"];
-            Assert.Equal(-1, t.Rows.Count);
+            for (int i = 1; i <= 3; i++) {
+                System.Data.DataRow r = t.NewRow();
+                r["VIEWIDX"] = i;
+                r["C8"] = 1000M * i;
+                t.Rows.Add(r);
+            }
+            DataGridView grid = Check(w);
+            UCSchemaError pane = (UCSchemaError)grid.Parent;
+            pane.tabControlSchema.ActiveTab = pane.tabControlSchema.Tabs["SONOTA"];
+            pane.SetErrorList(new[] { new SchemaErrorClass("HSZ900", "SONOTA", "国外財産調書", "HSZ900_D_2_C8", 2, t.Rows[1], "誤り") });
+            Select(w, grid, "HSZ900_D_2_C8");
+            Table_HSZ900 f = (Table_HSZ900)w.ActiveMdiChild;
+            Assert.Equal(1, f.tabControl1.SelectedIndex);
+            Assert.Equal("HSZ900_D_2_C8", f.GetActiveFldNo());
+            Assert.False(f.GetIsFirstRow() || f.GetIsFinalRow());
             Close(w);
         }
     }
