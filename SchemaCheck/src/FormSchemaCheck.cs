@@ -30,6 +30,7 @@ namespace Hand.Fendevio.SchemaCheck
 
             this.ucSchemaError = new UCSchemaError();
             this.ucSchemaError.Dock = DockStyle.Fill;
+            this.ucSchemaError.IkkatsuCheck = _ikkatsu;
             this.ucSchemaError.SetTabPageSetting(_schema.ErrorTabPages.ToArray());
             this.ucSchemaError.SchemaErrorDockClose += delegate { this.Close(); };
 

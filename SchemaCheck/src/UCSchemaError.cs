@@ -193,7 +193,7 @@ namespace Hand.Fendevio.SchemaCheck
         {
             if (IkkatsuCheck != null)
             {
-                IkkatsuCheck.Execute("");
+                this.SetErrorList(IkkatsuCheck.Execute(""));
             }
         }
 

@@ -167,5 +167,22 @@ namespace Shotoku26.Tests
             Assert.False(f.GetIsFirstRow() || f.GetIsFinalRow());
             Close(w);
         }
+
+        // Job: rules that cannot be read (a broken Shotoku2014.xsd beside the program) give M126 at start and again on データチェック.
+        [Fact]
+        public void RulesNotLoadedGiveM126()
+        {
+            string xsd = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Shotoku2014.xsd");
+            System.IO.File.WriteAllText(xsd, "<xs:schema");
+            try {
+                Main w = Start();
+                Assert.Equal(new[] { "M126" }, messages);
+                Check(w);
+                Assert.Equal(new[] { "M126" }, messages);
+                Close(w);
+            } finally {
+                System.IO.File.Delete(xsd);
+            }
+        }
     }
 }
