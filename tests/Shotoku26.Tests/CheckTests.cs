@@ -129,9 +129,10 @@ namespace Shotoku26.Tests
             Main w = Start();
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             kihon.MoveFieldNo("X_KKIHON_T_1_23_1");
-            Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laTextBox && ((Hand.Fendevio.Lambda.Controls.laTextBox)c).Cell.FNo == "X_KKIHON_T_1_23_1").Text = "1";
+            Control editor = Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laTextBox && ((Hand.Fendevio.Lambda.Controls.laTextBox)c).Cell.FNo == "X_KKIHON_T_1_23_1");
+            editor.Text = "1";
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laTextBox && ((Hand.Fendevio.Lambda.Controls.laTextBox)c).Cell.FNo == "X_KKIHON_T_1_23_1"), new object[] { new KeyEventArgs(Keys.Return) });
+                .Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) });
             Application.DoEvents();
             w.Data["KOA111_T_5_4_1"].S = "abc";
             DataGridView grid = Check(w);
