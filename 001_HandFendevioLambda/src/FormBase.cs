@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda
@@ -7,5 +8,21 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     public class FormBase : Form
     {
+        /// <summary>
+        /// 画面の既定フォント（MS UI Gothic 9pt。無い環境（Mono）では Noto Sans CJK JP 9pt：既定の 8.25pt では
+        /// 日本語の行の高さがボタンの文字枠を超え、ボタンの文字が描かれません）
+        /// </summary>
+        public static readonly Font UIFont = UIFontCreate();
+
+        public FormBase()
+        {
+            Font = UIFont;
+        }
+
+        private static Font UIFontCreate()
+        {
+            Font font = new Font("MS UI Gothic", 9F);
+            return font.Name == "MS UI Gothic" ? font : new Font("Noto Sans CJK JP", 9F);
+        }
     }
 }

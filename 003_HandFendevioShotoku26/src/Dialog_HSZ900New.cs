@@ -10,7 +10,7 @@ namespace Hand.Fendevio.Shotoku26
     /// 財産債務調書 その他の財産の項目（HSZ900_T_1_2_7～9）の名前を登録するダイアログ。
     /// OK で名前を項目に書きます（全角12文字・半角24文字まで、既にある区分と同じ名前は不可）。
     /// </summary>
-    public class Dialog_HSZ900New : Form
+    public class Dialog_HSZ900New : FormBase
     {
         private readonly DataManager dataManager;
         private readonly string fieldNo;

@@ -9,7 +9,7 @@ namespace Hand.Fendevio.Shotoku26
     /// 印字設定の画面の共通部分です。印字フラグ（"1" 印字する、"0" しない）ごとのチェックボックスを並べ、
     /// ＯＫで変わったフラグを DataManager に書きます（描画クラスが印刷時に読みます）。
     /// </summary>
-    public class Dialog_Inji : Form
+    public class Dialog_Inji : FormBase
     {
         private DataManager dataManager;
         private CheckBox[] boxes;

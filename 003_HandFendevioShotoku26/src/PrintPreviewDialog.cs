@@ -10,7 +10,7 @@ namespace Hand.Fendevio.Shotoku26
     /// 印刷プレビューの画面です。文書の頁を１頁ずつ表示し、ここから印刷できます。
     /// Option2 が true なら、その帳票の印字設定を開くボタンを出します（設定後に頁を作り直します）。
     /// </summary>
-    public class PrintPreviewDialog : Form
+    public class PrintPreviewDialog : FormBase
     {
         private PrintDocument document;
         private PreviewPageInfo[] pages = new PreviewPageInfo[0];

@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Shotoku26
     /// 印刷する帳票を選んで印刷する画面の共通部分です。DataManager を設定すると一覧を作ります（派生クラスの Fill）。
     /// 何も選んでいなければ「印刷」は押せず、印刷もしません。
     /// </summary>
-    public class PrintSelectDialog : Form
+    public class PrintSelectDialog : FormBase
     {
         private DataManager dataManager;
         internal CheckedListBox listSheets = new CheckedListBox();

@@ -7,7 +7,7 @@ namespace Hand.Fendevio.SchemaCheck
     /// <summary>
     /// データチェック画面: グループ(または全帳票)をチェックしてエラーを表示する
     /// </summary>
-    public class FormSchemaCheck : Form
+    public class FormSchemaCheck : FormBase
     {
         private SchemaClass _schema;
         private SchemaIkkatsuCheck _ikkatsu;

@@ -8,7 +8,7 @@ namespace Hand.Fendevio.Lambda.Print
     /// <summary>
     /// 印刷中の進行表示（モードレス）。「キャンセル」で IsCancel が立つ。
     /// </summary>
-    public class HandPrintingDialog : Form
+    public class HandPrintingDialog : FormBase
     {
         private Label label = new Label();
         private ProgressBar progress = new ProgressBar();
