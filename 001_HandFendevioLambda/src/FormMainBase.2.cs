@@ -227,6 +227,8 @@ namespace Hand.Fendevio.Lambda
       if (string.IsNullOrEmpty(path)) {
         using (SaveFileDialog dialog = new SaveFileDialog()) {
           dialog.Title = "上書き保存";
+          Directory.CreateDirectory(DataFileUtility.DataFolder);
+          dialog.InitialDirectory = DataFileUtility.DataFolder;
           if (dialog.ShowDialog(this) != DialogResult.OK) {
             return false;
           }

@@ -46,7 +46,7 @@ namespace Hand.Fendevio.Lambda
             FileNames = new List<string>();
             Results = new List<string>();
 
-            Panel panelFolder = new Panel { Dock = DockStyle.Top, Height = 32 };
+            Panel panelFolder = new Panel { Dock = DockStyle.Top, Height = 32, Width = ClientSize.Width };
             Label labelFolder = new Label { Text = "フォルダ", Location = new System.Drawing.Point(8, 8), AutoSize = true };
             textFolder.Location = new System.Drawing.Point(72, 5);
             textFolder.Width = 440;
