@@ -29,10 +29,9 @@ namespace Infragistics.Win.UltraWinDock
     }
 
     /// <summary>Stand-in: keeps the dock areas and their panes and saves/loads their sizes and states.</summary>
-    public class UltraDockManager : Component, ISupportInitialize
+    public class UltraDockManager : LayoutComponent, ISupportInitialize
     {
         private bool visible = true;
-        private XmlDocument defaults;
 
         public UltraDockManager()
         {
@@ -72,35 +71,13 @@ namespace Infragistics.Win.UltraWinDock
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>
-        /// Goes back to the default layout: the one the form had set up before it first loaded a layout
-        /// (kept as XML at that moment).
-        /// </summary>
-        public void LoadComponentSettings()
-        {
-            if (defaults == null)
-            {
-                KeepDefaults();
-                return;
-            }
-            Read(defaults);
-        }
-
-        private void KeepDefaults()
-        {
-            if (defaults == null)
-            {
-                defaults = ToXml();
-            }
-        }
-
         /// <summary>Writes each dock area's size and each pane's tab text and open/closed state as XML.</summary>
         public void SaveAsXML(string filename)
         {
-            ToXml().Save(filename);
+            SaveLayout(filename);
         }
 
-        private XmlDocument ToXml()
+        internal override XmlDocument ToXml()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement top = (XmlElement)doc.AppendChild(doc.CreateElement("DockLayout"));
@@ -124,13 +101,10 @@ namespace Infragistics.Win.UltraWinDock
         /// <summary>Applies a layout written by <see cref="SaveAsXML"/> to the areas and panes with the same keys.</summary>
         public void LoadFromXML(string filename)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(filename);
-            KeepDefaults();
-            Read(doc);
+            LoadLayout(filename);
         }
 
-        private void Read(XmlDocument doc)
+        internal override void Read(XmlDocument doc)
         {
             if (doc.DocumentElement.Name != "DockLayout")
             {

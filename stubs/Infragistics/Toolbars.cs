@@ -433,13 +433,12 @@ namespace Infragistics.Win.UltraWinToolbars
     /// Stand-in: keeps the tools and toolbars, shows them in its <see cref="UltraToolbarsDockArea"/>s and
     /// raises <see cref="ToolClick"/> once per click with the tool clicked.
     /// </summary>
-    public class UltraToolbarsManager : Component, ISupportInitialize
+    public class UltraToolbarsManager : LayoutComponent, ISupportInitialize
     {
         internal readonly List<UltraToolbarsDockArea> areas = new List<UltraToolbarsDockArea>();
         private int updateCount;
         private bool layoutDirty;
         private bool visible = true;
-        private XmlDocument defaults;
 
         public UltraToolbarsManager()
         {
@@ -541,35 +540,13 @@ namespace Infragistics.Win.UltraWinToolbars
             return (dockArea == DockedPosition.Left || dockArea == DockedPosition.Right) ? area.Width : area.Height;
         }
 
-        /// <summary>
-        /// Goes back to the default layout: the one the form had set up before it first loaded a layout
-        /// (kept as XML at that moment).
-        /// </summary>
-        public void LoadComponentSettings()
-        {
-            if (defaults == null)
-            {
-                KeepDefaults();
-                return;
-            }
-            Read(defaults);
-        }
-
-        private void KeepDefaults()
-        {
-            if (defaults == null)
-            {
-                defaults = ToXml();
-            }
-        }
-
         /// <summary>Writes every tool and toolbar (keys, captions, states, places) as XML.</summary>
         public void SaveAsXml(string filename, bool saveCustomizations)
         {
-            ToXml().Save(filename);
+            SaveLayout(filename);
         }
 
-        private XmlDocument ToXml()
+        internal override XmlDocument ToXml()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement top = (XmlElement)doc.AppendChild(doc.CreateElement("ToolbarsLayout"));
@@ -628,13 +605,10 @@ namespace Infragistics.Win.UltraWinToolbars
         /// </summary>
         public void LoadFromXml(string filename)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(filename);
-            KeepDefaults();
-            Read(doc);
+            LoadLayout(filename);
         }
 
-        private void Read(XmlDocument doc)
+        internal override void Read(XmlDocument doc)
         {
             if (doc.DocumentElement.Name != "ToolbarsLayout")
             {
