@@ -27,9 +27,7 @@ namespace Shotoku26.Tests
         public CheckTests()
         {
             // the program starts from its own settings: those other tests leave beside it are removed
-            foreach (string f in new[] { "ToolbarSetting.xml", "DockSetting_Main.xml", ConfigManager.SETTING_FILENAME }) {
-                System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, f));
-            }
+            ProgramTests.RemoveSettings();
             ConfigManager.GetInstance().Setting.IsStartPageShow = true;
             closer.Tick += (s, e) =>
             {

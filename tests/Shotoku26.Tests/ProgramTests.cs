@@ -34,6 +34,12 @@ namespace Shotoku26.Tests
 
         public void Dispose()
         {
+            RemoveSettings();
+        }
+
+        // the settings files beside the program (other tests and runs leave theirs there)
+        internal static void RemoveSettings()
+        {
             foreach (string f in SettingFiles.Select(f => Path.Combine(Application.StartupPath, f))) {
                 if (File.Exists(f)) File.Delete(f);
             }
