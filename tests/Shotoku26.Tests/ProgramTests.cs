@@ -319,5 +319,19 @@ namespace Shotoku26.Tests
             Assert.Equal("KOA024_T_10_1_3", f.GetActiveFldNo());
             Close(w);
         }
+
+        // Job: Enter on 申告書A 第二表 goes from field to field over the page's empty cells (社保: T_3_1_1 → T_3_4_3), then to the next page.
+        [Fact]
+        public void EnterOnKOA012ReachesNextField()
+        {
+            Main w = Start();
+            Table_KOA012 f = (Table_KOA012)Show(w, "KOA012_SINKOKU");
+            f.MoveFieldNo("KOA024_T_3_1_1");
+            Key(f, Keys.Return);
+            Assert.Equal("KOA024_T_3_4_3", f.GetActiveFldNo());
+            Key(f, Keys.Return);
+            Assert.Equal("KOA024_T_4_1_1", f.GetActiveFldNo());
+            Close(w);
+        }
     }
 }
