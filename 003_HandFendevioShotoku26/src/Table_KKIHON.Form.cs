@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.SchemaCheck;
@@ -17,6 +18,8 @@ namespace Hand.Fendevio.Shotoku26
         public Table_KKIHON(DataManager dataManager_)
         {
             this.tabControl1 = TableLayout.AddTabs(this, dataManager_, "KKIHON", new string[] { "1", "2" }, e1 => e1 - 1);
+            // 納税者の氏名・生年月日（計算が KKIHON_T_2_1_1・KKIHON_T_2_3_1～6_1 に写します）も先頭のページに
+            TableLayout.AddRow(this.tabControl1.TabPages[0], dataManager_, new[] { "X_NOZEISHANM", "X_BIRTHDAYera", "X_BIRTHDAYyy", "X_BIRTHDAYmm", "X_BIRTHDAYdd" }.Select(c => dataManager_.T.Tables["X"].Columns[c]));
             this.D = dataManager_;
         }
 

@@ -179,6 +179,22 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // Job: the taxpayer's name and birth date entered on 基本情報 reach the return's name (KKIHON_T_2_1_1) and 基礎控除区分.
+        [Fact]
+        public void KihonNameAndBirthDateReachReturn()
+        {
+            Main w = Start();
+            FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
+            Enter(kihon, "X_NOZEISHANM", "山田太郎");
+            Enter(kihon, "X_BIRTHDAYera", "昭和");
+            Enter(kihon, "X_BIRTHDAYyy", "50");
+            Enter(kihon, "X_BIRTHDAYmm", "1");
+            Enter(kihon, "X_BIRTHDAYdd", "1");
+            Assert.Equal("山田太郎", w.Data["KKIHON_T_2_1_1"].S);
+            Assert.Equal("2", w.Data["KKIHON_T_2_7_1"].S);
+            Close(w);
+        }
+
         // Job: values entered on the forms are calculated (申告書B: 所得 5,000,000, 所得控除 1,234,567, 源泉 300,000).
         [Fact]
         public void EnteredValuesAreCalculated()
