@@ -291,6 +291,19 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // Job: an amount (価額) entered on 国外財産調書's 預貯金 tab reaches the tab's total and the report's total.
+        [Fact]
+        public void HSZ900DepositReachesTotal()
+        {
+            Main w = Start();
+            Table_HSZ900 f = (Table_HSZ900)Show(w, "HSZ900_SONOTA");
+            f.tabControl1.SelectedIndex = 4;
+            Enter(f, "HSZ900_D_5_C8", "3,000,000");
+            Assert.Equal(3000000M, w.Data["HSZ900_T_1_1_5"].C);
+            Assert.Equal(3000000M, w.Data["HSZ900_T_1_3_11"].C);
+            Close(w);
+        }
+
         // Job: the first start after a version change from an old edition upgrades the 税目 list.
         [Fact]
         public void ZeimokuListUpgradedOnFirstStartOfNewVersion()

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
 
 namespace Hand.Fendevio.Lambda.Controls
 {
@@ -124,11 +126,22 @@ namespace Hand.Fendevio.Lambda.Controls
     {
         public laButton()
         {
+            // 項目の１行（20）の高さまで：AutoSize で文字に合わせて伸びても下の行のボタンに重なりません
+            MaximumSize = new Size(0, 20);
         }
 
-        public laButton(IContainer container)
+        public laButton(IContainer container) : this()
         {
             container.Add(this);
+        }
+
+        /// <summary>
+        /// 文字は枠からはみ出しても描きます（Mono は文字の高さが枠に収まらないボタンの文字を描かないため）
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Enabled ? PushButtonState.Normal : PushButtonState.Disabled);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoClipping);
         }
 
         public Cell Cell { get; set; }

@@ -150,7 +150,11 @@ namespace Hand.Fendevio.Lambda.Controls
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            PaintFixed(g, HeaderFixedCells, 0);
+            // 見出しと合計の帯は明るい地に描き（BackColor は明細の地）、見出しの無い列には項目番号（FORMID_ の後）を見出しにします
+            g.FillRectangle(SystemBrushes.Control, 0, 0, Width, HeaderHeight);
+            g.FillRectangle(SystemBrushes.Control, 0, Height - FooterHeight, Width, FooterHeight);
+            PaintFixed(g, HeaderFixedCells.Concat(MeisaiCells.Where(c => c.FNo != "" && !HeaderFixedCells.Any(f => f.Bounds.Left < c.Bounds.Right && c.Bounds.Left < f.Bounds.Right))
+                .Select(c => new FixedCell { Bounds = new Rectangle(c.Bounds.X, 0, c.Bounds.Width, HeaderHeight), IsBox = true, Alignment = ContentAlignment.MiddleCenter, Text = c.FNo.Substring(c.FNo.IndexOf('_') + 1) })), 0);
             for (int rec = topRecord; rec < Math.Min(RecordCount, topRecord + VisibleRows); rec++)
             {
                 int y = HeaderHeight + (rec - topRecord) * RowHeight;
