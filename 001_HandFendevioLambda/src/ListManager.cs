@@ -130,6 +130,17 @@ namespace Hand.Fendevio.Lambda
             return listDB.LISTTABLE.FindByKEY(Key(fieldName_, listName_));
         }
 
+        /// <summary>
+        /// 利用者が項目を足し・変えられるリストか（CAN_ADD。リストの無い項目は true、電子申告マスターのリストは false）
+        /// </summary>
+        public static bool CanAdd(DataManager dm_, string fieldName_, DataRow row_)
+        {
+            bool isDenshi = false;
+            string listName = dm_.getListNameProc == null ? "" : dm_.getListNameProc(dm_, fieldName_, row_, ref isDenshi);
+            LISTDB.LISTTABLERow row = SelectDataRow(fieldName_, listName);
+            return !isDenshi && (row == null || row.CAN_ADD);
+        }
+
         private static List<string[]> Split(string items_)
         {
             List<string[]> list = new List<string[]>();

@@ -149,9 +149,10 @@ namespace Hand.Fendevio.Shotoku26
         {
             Type t = col_.DataType;
             Cell cell = new Cell { FNo = fNo_, Bounds = bounds_ };
-            if (t == typeof(decimal) || t == typeof(int) || t == typeof(long) || t == typeof(double)) cell.ValueType = Lambda.Controls.ValueType.Number;
+            // リストのある項目は数値の区分（申告の種類など）もリストから選びます
+            if (HasList(dm_, fNo_)) cell.Attribute = FieldAttribute.ComboBox;
+            else if (t == typeof(decimal) || t == typeof(int) || t == typeof(long) || t == typeof(double)) cell.ValueType = Lambda.Controls.ValueType.Number;
             else if (t == typeof(bool)) cell.ValueType = Lambda.Controls.ValueType.Check;
-            else if (HasList(dm_, fNo_)) cell.Attribute = FieldAttribute.ComboBox;
             return cell;
         }
 

@@ -131,8 +131,8 @@ namespace Shotoku26.Tests
             Main w = Start();
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             kihon.MoveFieldNo("X_KKIHON_T_1_23_1");
-            Control editor = Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laTextBox && ((Hand.Fendevio.Lambda.Controls.laTextBox)c).Cell.FNo == "X_KKIHON_T_1_23_1");
-            editor.Text = "1";
+            Control editor = Descendants(kihon).First(c => c.Visible && c is Hand.Fendevio.Lambda.Controls.laComboBox && ((Hand.Fendevio.Lambda.Controls.laComboBox)c).Cell.FNo == "X_KKIHON_T_1_23_1");
+            editor.Text = "白色";
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) });
             Application.DoEvents();

@@ -29,7 +29,6 @@ namespace Shotoku26.Tests
             Setting setting = ConfigManager.GetInstance().Setting;
             setting.IsStartPageShow = true;
             setting.Ban = "26";
-            setting.ListVersion = "1.2";
         }
 
         public void Dispose()
@@ -37,12 +36,14 @@ namespace Shotoku26.Tests
             RemoveSettings();
         }
 
-        // the settings files beside the program (other tests and runs leave theirs there)
+        // the settings and list files beside the program (other tests and runs leave theirs there):
+        // as on a fresh install, the first start takes the lists from ListMaster.xml
         internal static void RemoveSettings()
         {
-            foreach (string f in SettingFiles.Select(f => Path.Combine(Application.StartupPath, f))) {
+            foreach (string f in SettingFiles.Select(f => Path.Combine(Application.StartupPath, f)).Concat(new[] { ListManager.FilePath })) {
                 if (File.Exists(f)) File.Delete(f);
             }
+            ConfigManager.GetInstance().Setting.ListVersion = "";
         }
 
         // Answers the next dialog of type T (polled on the UI thread) with the given action.
@@ -92,21 +93,26 @@ namespace Shotoku26.Tests
             return (FormMDIBase)w_.ActiveMdiChild;
         }
 
+        // The editor (text box or drop-down) of the active cell.
+        private static Control Editor(FormMDIBase f_)
+        {
+            return Descendants(f_).First(c => c.Visible && (c is laTextBox && ((laTextBox)c).Cell.FNo == f_.GetActiveFldNo()
+                || c is laComboBox && ((laComboBox)c).Cell.FNo == f_.GetActiveFldNo()));
+        }
+
         // Sends a key to the editor of the active cell, as typing does.
         private static void Key(FormMDIBase f_, Keys key_)
         {
-            Control editor = Descendants(f_).First(c => c.Visible && (c is laTextBox && ((laTextBox)c).Cell.FNo == f_.GetActiveFldNo()
-                || c is laComboBox && ((laComboBox)c).Cell.FNo == f_.GetActiveFldNo()));
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(editor, new object[] { new KeyEventArgs(key_) });
+                .Invoke(Editor(f_), new object[] { new KeyEventArgs(key_) });
             Application.DoEvents();
         }
 
-        // Types text_ into field fNo_ and presses Enter.
+        // Types (or chooses) text_ in field fNo_ and presses Enter.
         private static void Enter(FormMDIBase f_, string fNo_, string text_)
         {
             f_.MoveFieldNo(fNo_);
-            Descendants(f_).First(c => c.Visible && c is laTextBox && ((laTextBox)c).Cell.FNo == fNo_).Text = text_;
+            Editor(f_).Text = text_;
             Key(f_, Keys.Return);
         }
 
@@ -153,7 +159,7 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
-        // Job: the return kind and 青白区分 entered on 基本情報 change the forms offered.
+        // Job: the return kind and 青白区分 chosen on 基本情報 from the shipped lists change the forms offered.
         [Fact]
         public void ReturnKindAndAoSiroChangeForms()
         {
@@ -161,18 +167,21 @@ namespace Shotoku26.Tests
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             Assert.True(Shown(w, "KOA021_SINKOKU"));
             Assert.False(Shown(w, "KOA022_SINKOKU"));
-            Enter(kihon, "X_KKIHON_T_1_22_1", "2");
+            kihon.MoveFieldNo("X_KKIHON_T_1_22_1");
+            Assert.Equal(new object[] { "一般A", "一般B", "分離", "損失", "損失震災" }, ((laComboBox)Editor(kihon)).Items.Cast<object>());
+            Enter(kihon, "X_KKIHON_T_1_22_1", "分離");
+            Assert.Equal("2", w.Data["X_KKIHON_T_1_22_1"].S);
             Assert.False(Shown(w, "KOA021_SINKOKU"));
             Assert.True(Shown(w, "KOA022_SINKOKU") && Shown(w, "KOA026_SINKOKU") && Shown(w, "KOA080_SINKOKU"));
-            Enter(kihon, "X_KKIHON_T_1_22_1", "3");
+            Enter(kihon, "X_KKIHON_T_1_22_1", "損失");
             Assert.True(Shown(w, "KOA023_SINKOKU") && Shown(w, "KOA028_SINKOKU"));
             Assert.False(Shown(w, "KOA022_SINKOKU") || Shown(w, "KOA128_SINKOKU"));
-            Enter(kihon, "X_KKIHON_T_1_22_1", "0");
+            Enter(kihon, "X_KKIHON_T_1_22_1", "一般A");
             Assert.True(Shown(w, "KOA011_SINKOKU"));
             Assert.False(Shown(w, "KOA025_SINKOKU"));
 
             Assert.True(w.TreeTyohyo.Nodes.Exists("青色決算書"));
-            Enter(kihon, "X_KKIHON_T_1_23_1", "1");
+            Enter(kihon, "X_KKIHON_T_1_23_1", "白色");
             Assert.False(w.TreeTyohyo.Nodes.Exists("青色決算書"));
             Assert.True(w.TreeTyohyo.Nodes["収支内訳書"].Nodes.Exists("KOA110_SYUSHI"));
             Assert.Equal("青色･白色区分：白色", w.Toolbars.Tools["青白区分"].SharedProps.Caption);
@@ -218,7 +227,7 @@ namespace Shotoku26.Tests
             w.Data.Save(Path.Combine(dir, "yamada.dat"));
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             Enter(kihon, "KKIHON_T_1_4_1", "山田");
-            Enter(kihon, "X_KKIHON_T_1_22_1", "2");
+            Enter(kihon, "X_KKIHON_T_1_22_1", "分離");
             Click(w, "上書き");
             Assert.False(w.Data.Modified);
             Click(w, "閉じる");
