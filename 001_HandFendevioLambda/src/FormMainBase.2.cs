@@ -111,6 +111,9 @@ namespace Hand.Fendevio.Lambda
         case "レイアウトの初期化":
           UltraSettingReset();
           break;
+        case "項目の編集":
+          ListEditProc(ActiveMdiChild as FormMDIBase);
+          break;
         default:
           //帳票メニュー（キー "ID_KUBUN"）
           DataRow row = FindMenuRow(key);

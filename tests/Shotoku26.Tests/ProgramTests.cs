@@ -313,6 +313,24 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // Job: 項目の編集 on a drop-down (税目 of 税理士法第33条の2第1項の添付書面) adds an item to its list, which the drop-down then offers.
+        [Fact]
+        public void ListEditAddsItem()
+        {
+            Main w = Start();
+            FormMDIBase f = Show(w, "KZTMP1_KIHON");
+            f.MoveFieldNo("KZTMP1_T_1_1_29");
+            Assert.True(w.Toolbars.Tools["項目の編集"].SharedProps.Enabled);
+            Answer<FormListEdit>(d =>
+            {
+                d.Grid.Rows.Add("住\u3000\u3000民", "");
+                d.OKButton.PerformClick();
+            });
+            Click(w, "項目の編集");
+            Assert.Contains("住\u3000\u3000民", ((laComboBox)Editor(f)).Items.Cast<string>());
+            Close(w);
+        }
+
         // Job: the first start after a version change from an old edition upgrades the 税目 list.
         [Fact]
         public void ZeimokuListUpgradedOnFirstStartOfNewVersion()

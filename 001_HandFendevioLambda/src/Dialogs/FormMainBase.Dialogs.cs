@@ -157,6 +157,22 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
+    /// 項目の編集：入力中のリスト項目のリストを編集し、OK なら入力ボックスのリストを読み直します。
+    /// </summary>
+    private void ListEditProc(FormMDIBase mdi_)
+    {
+      string fNo = mdi_ == null ? "" : mdi_.GetActiveFldNo();
+      if (fNo == "") {
+        return;
+      }
+      using (FormListEdit form = new FormListEdit(mdi_.D, fNo)) {
+        if (DialogShow(form)) {
+          mdi_.MoveFieldNo(fNo);
+        }
+      }
+    }
+
+    /// <summary>
     /// 設定の画面。OK のときは設定を画面に反映します。
     /// </summary>
     protected void OptionFormShowProc(FormOptionSetting form_)
