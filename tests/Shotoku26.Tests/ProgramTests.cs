@@ -29,7 +29,6 @@ namespace Shotoku26.Tests
             Setting setting = ConfigManager.GetInstance().Setting;
             setting.IsStartPageShow = true;
             setting.Ban = "26";
-            setting.ListVersion = "1.2";
         }
 
         public void Dispose()
@@ -37,12 +36,14 @@ namespace Shotoku26.Tests
             RemoveSettings();
         }
 
-        // the settings files beside the program (other tests and runs leave theirs there)
+        // the settings and list files beside the program (other tests and runs leave theirs there):
+        // as on a fresh install, the first start takes the lists from ListMaster.xml
         internal static void RemoveSettings()
         {
-            foreach (string f in SettingFiles.Select(f => Path.Combine(Application.StartupPath, f))) {
+            foreach (string f in SettingFiles.Select(f => Path.Combine(Application.StartupPath, f)).Concat(new[] { ListManager.FilePath })) {
                 if (File.Exists(f)) File.Delete(f);
             }
+            ConfigManager.GetInstance().Setting.ListVersion = "";
         }
 
         // Answers the next dialog of type T (polled on the UI thread) with the given action.
@@ -92,21 +93,26 @@ namespace Shotoku26.Tests
             return (FormMDIBase)w_.ActiveMdiChild;
         }
 
+        // The editor (text box or drop-down) of the active cell.
+        private static Control Editor(FormMDIBase f_)
+        {
+            return Descendants(f_).First(c => c.Visible && (c is laTextBox && ((laTextBox)c).Cell.FNo == f_.GetActiveFldNo()
+                || c is laComboBox && ((laComboBox)c).Cell.FNo == f_.GetActiveFldNo()));
+        }
+
         // Sends a key to the editor of the active cell, as typing does.
         private static void Key(FormMDIBase f_, Keys key_)
         {
-            Control editor = Descendants(f_).First(c => c.Visible && (c is laTextBox && ((laTextBox)c).Cell.FNo == f_.GetActiveFldNo()
-                || c is laComboBox && ((laComboBox)c).Cell.FNo == f_.GetActiveFldNo()));
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(editor, new object[] { new KeyEventArgs(key_) });
+                .Invoke(Editor(f_), new object[] { new KeyEventArgs(key_) });
             Application.DoEvents();
         }
 
-        // Types text_ into field fNo_ and presses Enter.
+        // Types (or chooses) text_ in field fNo_ and presses Enter.
         private static void Enter(FormMDIBase f_, string fNo_, string text_)
         {
             f_.MoveFieldNo(fNo_);
-            Descendants(f_).First(c => c.Visible && c is laTextBox && ((laTextBox)c).Cell.FNo == fNo_).Text = text_;
+            Editor(f_).Text = text_;
             Key(f_, Keys.Return);
         }
 
@@ -153,7 +159,7 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
-        // Job: the return kind and 青白区分 entered on 基本情報 change the forms offered.
+        // Job: the return kind and 青白区分 chosen on 基本情報 from the shipped lists change the forms offered.
         [Fact]
         public void ReturnKindAndAoSiroChangeForms()
         {
@@ -161,21 +167,40 @@ namespace Shotoku26.Tests
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             Assert.True(Shown(w, "KOA021_SINKOKU"));
             Assert.False(Shown(w, "KOA022_SINKOKU"));
-            Enter(kihon, "X_KKIHON_T_1_22_1", "2");
+            kihon.MoveFieldNo("X_KKIHON_T_1_22_1");
+            Assert.Equal(new object[] { "一般A", "一般B", "分離", "損失", "損失震災" }, ((laComboBox)Editor(kihon)).Items.Cast<object>());
+            Enter(kihon, "X_KKIHON_T_1_22_1", "分離");
+            Assert.Equal("2", w.Data["X_KKIHON_T_1_22_1"].S);
             Assert.False(Shown(w, "KOA021_SINKOKU"));
             Assert.True(Shown(w, "KOA022_SINKOKU") && Shown(w, "KOA026_SINKOKU") && Shown(w, "KOA080_SINKOKU"));
-            Enter(kihon, "X_KKIHON_T_1_22_1", "3");
+            Enter(kihon, "X_KKIHON_T_1_22_1", "損失");
             Assert.True(Shown(w, "KOA023_SINKOKU") && Shown(w, "KOA028_SINKOKU"));
             Assert.False(Shown(w, "KOA022_SINKOKU") || Shown(w, "KOA128_SINKOKU"));
-            Enter(kihon, "X_KKIHON_T_1_22_1", "0");
+            Enter(kihon, "X_KKIHON_T_1_22_1", "一般A");
             Assert.True(Shown(w, "KOA011_SINKOKU"));
             Assert.False(Shown(w, "KOA025_SINKOKU"));
 
             Assert.True(w.TreeTyohyo.Nodes.Exists("青色決算書"));
-            Enter(kihon, "X_KKIHON_T_1_23_1", "1");
+            Enter(kihon, "X_KKIHON_T_1_23_1", "白色");
             Assert.False(w.TreeTyohyo.Nodes.Exists("青色決算書"));
             Assert.True(w.TreeTyohyo.Nodes["収支内訳書"].Nodes.Exists("KOA110_SYUSHI"));
             Assert.Equal("青色･白色区分：白色", w.Toolbars.Tools["青白区分"].SharedProps.Caption);
+            Close(w);
+        }
+
+        // Job: the taxpayer's name and birth date entered on 基本情報 reach the return's name (KKIHON_T_2_1_1) and 基礎控除区分.
+        [Fact]
+        public void KihonNameAndBirthDateReachReturn()
+        {
+            Main w = Start();
+            FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
+            Enter(kihon, "X_NOZEISHANM", "山田太郎");
+            Enter(kihon, "X_BIRTHDAYera", "昭和");
+            Enter(kihon, "X_BIRTHDAYyy", "50");
+            Enter(kihon, "X_BIRTHDAYmm", "1");
+            Enter(kihon, "X_BIRTHDAYdd", "1");
+            Assert.Equal("山田太郎", w.Data["KKIHON_T_2_1_1"].S);
+            Assert.Equal("2", w.Data["KKIHON_T_2_7_1"].S);
             Close(w);
         }
 
@@ -202,7 +227,7 @@ namespace Shotoku26.Tests
             w.Data.Save(Path.Combine(dir, "yamada.dat"));
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             Enter(kihon, "KKIHON_T_1_4_1", "山田");
-            Enter(kihon, "X_KKIHON_T_1_22_1", "2");
+            Enter(kihon, "X_KKIHON_T_1_22_1", "分離");
             Click(w, "上書き");
             Assert.False(w.Data.Modified);
             Click(w, "閉じる");
@@ -275,6 +300,37 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // Job: an amount (価額) entered on 国外財産調書's 預貯金 tab reaches the tab's total and the report's total.
+        [Fact]
+        public void HSZ900DepositReachesTotal()
+        {
+            Main w = Start();
+            Table_HSZ900 f = (Table_HSZ900)Show(w, "HSZ900_SONOTA");
+            f.tabControl1.SelectedIndex = 4;
+            Enter(f, "HSZ900_D_5_C8", "3,000,000");
+            Assert.Equal(3000000M, w.Data["HSZ900_T_1_1_5"].C);
+            Assert.Equal(3000000M, w.Data["HSZ900_T_1_3_11"].C);
+            Close(w);
+        }
+
+        // Job: 項目の編集 on a drop-down (税目 of 税理士法第33条の2第1項の添付書面) adds an item to its list, which the drop-down then offers.
+        [Fact]
+        public void ListEditAddsItem()
+        {
+            Main w = Start();
+            FormMDIBase f = Show(w, "KZTMP1_KIHON");
+            f.MoveFieldNo("KZTMP1_T_1_1_29");
+            Assert.True(w.Toolbars.Tools["項目の編集"].SharedProps.Enabled);
+            Answer<FormListEdit>(d =>
+            {
+                d.Grid.Rows.Add("住\u3000\u3000民", "");
+                d.OKButton.PerformClick();
+            });
+            Click(w, "項目の編集");
+            Assert.Contains("住\u3000\u3000民", ((laComboBox)Editor(f)).Items.Cast<string>());
+            Close(w);
+        }
+
         // Job: the first start after a version change from an old edition upgrades the 税目 list.
         [Fact]
         public void ZeimokuListUpgradedOnFirstStartOfNewVersion()
@@ -317,6 +373,20 @@ namespace Shotoku26.Tests
             f.MoveFieldNo("KOA024_T_7_8_9");
             Key(f, Keys.Return);
             Assert.Equal("KOA024_T_10_1_3", f.GetActiveFldNo());
+            Close(w);
+        }
+
+        // Job: Enter on 申告書A 第二表 goes from field to field over the page's empty cells (社保: T_3_1_1 → T_3_4_3), then to the next page.
+        [Fact]
+        public void EnterOnKOA012ReachesNextField()
+        {
+            Main w = Start();
+            Table_KOA012 f = (Table_KOA012)Show(w, "KOA012_SINKOKU");
+            f.MoveFieldNo("KOA024_T_3_1_1");
+            Key(f, Keys.Return);
+            Assert.Equal("KOA024_T_3_4_3", f.GetActiveFldNo());
+            Key(f, Keys.Return);
+            Assert.Equal("KOA024_T_4_1_1", f.GetActiveFldNo());
             Close(w);
         }
     }
