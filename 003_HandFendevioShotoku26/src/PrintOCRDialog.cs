@@ -69,7 +69,8 @@ namespace Hand.Fendevio.Shotoku26
                     a3.DocumentName = ((DrawClass)tags_[i]).DocumentName;
                     foreach (PaperSize size in a3.PrinterSettings.PaperSizes)
                     {
-                        if (size.Kind == PaperKind.A3)
+                        // Mono（CUPS）では ISO の用紙の Kind が Custom なので名前でも探す
+                        if (size.Kind == PaperKind.A3 || size.PaperName == "A3")
                         {
                             a3.DefaultPageSettings.PaperSize = size;
                         }

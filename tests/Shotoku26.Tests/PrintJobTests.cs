@@ -74,7 +74,9 @@ namespace Shotoku26.Tests
         private class Pages : PreviewPrintController
         {
             public int Count;
-            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e) { base.OnEndPage(document, e); Count++; }
+            // 最後に印刷した頁の用紙
+            public static string Paper;
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e) { base.OnEndPage(document, e); Count++; Paper = e.PageSettings.PaperSize.PaperName; }
         }
 
         private static int Print(PrintSelectDialog dlg, params string[] keep)
@@ -140,8 +142,10 @@ namespace Shotoku26.Tests
             {
                 dlg.DataManager = NewData();
                 Assert.Equal(1, Print(dlg, "KOA211", "KOA212"));
+                Assert.Equal("A3", Pages.Paper);
             }
         }
+
 
         [Fact]
         public void 印字設定_税理士氏名を印字しない()
