@@ -113,12 +113,14 @@ namespace Shotoku26.Tests
             }
         }
 
+        // 申告書B（一般B）には、帳票メニューで選ばれていても申告書Aの帳票（第一表と控用など）は無い
         [Fact]
-        public void 申告書印刷_選択中の帳票()
+        public void 申告書印刷_申告の種類の選択中の帳票()
         {
             DataManager D = NewData();
+            D["X_KKIHON_T_1_22_1"].SS = "1";
             Visible(D, "KUBUN = 'SINKOKU'", false);
-            Visible(D, "ID IN ('KOA021', 'KOA024')", true);
+            Visible(D, "ID IN ('KOA011', 'KOA021', 'KOA024')", true);
             using (PrintOCRDialog dlg = new PrintOCRDialog("申告書印刷"))
             {
                 dlg.DataManager = D;
