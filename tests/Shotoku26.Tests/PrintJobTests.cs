@@ -148,6 +148,21 @@ namespace Shotoku26.Tests
             }
         }
 
+        // 国外財産調書は明細表（HSZ90013）を１頁15行で次葉に送り、合計表に合計を印字する
+        [Fact]
+        public void 国外財産調書_次葉と合計表()
+        {
+            DataManager D = NewData();
+            string blank = Ink(Preview(D, "HSZ900")[1]);
+            for (int i = 1; i <= 15; i++) D.T.Tables["HSZ9001"].Rows.Add(i, "宅地", "事業用");
+            foreach (DataRow r in D.T.Tables["HSZ9001"].Rows) r["C8"] = 1000000M;
+            new CalculateHSZ900().Calculate(D, EventArgs.Empty);
+            // 土地15行と土地計の16行で調書２頁、合計表１頁
+            Image[] pages = Preview(D, "HSZ900");
+            Assert.Equal(3, pages.Length);
+            Assert.NotEqual(blank, Ink(pages[2]));
+        }
+
 
         [Fact]
         public void 印字設定_税理士氏名を印字しない()

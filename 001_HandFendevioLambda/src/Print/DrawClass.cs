@@ -56,6 +56,13 @@ namespace Hand.Fendevio.Lambda.Print
             documentName = id_;
             dataManager = dm_;
             layout = Layout.Load(printdll_, id_);
+            // 明細は入力のある行を rows 行ずつ頁に分け、入りきらない行は次の頁に印字する
+            foreach (Layout.Line l in layout.Lines)
+            {
+                FieldNameClass fn = new FieldNameClass(l.Record.Name);
+                DataTable t = dm_ == null || l.Record.Rows == 0 || fn._データ種類 != DataKind.明細 ? null : dm_.T.Tables[fn.タグ名 + fn.要素１];
+                if (t != null) maxPageNo = Math.Max(maxPageNo, (PrintUtility.RecordCount(t, "") + l.Record.Rows - 1) / l.Record.Rows);
+            }
         }
 
         public string ID { get { return id; } }
