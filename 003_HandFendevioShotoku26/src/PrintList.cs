@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using Hand.Fendevio.Lambda.Print;
 
 namespace Hand.Fendevio.Shotoku26
@@ -46,7 +45,7 @@ namespace Hand.Fendevio.Shotoku26
 		}
 
 		/// <summary>
-		/// 現在の頁を描きます。文字は DrawClass と同じく装置の画素で、パスとして塗ります。
+		/// 現在の頁を描きます。文字は DrawClass と同じく装置の画素で、パスとして塗ります（列に入りきらない文字は小さくします）。
 		/// </summary>
 		public override void Draw(Graphics g_, int flags_)
 		{
@@ -56,10 +55,8 @@ namespace Hand.Fendevio.Shotoku26
 			float cw = Width * kx / table.Columns.Count, lh = Pitch * ky;
 			using (Font font = new Font("MS Gothic", Pitch * 0.7f, GraphicsUnit.Millimeter))
 			using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
-			using (GraphicsPath path = new GraphicsPath())
 			{
 				format.LineAlignment = StringAlignment.Center;
-				format.Trimming = StringTrimming.Character;
 				for (int line = 0; line <= RowsPerPage; line++)
 				{
 					int rec = (this.CurPageNo - 1) * RowsPerPage + line - 1;
@@ -70,10 +67,9 @@ namespace Hand.Fendevio.Shotoku26
 					for (int c = 0; c < table.Columns.Count; c++)
 					{
 						string text = line == 0 ? table.Columns[c].Caption : Convert.ToString(table.Rows[rec][c]);
-						path.AddString(text, font.FontFamily, (int)FontStyle.Regular, lh * 0.7f, new RectangleF(x0 + c * cw, y0 + line * lh, cw, lh), format);
+						DrawString(g_, text, font, lh * 0.7f, new RectangleF(x0 + c * cw, y0 + line * lh, cw, lh), format);
 					}
 				}
-				g_.FillPath(Brushes.Black, path);
 			}
 		}
 	}

@@ -163,6 +163,15 @@ namespace Shotoku26.Tests
             Assert.NotEqual(blank, Ink(pages[2]));
         }
 
+        [Fact]
+        public void 長い文字は小さくして全部を印字()
+        {
+            DataManager D = NewData();
+            D["KKIHON_T_1_5_1"].SS = "東京都千代田区霞が関";
+            string cut = Ink(Preview(D, "KKIHON")[0]);
+            D["KKIHON_T_1_5_1"].SS = "東京都千代田区霞が関３－１－１";
+            Assert.NotEqual(cut, Ink(Preview(D, "KKIHON")[0]));
+        }
 
         [Fact]
         public void 印字設定_税理士氏名を印字しない()

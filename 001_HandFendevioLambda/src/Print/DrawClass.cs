@@ -216,10 +216,16 @@ namespace Hand.Fendevio.Lambda.Print
             }
         }
 
-        private static void DrawString(Graphics g_, string s_, Font font_, float em_, RectangleF r_, StringFormat format_)
+        /// <summary>文字を枠 r_ に、大きさ em_（画素）のパスとして塗ります。</summary>
+        protected static void DrawString(Graphics g_, string s_, Font font_, float em_, RectangleF r_, StringFormat format_)
         {
             using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
             {
+                // 枠に入りきらない文字は、全部が見えるように小さくして描く
+                path.AddString(s_, font_.FontFamily, (int)font_.Style, em_, PointF.Empty, StringFormat.GenericTypographic);
+                float width = path.GetBounds().Width * 1.05f;
+                if (width > r_.Width) em_ *= r_.Width / width;
+                path.Reset();
                 path.AddString(s_, font_.FontFamily, (int)font_.Style, em_, r_, format_);
                 g_.FillPath(Brushes.Black, path);
             }
