@@ -1,10 +1,13 @@
 //******************************************************************************
 //
-//	画面の大きさに関するユーティリティ
+//	画面の大きさ・一覧の表に関するユーティリティ
 //
 //******************************************************************************
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda
@@ -38,6 +41,21 @@ namespace Hand.Fendevio.Lambda
             {
                 return new Size((int)Math.Round(size_.Width * g.DpiX / 96f), (int)Math.Round(size_.Height * g.DpiY / 96f));
             }
+        }
+
+        /// <summary>
+        /// 一覧の表の見えている列（表示の順、見出しは列の見出し）と行を、印刷に渡す DataSet にします。
+        /// </summary>
+        public static DataSet GridToDataSet(DataGridView grid_)
+        {
+            DataTable table = new DataSet().Tables.Add();
+            List<DataGridViewColumn> columns = grid_.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            columns.ForEach(c => table.Columns.Add(c.Name).Caption = c.HeaderText);
+            foreach (DataGridViewRow row in grid_.Rows)
+            {
+                table.Rows.Add(columns.Select(c => row.Cells[c.Index].FormattedValue).ToArray());
+            }
+            return table.DataSet;
         }
 
         /// <summary>

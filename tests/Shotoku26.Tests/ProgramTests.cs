@@ -192,14 +192,21 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // A new folder holding the data of the program as yamada.dat.
+        private static string SavedData(Main w_)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "program" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            w_.Data.Save(Path.Combine(dir, "yamada.dat"));
+            return dir;
+        }
+
         // Job: 上書き saves the values entered and 開く reads them back.
         [Fact]
         public void SaveAndReopen()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "program" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
             Main w = Start();
-            w.Data.Save(Path.Combine(dir, "yamada.dat"));
+            string dir = SavedData(w);
             FormMDIBase kihon = (FormMDIBase)w.ActiveMdiChild;
             Enter(kihon, "KKIHON_T_1_4_1", "山田");
             Enter(kihon, "X_KKIHON_T_1_22_1", "2");
@@ -219,6 +226,26 @@ namespace Shotoku26.Tests
             Assert.Equal("2", w.Data["X_KKIHON_T_1_22_1"].S);
             Assert.True(Shown(w, "KOA022_SINKOKU"));
             Assert.Equal("KKIHON_KIHON", w.ActiveMdiChild.Name);
+            Close(w);
+            Directory.Delete(dir, true);
+        }
+
+        // Job: the 開く dialog's 印刷 prints its file list (DATLST) through the print preview.
+        [Fact]
+        public void OpenDialogPrintsFileList()
+        {
+            Main w = Start();
+            string dir = SavedData(w);
+            string shown = null;
+            Answer<FormOpen>(o =>
+            {
+                o.Folder = dir;
+                Answer<Hand.Fendevio.Shotoku26.PrintPreviewDialog>(p => { shown = p.Text + " " + p.Pages.Length; p.Close(); });
+                Descendants(o).OfType<Button>().First(b => b.Text == "印刷").PerformClick();
+                o.Close();
+            });
+            Click(w, "開く");
+            Assert.Equal("印刷プレビュー - データ一覧 1", shown);
             Close(w);
             Directory.Delete(dir, true);
         }

@@ -22,6 +22,7 @@ namespace Hand.Fendevio.Lambda
         private static readonly string[] Columns = { "日時", "処理", "元のファイル", "写したファイル", "結果" };
 
         private readonly DataGridView grid = new DataGridView();
+        private readonly Button buttonPrint = new Button { Text = "印刷", Dock = DockStyle.Bottom };
 
         public FormBackupLog()
         {
@@ -36,7 +37,9 @@ namespace Hand.Fendevio.Lambda
             grid.AllowUserToAddRows = false;
             grid.RowHeadersVisible = false;
             Button buttonClose = new Button { Text = "閉じる", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            buttonPrint.Click += (s, e) => ListPrint(Utility.GridToDataSet(grid));
             Controls.Add(grid);
+            Controls.Add(buttonPrint);
             Controls.Add(buttonClose);
             CancelButton = buttonClose;
             Log = new DataTable("BackupLog");
@@ -55,6 +58,9 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>表示するログファイル</summary>
         public string LogFilePath { get; set; }
+
+        /// <summary>ログの印刷（設定したときだけ印刷ボタンを出します）</summary>
+        public Action<DataSet> ListPrint { get; set; }
 
         /// <summary>読み込んだログ</summary>
         public DataTable Log { get; private set; }
@@ -75,6 +81,7 @@ namespace Hand.Fendevio.Lambda
                 }
             }
             grid.DataSource = Log;
+            buttonPrint.Visible = ListPrint != null;
         }
     }
 }

@@ -5,6 +5,7 @@
 //******************************************************************************
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
@@ -50,6 +51,7 @@ namespace Hand.Fendevio.Lambda
       form_.Text = title_;
       form_.DataManager = _dataManager;
       form_.PropertyEdit = propertyEdit_;
+      form_.ListPrint = ds => ListPrint("DATLST", ds);
       if (!DialogShow(form_) || !SaveWithConfirm(subId_, title_) || !CloseMdiChild()) {
         return false;
       }
@@ -78,7 +80,17 @@ namespace Hand.Fendevio.Lambda
     protected void FormBackUpShowProc(FormBackup form_, string title_)
     {
       form_.Text = title_;
+      if (form_.BackupLogForm != null) {
+        form_.BackupLogForm.ListPrint = ds => ListPrint("LOGLST", ds);
+      }
       DialogShow(form_);
+    }
+
+    /// <summary>
+    /// 一覧を印刷します（DATLST：データを開く画面のデータの一覧、LOGLST：バックアップ・リストアのログ）。印刷は製品の画面が行います。
+    /// </summary>
+    protected virtual void ListPrint(string id_, DataSet ds_)
+    {
     }
 
     /// <summary>

@@ -30,6 +30,7 @@ namespace Hand.Fendevio.Lambda
         private readonly Button buttonOK = new Button();
         private readonly Button buttonCancel = new Button();
         private readonly Button buttonProperty = new Button();
+        private readonly Button buttonPrint = new Button();
 
         /// <summary>下のボタンの並び（継承先が入力欄を加えます）</summary>
         protected readonly FlowLayoutPanel panelButtons = new FlowLayoutPanel();
@@ -68,7 +69,9 @@ namespace Hand.Fendevio.Lambda
             buttonOK.Click += buttonOK_Click;
             buttonProperty.Text = "プロパティ";
             buttonProperty.Click += buttonProperty_Click;
-            panelButtons.Controls.AddRange(new Control[] { buttonCancel, buttonOK, buttonProperty });
+            buttonPrint.Text = "印刷";
+            buttonPrint.Click += (s, e) => ListPrint(Utility.GridToDataSet(dataList.Grid));
+            panelButtons.Controls.AddRange(new Control[] { buttonCancel, buttonOK, buttonProperty, buttonPrint });
 
             dataList.Dock = DockStyle.Fill;
             dataList.FileSelected += path => { if (!CheckUse) buttonOK.PerformClick(); };
@@ -145,6 +148,9 @@ namespace Hand.Fendevio.Lambda
         /// <summary>プロパティボタンで使うファイルのプロパティ画面</summary>
         public DialogPropertyEdit PropertyEdit { get; set; }
 
+        /// <summary>一覧の印刷（設定したときだけ印刷ボタンを出します）</summary>
+        public Action<DataSet> ListPrint { get; set; }
+
         /// <summary>選択列で複数のファイルを選ぶ</summary>
         public bool CheckUse { get; set; }
 
@@ -191,6 +197,7 @@ namespace Hand.Fendevio.Lambda
                 DataColumnInitialize(dataList, CheckUse);
             }
             buttonProperty.Visible = PropertyEdit != null;
+            buttonPrint.Visible = ListPrint != null;
             Folder = Folder;
         }
 
