@@ -74,7 +74,9 @@ namespace Shotoku26.Tests
         private class Pages : PreviewPrintController
         {
             public int Count;
-            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e) { base.OnEndPage(document, e); Count++; }
+            // 最後に印刷した頁の用紙
+            public static string Paper;
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e) { base.OnEndPage(document, e); Count++; Paper = e.PageSettings.PaperSize.PaperName; }
         }
 
         private static int Print(PrintSelectDialog dlg, params string[] keep)
@@ -111,12 +113,14 @@ namespace Shotoku26.Tests
             }
         }
 
+        // 申告書B（一般B）には、帳票メニューで選ばれていても申告書Aの帳票（第一表と控用など）は無い
         [Fact]
-        public void 申告書印刷_選択中の帳票()
+        public void 申告書印刷_申告の種類の選択中の帳票()
         {
             DataManager D = NewData();
+            D["X_KKIHON_T_1_22_1"].SS = "1";
             Visible(D, "KUBUN = 'SINKOKU'", false);
-            Visible(D, "ID IN ('KOA021', 'KOA024')", true);
+            Visible(D, "ID IN ('KOA011', 'KOA021', 'KOA024')", true);
             using (PrintOCRDialog dlg = new PrintOCRDialog("申告書印刷"))
             {
                 dlg.DataManager = D;
@@ -140,7 +144,33 @@ namespace Shotoku26.Tests
             {
                 dlg.DataManager = NewData();
                 Assert.Equal(1, Print(dlg, "KOA211", "KOA212"));
+                Assert.Equal("A3", Pages.Paper);
             }
+        }
+
+        // 国外財産調書は明細表（HSZ90013）を１頁15行で次葉に送り、合計表に合計を印字する
+        [Fact]
+        public void 国外財産調書_次葉と合計表()
+        {
+            DataManager D = NewData();
+            string blank = Ink(Preview(D, "HSZ900")[1]);
+            for (int i = 1; i <= 15; i++) D.T.Tables["HSZ9001"].Rows.Add(i, "宅地", "事業用");
+            foreach (DataRow r in D.T.Tables["HSZ9001"].Rows) r["C8"] = 1000000M;
+            new CalculateHSZ900().Calculate(D, EventArgs.Empty);
+            // 土地15行と土地計の16行で調書２頁、合計表１頁
+            Image[] pages = Preview(D, "HSZ900");
+            Assert.Equal(3, pages.Length);
+            Assert.NotEqual(blank, Ink(pages[2]));
+        }
+
+        [Fact]
+        public void 長い文字は小さくして全部を印字()
+        {
+            DataManager D = NewData();
+            D["KKIHON_T_1_5_1"].SS = "東京都千代田区霞が関";
+            string cut = Ink(Preview(D, "KKIHON")[0]);
+            D["KKIHON_T_1_5_1"].SS = "東京都千代田区霞が関３－１－１";
+            Assert.NotEqual(cut, Ink(Preview(D, "KKIHON")[0]));
         }
 
         [Fact]

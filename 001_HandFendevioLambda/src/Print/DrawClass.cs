@@ -56,6 +56,13 @@ namespace Hand.Fendevio.Lambda.Print
             documentName = id_;
             dataManager = dm_;
             layout = Layout.Load(printdll_, id_);
+            // 明細は入力のある行を rows 行ずつ頁に分け、入りきらない行は次の頁に印字する
+            foreach (Layout.Line l in layout.Lines)
+            {
+                FieldNameClass fn = new FieldNameClass(l.Record.Name);
+                DataTable t = dm_ == null || l.Record.Rows == 0 || fn._データ種類 != DataKind.明細 ? null : dm_.T.Tables[fn.タグ名 + fn.要素１];
+                if (t != null) maxPageNo = Math.Max(maxPageNo, (PrintUtility.RecordCount(t, "") + l.Record.Rows - 1) / l.Record.Rows);
+            }
         }
 
         public string ID { get { return id; } }
@@ -209,10 +216,16 @@ namespace Hand.Fendevio.Lambda.Print
             }
         }
 
-        private static void DrawString(Graphics g_, string s_, Font font_, float em_, RectangleF r_, StringFormat format_)
+        /// <summary>文字を枠 r_ に、大きさ em_（画素）のパスとして塗ります。</summary>
+        protected static void DrawString(Graphics g_, string s_, Font font_, float em_, RectangleF r_, StringFormat format_)
         {
             using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
             {
+                // 枠に入りきらない文字は、全部が見えるように小さくして描く
+                path.AddString(s_, font_.FontFamily, (int)font_.Style, em_, PointF.Empty, StringFormat.GenericTypographic);
+                float width = path.GetBounds().Width * 1.05f;
+                if (width > r_.Width) em_ *= r_.Width / width;
+                path.Reset();
                 path.AddString(s_, font_.FontFamily, (int)font_.Style, em_, r_, format_);
                 g_.FillPath(Brushes.Black, path);
             }
