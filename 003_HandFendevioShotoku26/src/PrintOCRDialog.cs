@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using Hand.Fendevio.Lambda.Print;
+using Infragistics.Win.UltraWinTree;
 
 namespace Hand.Fendevio.Shotoku26
 {
@@ -47,7 +48,7 @@ namespace Hand.Fendevio.Shotoku26
                 PrintClass pc = PrintShotoku.Load(id, this.DataManager);
                 foreach (DrawClass dc in pc.DrawClasses)
                 {
-                    if (!listed.Contains(dc.ID) && this.IsShown(dc.ID) && PrintShotoku.IsEnabled(dc.ID, this.DataManager))
+                    if (!listed.Contains(dc.ID) && this.IsShown(id, dc.ID) && PrintShotoku.IsEnabled(dc.ID, this.DataManager))
                     {
                         listed.Add(dc.ID);
                         string caption = PrintSheets.MenuCaption(this.DataManager, dc.ID);
@@ -58,34 +59,14 @@ namespace Hand.Fendevio.Shotoku26
         }
 
         /// <summary>
-        /// 申告書の帳票は、帳票メニューのツリーが申告の種類と申告区分で表示するもの（FormMain.SetMenuList）だけです。
-        /// 第一表に付く控用などは第一表と、第四表に付く帳票は第四表と同じです。
+        /// 申告書の帳票は、メイン画面の帳票メニューのツリーが表示しているもの（FormMain.SetMenuList）だけです。
+        /// ツリーに無い控用などは、組の帳票（form_）に従います。
         /// </summary>
-        private bool IsShown(string id_)
+        private bool IsShown(string form_, string sheet_)
         {
-            bool shinkoku = Table_KKIHON.GetShinkokuKubun(this.DataManager) == ShinkokuKubunCD.申告書;
-            Table_KKIHON.SinkokuKind kind = Table_KKIHON.GetSinkokuKind(this.DataManager);
-            switch (id_)
-            {
-                case ID.KOA011: case ID.KOA012: case ID.KOA013:
-                case ID.KOP001: case ID.KOP002: case ID.KOP003: case ID.KOP011: case ID.KOP012:
-                    return shinkoku && kind == Table_KKIHON.SinkokuKind.一般A;
-                case ID.KOA021:
-                    return kind == Table_KKIHON.SinkokuKind.一般B;
-                case ID.KOA022: case ID.KOA026: case ID.KOA080:
-                    return kind == Table_KKIHON.SinkokuKind.分離;
-                case ID.KOA023: case ID.KOA027: case ID.KOA027F:
-                    return kind == Table_KKIHON.SinkokuKind.損失 || kind == Table_KKIHON.SinkokuKind.損失震災;
-                case ID.KOA024: case ID.KOA025:
-                    return kind != Table_KKIHON.SinkokuKind.一般A;
-                case ID.KOA028: case ID.KOA028F:
-                    return kind == Table_KKIHON.SinkokuKind.損失;
-                case ID.KOA128:
-                    return kind == Table_KKIHON.SinkokuKind.損失震災;
-                case ID.KOA029:
-                    return !shinkoku;
-            }
-            return true;
+            FormMain main = this.Owner as FormMain;
+            UltraTreeNode node = main == null ? null : main.TreeTyohyo.GetNodeByKey(sheet_ + "_SINKOKU") ?? main.TreeTyohyo.GetNodeByKey(form_ + "_SINKOKU");
+            return node == null || node.Visible;
         }
 
         protected override List<PrintDocument> Documents(List<object> tags_)

@@ -73,10 +73,14 @@ namespace Hand.Fendevio.Shotoku26
             }
         }
 
-        /// <summary>メイン画面（この画面の親）</summary>
+        /// <summary>メイン画面（この画面の親）。一覧はメイン画面の帳票メニューに合わせて作り直します</summary>
         public FormMain MainForm
         {
-            set { this.Owner = value; }
+            set
+            {
+                this.Owner = value;
+                if (this.dataManager != null) this.DataManager = this.dataManager;
+            }
         }
 
         /// <summary>一覧に印刷できる帳票を加えます。</summary>

@@ -113,30 +113,6 @@ namespace Shotoku26.Tests
             }
         }
 
-        // 申告書B（一般B）には、帳票メニューで選ばれていても申告書Aの帳票（第一表と控用など）は無い
-        [Fact]
-        public void 申告書印刷_申告の種類の選択中の帳票()
-        {
-            DataManager D = NewData();
-            D["X_KKIHON_T_1_22_1"].SS = "1";
-            Visible(D, "KUBUN = 'SINKOKU'", false);
-            Visible(D, "ID IN ('KOA011', 'KOA021', 'KOA024')", true);
-            using (PrintOCRDialog dlg = new PrintOCRDialog("申告書印刷"))
-            {
-                dlg.DataManager = D;
-                Assert.Equal(new[] { "KOA021 申告書B 第一表", "KOA024 申告書B 第二表(所得控除)", "KOP021 申告書", "KOP022 申告書" },
-                    Array.ConvertAll(ToArray(dlg.listSheets.Items), o => o.ToString()));
-                Assert.Equal(4, Print(dlg, "KO"));
-            }
-        }
-
-        private static object[] ToArray(CheckedListBox.ObjectCollection items)
-        {
-            object[] a = new object[items.Count];
-            items.CopyTo(a, 0);
-            return a;
-        }
-
         [Fact]
         public void A3印刷_２帳票を１枚に()
         {

@@ -275,6 +275,18 @@ namespace Shotoku26.Tests
             Directory.Delete(dir, true);
         }
 
+        // Job: 申告書印刷 offers the sheets of the 申告書 forms that the tree shows: on a 一般B return no 申告書A sheet.
+        [Fact]
+        public void ShinkokuPrintListsSheetsOfReturnKind()
+        {
+            Main w = Start();
+            string[] sheets = null;
+            Answer<PrintOCRDialog>(d => { sheets = d.listSheets.Items.Cast<object>().Select(o => o.ToString().Split(' ')[0]).ToArray(); d.Close(); });
+            Click(w, "申告書印刷");
+            Assert.Equal(new[] { "KOA021", "KOA024", "KOA025", "KOP021", "KOP022" }, sheets);
+            Close(w);
+        }
+
         // Job: row editing in the fixed-row tables (TEA060; KOB073 shows KOB072's rows): insert, delete, move, copy, paste.
         [Theory]
         [InlineData("TEA060_DENSHI", "TEA060_T_3_1_{0}")]
