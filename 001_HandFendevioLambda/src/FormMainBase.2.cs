@@ -42,6 +42,11 @@ namespace Hand.Fendevio.Lambda
     //外部アップデートプログラム
     private const string UPDATE_PROGRAM = "FendevioUpdate.exe";
 
+    //リカバリー確認のメッセージとボタン（はい：自動保存データを開く、いいえ：削除する）
+    private const string RECOVERY_MESSAGEID = "M147";
+    private const string BUTTON_RECOVER = "LambdaRecover";
+    private const string BUTTON_DISCARD = "LambdaDiscard";
+
     //スキーマチェック（互換チェック）の定義を持つファイル
     private const string SCHEMACHECK_FILE = "SchemaCheck.dll";
 
@@ -327,7 +332,8 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 前回異常終了したときの自動保存データがあれば開きます（未保存の状態なので、保存するかは利用者が決めます）。
+    /// 前回異常終了したときの自動保存データがあれば、開くかを尋ねて開きます（未保存の状態なので、保存するかは利用者が決めます）。
+    /// 開かないときは削除します。
     /// </summary>
     private void DataRecoveryProc()
     {
@@ -335,6 +341,10 @@ namespace Hand.Fendevio.Lambda
         return;
       }
       try {
+        if (messageManagerLambda.MessageShow(RECOVERY_MESSAGEID, this) == BUTTON_DISCARD) {
+          _dataManager.DeleteRecoveryFile();
+          return;
+        }
         _dataManager.StorageForLoad = lambdaStorage ?? _dataManager.StorageForLoad;
         _dataManager.LoadRecovery();
         LoadMenu();
@@ -483,17 +493,23 @@ namespace Hand.Fendevio.Lambda
 
     private void ultraTreeTyohyoMenu_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
     {
-      UltraTreeNode node = e.Node.Tag as UltraTreeNode;
-      if (!isTreeActivating && e.Button == MouseButtons.Left && node != null && node.Parent != null) {
-        TyouhyouShow(node.Key, node.Text);
+      if (!isTreeActivating && e.Button == MouseButtons.Left) {
+        TreeNodeShow(e.Node.Tag as UltraTreeNode);
       }
     }
 
     private void ultraTreeTyohyoMenu_KeyDown(object sender, KeyEventArgs e)
     {
-      UltraTreeNode node = ultraTreeTyohyoMenu.ActiveNode;
-      if (e.KeyCode == Keys.Enter && node != null && node.Parent != null) {
-        TyouhyouShow(node.Key, node.Text);
+      if (e.KeyCode == Keys.Enter) {
+        TreeNodeShow(ultraTreeTyohyoMenu.ActiveNode);
+      }
+    }
+
+    // 帳票のノードの帳票を表示します。MainMenu の ENABLED が false の帳票は、ツールバーのツールと同じく開きません。
+    private void TreeNodeShow(UltraTreeNode node_)
+    {
+      if (node_ != null && node_.Parent != null && !false.Equals(FindMenuRow(node_.Key)?["ENABLED"])) {
+        TyouhyouShow(node_.Key, node_.Text);
       }
     }
 
@@ -1076,6 +1092,13 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
+    /// 継承先が起動時に行うツールの設定。レイアウトの初期化でデザイナの配置に戻した後にも行います。
+    /// </summary>
+    protected virtual void ToolBarSetup()
+    {
+    }
+
+    /// <summary>
     /// ツールバーとドッキングの配置を起動時の状態に戻します。
     /// </summary>
     /// <returns>戻した場合 true</returns>
@@ -1086,6 +1109,7 @@ namespace Hand.Fendevio.Lambda
         try {
           ultraToolbarsManager1.LoadComponentSettings();
           ToolBarVersionUp();
+          ToolBarSetup();
           MenuVisibleSet("デバッグ", configManager.Setting.IsDebugMode);
           ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = false;
           DataInfomationToolbarInitialize();

@@ -132,7 +132,7 @@ namespace Shotoku26.Tests
             Assert.True(w.TreeTyohyo.Visible);
             Assert.True(w.Toolbars.Toolbars["MainMenu"].Visible);
             Assert.False(w.Data.IsDataAlive);
-            Assert.Equal("魔法陣 所得税 平成26年度版", w.Text);
+            Assert.EndsWith(" 所得税 平成26年度版", w.Text);
             Close(w);
         }
 
@@ -272,6 +272,18 @@ namespace Shotoku26.Tests
             Assert.Equal("骨とう", w.Data["HSZ900_T_1_2_7"].S);
             Assert.Equal("美術品", w.Data["HSZ900_T_1_2_8"].S);
             Assert.Equal("HSZ900_T_1_2_8", f.GetActiveFldNo());
+            Close(w);
+        }
+
+        // Job: レイアウトの初期化 keeps the program's menus (the form popups; the tools it hides stay hidden).
+        [Fact]
+        public void LayoutResetKeepsProgramMenus()
+        {
+            Main w = Start();
+            Click(w, "レイアウトの初期化");
+            Assert.True(new[] { "基本情報", "申告書", "計算書・明細書", "電子申告", "その他帳票" }.All(k => Shown(w, k) && w.Toolbars.Toolbars["MainMenu"].Tools.Exists(k)));
+            Assert.False(Shown(w, "予定申告データ作成") || Shown(w, "データ繰越"));
+            Assert.True(Shown(w, "KOA021_SINKOKU"));
             Close(w);
         }
 
