@@ -164,11 +164,14 @@ namespace Hand.Fendevio.Lambda
             RefreshOpenFileLog();
         }
 
-        private void RefreshOpenFileLog()
+        /// <summary>
+        /// 最近開いたデータの一覧を、今あるファイルとその今の状態（ステータス・更新日時）で表示し直します。
+        /// </summary>
+        public void RefreshOpenFileLog()
         {
             if (openFileLogDataListControl != null)
             {
-                openFileLogDataListControl.SetFileList(OpenFileLog);
+                openFileLogDataListControl.SetFileList(OpenFileLog.FindAll(File.Exists));
             }
         }
 

@@ -65,6 +65,8 @@ namespace Hand.Fendevio.Lambda
       this.messageButton2 = new MessageButton();
       this.messageButton3 = new MessageButton();
       this.messageButton4 = new MessageButton();
+      this.messageButton5 = new MessageButton();
+      this.messageButton6 = new MessageButton();
       this.messageSetting1 = new MessageSetting();
       this.messageSetting2 = new MessageSetting();
       this.messageSetting3 = new MessageSetting();
@@ -80,6 +82,7 @@ namespace Hand.Fendevio.Lambda
       this.messageSetting13 = new MessageSetting();
       this.messageSetting14 = new MessageSetting();
       this.messageSetting15 = new MessageSetting();
+      this.messageSetting16 = new MessageSetting();
       this.ultraTabbedMdiManager1 = new UltraTabbedMdiManager(this.components);
       this.ultraToolTipManager1 = new UltraToolTipManager(this.components);
       this.ultraTreeTyohyoMenu = new FendevioTree();
@@ -204,6 +207,15 @@ namespace Hand.Fendevio.Lambda
       this.messageButton4.Text = "キャンセル";
       this.messageButton4.Tooltip = "<0>処理を中止して、データの入力に戻ります";
       // 
+      // messageButton5-6：リカバリー確認
+      // 
+      this.messageButton5.ID = BUTTON_RECOVER;
+      this.messageButton5.Text = "はい(&Y)";
+      this.messageButton5.Tooltip = "保存されていないデータを開きます";
+      this.messageButton6.ID = BUTTON_DISCARD;
+      this.messageButton6.Text = "いいえ(&N)";
+      this.messageButton6.Tooltip = "保存されていないデータを削除します";
+      // 
       // messageSetting1：保存確認（SaveWithConfirm。<0> = これから行う処理、サブIDは操作の番号）
       // 
       this.messageSetting1.AcceptButton = BUTTON_YES;
@@ -254,15 +266,23 @@ namespace Hand.Fendevio.Lambda
       this.MessageSettingSet(this.messageSetting14, "M145", "データを開く", "データが見つかりません。\r\n<0>", "", MessageIconType.Error);
       this.MessageSettingSet(this.messageSetting15, "M146", "税理士マスタ", "登録名が入力されていません。", "", MessageIconType.Information);
       // 
+      // messageSetting16：前回異常終了したときの自動保存データ（データのリカバリー確認）
+      // 
+      this.MessageSettingSet(this.messageSetting16, RECOVERY_MESSAGEID, "データのリカバリー", "前回プログラムが正常に終了しなかったため、保存されていないデータがあります。\r\nこのデータを開きますか？", "「いいえ」を選ぶと、このデータは削除されます。", MessageIconType.Question);
+      this.messageSetting16.Button = new System.Collections.Generic.List<string> { BUTTON_RECOVER, BUTTON_DISCARD };
+      this.messageSetting16.AcceptButton = BUTTON_RECOVER;
+      this.messageSetting16.CancelButton = BUTTON_DISCARD;
+      // 
       // messageManagerLambda（framework のメッセージ）、messageManagerKobetu（継承先が設定）
       // 
       this.messageManagerLambda.MessageButtons.AddRange(new MessageButton[] {
-        this.messageButton1, this.messageButton2, this.messageButton3, this.messageButton4});
+        this.messageButton1, this.messageButton2, this.messageButton3, this.messageButton4,
+        this.messageButton5, this.messageButton6});
       this.messageManagerLambda.MessageSettings.AddRange(new MessageSetting[] {
         this.messageSetting1, this.messageSetting2, this.messageSetting3, this.messageSetting4,
         this.messageSetting5, this.messageSetting6, this.messageSetting7, this.messageSetting8,
         this.messageSetting9, this.messageSetting10, this.messageSetting11, this.messageSetting12,
-        this.messageSetting13, this.messageSetting14, this.messageSetting15});
+        this.messageSetting13, this.messageSetting14, this.messageSetting15, this.messageSetting16});
       // 
       // ultraTabbedMdiManager1
       // 

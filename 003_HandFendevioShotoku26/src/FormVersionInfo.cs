@@ -53,7 +53,7 @@ namespace Hand.Fendevio.Shotoku26
         public FormVersionInfo()
         {
             Text = "バージョン情報";
-            ClientSize = new System.Drawing.Size(360, 230);
+            ClientSize = new System.Drawing.Size(360, 250);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
@@ -61,7 +61,7 @@ namespace Hand.Fendevio.Shotoku26
             StartPosition = FormStartPosition.CenterParent;
             Padding = new Padding(12);
 
-            Label labelVersion = new Label { Name = "labelVersion", Dock = DockStyle.Top, Height = 140 };
+            Label labelVersion = new Label { Name = "labelVersion", Dock = DockStyle.Top, AutoSize = true };
             labelVersion.Text = Program.PRODUCTNAME + Environment.NewLine
                 + "Version " + ProgramVersion + Environment.NewLine
                 + "Copyright (C) " + Program.COPYRIGHTYEAR + Environment.NewLine + Environment.NewLine

@@ -180,6 +180,7 @@ namespace Shotoku26.Tests
                 Assert.Equal(new[] { "2014", "26", "1.2", "", "NORMAL" }, new[] { "X_Nendo", "X_Ban", "X_Version", "X_JUNBI", "X_STATUS" }.Select(f => D[f].S));
                 Assert.Equal("繰越　太郎" + i, D["X_NOZEISHANM"].S);
                 Assert.Equal(i == 0 ? cities[0] : "", D["KKIHON_T_1_5_3"].S);
+                Assert.Equal(i == 0 ? "13101" : "", D["KKIHON_T_1_5_4"].S);   // calculated after the unknown code was cleared
                 Assert.Equal("平成", D["KKIHON_T_2_3_3"].S);
                 Assert.Equal("1", D["X_KKIHON_T_1_22_1"].S);
                 Assert.Equal("確定", D["KKIHON_T_1_21_1"].S);

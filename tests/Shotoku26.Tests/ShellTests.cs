@@ -166,13 +166,9 @@ namespace Shotoku26.Tests
             reread.CloseProcess();
         }
 
-        // Job: closing with unsaved data asks (M10); "cancel" keeps the window open.
-        [Fact]
-        public void CloseWithUnsavedDataAsksAndCancelKeepsWindow()
+        // Answers the next message with result_; the function returned gives the ID of the message answered.
+        private static Func<string> Answer(string result_)
         {
-            MainWindow w = Open();
-            w.Click("新規作成");
-            w.Data["KKIHON_T_1_1_1"].SC = "山田";
             string asked = null;
             Timer answer = new Timer { Interval = 50 };
             answer.Tick += (s, e) =>
@@ -181,14 +177,40 @@ namespace Shotoku26.Tests
                 if (box != null) {
                     answer.Stop();
                     asked = box.ID;
-                    box.Result = "LambdaCancel";
+                    box.Result = result_;
                     box.Close();
                 }
             };
             answer.Start();
+            return () => asked;
+        }
+
+        // Job: after the program was killed, the next start asks (M147) whether to open the auto-saved data; no deletes it.
+        [Fact]
+        public void RecoveryAsksAndNoDeletesAutoSavedData()
+        {
+            string recovery = new DataManager().RecoveryFilePath;
+            Directory.CreateDirectory(Path.GetDirectoryName(recovery));
+            File.WriteAllText(recovery, "");
+            Func<string> asked = Answer("LambdaDiscard");
+            MainWindow w = Open();
+            Assert.Equal("M147", asked());
+            Assert.False(File.Exists(recovery));
+            Assert.False(w.Data.IsDataAlive);
+            Close(w);
+        }
+
+        // Job: closing with unsaved data asks (M10); "cancel" keeps the window open.
+        [Fact]
+        public void CloseWithUnsavedDataAsksAndCancelKeepsWindow()
+        {
+            MainWindow w = Open();
+            w.Click("新規作成");
+            w.Data["KKIHON_T_1_1_1"].SC = "山田";
+            Func<string> asked = Answer("LambdaCancel");
             w.Close();
             Application.DoEvents();
-            Assert.Equal("M10(03)", asked);
+            Assert.Equal("M10(03)", asked());
             Assert.False(w.IsDisposed);
             Assert.True(w.Visible);
             Close(w);

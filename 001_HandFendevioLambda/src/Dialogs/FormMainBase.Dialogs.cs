@@ -33,9 +33,10 @@ namespace Hand.Fendevio.Lambda
       return ok;
     }
 
-    /// <summary>一括処理の結果を表示します</summary>
+    /// <summary>一括処理の結果を表示します（最近開いたデータの一覧も処理後のファイルに合わせます）</summary>
     private void ResultMessageShow(string title_, List<string> results_)
     {
+      configManager.Setting.RefreshOpenFileLog();
       messageManagerLambda.MessageShow(MESSAGEID_RESULT, new string[] { title_, string.Join(Environment.NewLine, results_.ToArray()) }, this);
     }
 
@@ -79,6 +80,7 @@ namespace Hand.Fendevio.Lambda
     {
       form_.Text = title_;
       DialogShow(form_);
+      configManager.Setting.RefreshOpenFileLog();
     }
 
     /// <summary>
@@ -145,7 +147,13 @@ namespace Hand.Fendevio.Lambda
       }
       List<string> saved = new List<string>();
       Directory.CreateDirectory(saveFolder);
-      List<string> results = DataFileUtility.Execute(_dataManager, form_.FileNames, proc_, path => {
+      //変換の後（市区町村コードの消去など）の値で計算し直して保存します
+      List<string> results = DataFileUtility.Execute(_dataManager, form_.FileNames, dm => {
+        proc_(dm);
+        if (dm.calculateAllExecute != null) {
+          dm.calculateAllExecute(dm, EventArgs.Empty);
+        }
+      }, path => {
         string savePath = DataFileUtility.GetFreePath(saveFolder, Path.GetFileName(path));
         saved.Add(savePath);
         return savePath;
