@@ -960,7 +960,7 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// ユーザ管理（利用者の登録が無い構成では誰でも利用できます）
+    /// ユーザ管理：サインインのモジュールの代わりの簡単なもの（誰でも利用できます）
     /// </summary>
     private bool LoginUserCheck()
     {
@@ -968,7 +968,7 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>
-    /// 起動パスワード（パスワードを登録する仕組みが無い構成では確認しません）
+    /// 起動パスワード：サインインのモジュールの代わりの簡単なもの（確認しません）
     /// </summary>
     private bool PasswordCheck()
     {
@@ -1109,10 +1109,12 @@ namespace Hand.Fendevio.Lambda
         try {
           ultraToolbarsManager1.LoadComponentSettings();
           ToolBarVersionUp();
-          ToolBarSetup();
           MenuVisibleSet("デバッグ", configManager.Setting.IsDebugMode);
           ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = false;
           DataInfomationToolbarInitialize();
+          //起動時と同じ順：メニューの使用可の設定の後に継承先のツールの設定
+          MenuEnableSet();
+          ToolBarSetup();
           if (_dataManager.IsDataAlive) {
             LoadMenu();
           }
