@@ -3,8 +3,10 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build 003_HandFendevioShotoku26/Shotoku26.csproj
+# started in its folder: アップデート downloads into Update/ of the current folder, where the updater looks
+cd 003_HandFendevioShotoku26/bin/Debug/net48
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then
-  exec xvfb-run -a mono 003_HandFendevioShotoku26/bin/Debug/net48/Shotoku26.exe "$@"
+  exec xvfb-run -a mono Shotoku26.exe "$@"
 fi
-exec mono 003_HandFendevioShotoku26/bin/Debug/net48/Shotoku26.exe "$@"
+exec mono Shotoku26.exe "$@"

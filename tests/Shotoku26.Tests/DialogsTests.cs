@@ -392,7 +392,7 @@ namespace Shotoku26.Tests
             string url = new Uri(Path.Combine(root, "stubs", "update") + Path.DirectorySeparatorChar).AbsoluteUri;
             try
             {
-                using (FormDownload f = new FormDownload(url) { VersionXMLFileName = "Shotoku26.xml", GetVersion = name => name == "Lambda2.dll" ? "2.0.9.0" : "2.0.7.0" })
+                using (FormDownload f = new FormDownload(url) { VersionXMLFileName = "Shotoku26.xml", GetVersion = name => name == "FendevioCommon2.dll" ? "2.0.7.0" : "" })
                 {
                     f.Show();
                     Assert.Equal(1, f.FileList.Items.Count);
@@ -401,9 +401,9 @@ namespace Shotoku26.Tests
                     Assert.Null(f.ProgramFiles);
                     f.FileList.SetItemChecked(0, true);
                     f.DownloadButton.PerformClick();
-                    Assert.Equal("Lambda2.dll", f.ProgramFiles.Programs.Single().FileName);
+                    Assert.Equal("Shotoku26.pdf", f.ProgramFiles.Programs.Single().FileName);
                 }
-                Assert.True(File.Exists(Path.Combine(FormDownload.UPDATE_FOLDER, "Lambda2.dll")));
+                Assert.True(File.Exists(Path.Combine(FormDownload.UPDATE_FOLDER, "Shotoku26.pdf")));
             }
             finally
             {
