@@ -268,7 +268,7 @@ namespace Hand.Fendevio.Lambda
       // 
       // messageSetting16：前回異常終了したときの自動保存データ（データのリカバリー確認）
       // 
-      this.MessageSettingSet(this.messageSetting16, RECOVERY_MESSAGEID, "データのリカバリー", "前回プログラムが正常に終了しなかったため、保存されていないデータがあります。\r\nこのデータを開きますか？", "「いいえ」を選ぶと、このデータは削除されます。", MessageIconType.Question);
+      this.MessageSettingSet(this.messageSetting16, RECOVERY_MESSAGEID, "データのリカバリー", "保存されていないデータがあります。\r\nこのデータを開きますか？", "前回プログラムが正常に終了しなかったときに自動保存されたデータです。\r\n「いいえ」を選ぶと、このデータは削除されます。", MessageIconType.Question);
       this.messageSetting16.Button = new System.Collections.Generic.List<string> { BUTTON_RECOVER, BUTTON_DISCARD };
       this.messageSetting16.AcceptButton = BUTTON_RECOVER;
       this.messageSetting16.CancelButton = BUTTON_DISCARD;
