@@ -11,5 +11,13 @@ namespace Hand.Fendevio.Shotoku26
 		{
 			new PrintShotoku(ds_, messageManagerLambda) { MainForm = this }.Preview(id_, -1);
 		}
+
+		/// <summary>
+		/// レイアウトの初期化の後も、起動時と同じ所得税のツール（帳票区分のポップアップ、使わないツールの非表示）にします。
+		/// </summary>
+		protected override void ToolBarSetup()
+		{
+			ToolBarInitialize();
+		}
 	}
 }
