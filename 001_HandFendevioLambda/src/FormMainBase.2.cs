@@ -1121,6 +1121,8 @@ namespace Hand.Fendevio.Lambda
           if (_dataManager.IsDataAlive) {
             LoadMenu();
           }
+          //ツールを開いている子画面の状態に戻す
+          (ActiveMdiChild as FormMDIBase)?.StateChange();
         } finally {
           ultraToolbarsManager1.EndUpdate();
         }

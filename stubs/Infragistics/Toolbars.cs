@@ -293,6 +293,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private static void Show(ToolBase tool, ToolStripItem item, ToolStripItemCollection items)
         {
             tool.Root.items.Add(item);
+            item.Tag = tool;
             tool.Apply(item);
             items.Add(item);
         }
@@ -735,6 +736,10 @@ namespace Infragistics.Win.UltraWinToolbars
             SuspendLayout();
             // The old bars go after the current event (a click on one of them may be what changed the layout).
             List<Control> old = Controls.Cast<Control>().ToList();
+            // What the form merged into the main menu bar (a maximised MDI child's buttons) goes on to the new one.
+            MenuStrip oldMenu = old.OfType<MenuStrip>().FirstOrDefault();
+            List<ToolStripItem> merged = oldMenu == null ? new List<ToolStripItem>() : oldMenu.Items.Cast<ToolStripItem>().Where(i => !(i.Tag is ToolBase)).ToList();
+            bool firstMerged = merged.Count > 0 && oldMenu.Items.IndexOf(merged[0]) == 0;
             Controls.Clear();
             if (IsHandleCreated)
             {
@@ -756,6 +761,13 @@ namespace Infragistics.Win.UltraWinToolbars
                     strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                 }
                 bar.Tools.Fill(strip.Items, bar.IsMainMenuBar);
+                if (bar.IsMainMenuBar)
+                {
+                    for (int i = 0; i < merged.Count; i++)
+                    {
+                        strip.Items.Insert(i == 0 && firstMerged ? 0 : strip.Items.Count, merged[i]);
+                    }
+                }
                 strip.SizeChanged += (s, e) => Arrange();
                 Controls.Add(strip);
             }

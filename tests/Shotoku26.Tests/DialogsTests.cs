@@ -192,6 +192,28 @@ namespace Shotoku26.Tests
             Assert.Equal("NORMAL", DataFileUtility.GetFieldValue(a, "X_STATUS"));
         }
 
+        // 新規（未保存）のデータを開いたままでもバックアップはファイルを写す
+        [Fact]
+        public void BackupWhileNewDataOpen()
+        {
+            SaveData("a.dat");
+            string backup = Path.Combine(dir, "bk");
+            DataManager open = DataFileUtility.CreateWorkDataManager(template);
+            open.New();
+            using (FormBackup f = new FormBackup(open, null, true) { SearchForm = new FormSearch() })
+            {
+                f.DataFolder = dir;
+                f.BackupFolder = backup;
+                f.Show();
+                Drive<FormSearch>(s => { Check(s, 0); s.OKButton.PerformClick(); });
+                f.SelectButton.PerformClick();
+                f.OKButton.PerformClick();
+            }
+            open.CloseProcess();
+            Assert.Null(driveError);
+            Assert.True(File.Exists(Path.Combine(backup, "a.dat")));
+        }
+
         // Job B6: 削除。開いているデータは削除しない
         [Fact]
         public void DeleteOneNotTheOpenOne()

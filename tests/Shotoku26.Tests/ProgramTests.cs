@@ -352,6 +352,24 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
+        // Job: 国外財産調書's 価額 cells and totals hold 15,000,000 whole, and the その他財産 種類 cell its longest kind beside the drop-down button, inside their grids.
+        [Fact]
+        public void HSZ900CellsHoldTheirValues()
+        {
+            Main w = Start();
+            FormMDIBase f = Show(w, "HSZ900_SONOTA");
+            foreach (RowList r in Descendants(f).OfType<RowList>()) {
+                foreach (Cell c in r.MeisaiCells.Where(c => c.FNo.EndsWith("_C8")).Concat(r.FooterCells))
+                    Assert.True(c.Bounds.Width >= TextRenderer.MeasureText("15,000,000", r.Font).Width && c.Bounds.Right <= r.Width, c.FNo);
+                Cell kind = r.MeisaiCells.FirstOrDefault(c => c.FNo == "HSZ900_D_12_C1");
+                if (kind == null) continue;
+                string[,] list = w.Data[kind.FNo].L[r.DataRows[0]];
+                for (int i = 0; i < list.GetLength(0); i++)
+                    Assert.True(kind.Bounds.Width >= TextRenderer.MeasureText(list[i, 0], r.Font).Width + SystemInformation.VerticalScrollBarWidth, list[i, 0]);
+            }
+            Close(w);
+        }
+
         // Job: 項目の編集 on a drop-down (税目 of 税理士法第33条の2第1項の添付書面) adds an item to its list, which the drop-down then offers.
         [Fact]
         public void ListEditAddsItem()
@@ -370,15 +388,19 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
-        // Job: レイアウトの初期化 keeps the program's menus (the form popups; the tools it hides stay hidden).
+        // Job: レイアウトの初期化 keeps the program's menus (the form popups; the tools it hides stay hidden);
+        // the tools show the open form's state (基本情報: no row or page tools) and its window buttons stay in the menu bar.
         [Fact]
         public void LayoutResetKeepsProgramMenus()
         {
             Main w = Start();
+            int menuItems = w.MainMenuStrip.Items.Count;
             Click(w, "レイアウトの初期化");
             Assert.True(new[] { "基本情報", "申告書", "計算書・明細書", "電子申告", "その他帳票" }.All(k => Shown(w, k) && w.Toolbars.Toolbars["MainMenu"].Tools.Exists(k)));
             Assert.False(Shown(w, "予定申告データ作成") || Shown(w, "データ繰越"));
             Assert.True(Shown(w, "KOA021_SINKOKU"));
+            Assert.False(w.Toolbars.Tools["行の挿入"].SharedProps.Enabled || w.Toolbars.Tools["次のページ"].SharedProps.Enabled);
+            Assert.Equal(menuItems, w.MainMenuStrip.Items.Count);
             Close(w);
         }
 
@@ -427,13 +449,15 @@ namespace Shotoku26.Tests
             Close(w);
         }
 
-        // Job: Enter on 申告書A 第二表 goes from field to field over the page's empty cells (社保: T_3_1_1 → T_3_4_3), then to the next page.
+        // Job: Enter on 申告書A 第二表 goes from the left block's last field to the selected page (社保), from field to field over the page's empty cells (T_3_1_1 → T_3_4_3), then to the next page.
         [Fact]
         public void EnterOnKOA012ReachesNextField()
         {
             Main w = Start();
             Table_KOA012 f = (Table_KOA012)Show(w, "KOA012_SINKOKU");
-            f.MoveFieldNo("KOA024_T_3_1_1");
+            f.MoveFieldNo("KOA012_T_1_1_18");
+            Key(f, Keys.Return);
+            Assert.Equal("KOA024_T_3_1_1", f.GetActiveFldNo());
             Key(f, Keys.Return);
             Assert.Equal("KOA024_T_3_4_3", f.GetActiveFldNo());
             Key(f, Keys.Return);

@@ -148,7 +148,7 @@ namespace Hand.Fendevio.Lambda
                 try
                 {
                     Directory.CreateDirectory(destination);
-                    if (dataManager != null && dataManager.IsDataAlive && string.Equals(Path.GetFullPath(target), Path.GetFullPath(dataManager.FilePath ?? ""), StringComparison.OrdinalIgnoreCase))
+                    if (dataManager != null && dataManager.IsDataAlive && !string.IsNullOrEmpty(dataManager.FilePath) && string.Equals(Path.GetFullPath(target), Path.GetFullPath(dataManager.FilePath), StringComparison.OrdinalIgnoreCase))
                     {
                         throw new LambdaException("開いているデータには" + Text + "できません");
                     }

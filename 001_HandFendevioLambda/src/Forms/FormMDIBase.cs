@@ -461,7 +461,7 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>
         /// Tab・Enter（Shift で逆）のセル移動。既定は次（前）のセル、Row・RowList の端では
-        /// 同じコンテナの次（前）の Row・RowList（タブ順、IsMoveControl のもの）へ移ります
+        /// 画面のタブ順で次（前）の表示中の Row・RowList（IsMoveControl のもの）へ移ります
         /// </summary>
         public virtual void FormMDIBase_MovingCell(MoveEventArgs e)
         {
@@ -471,13 +471,22 @@ namespace Hand.Fendevio.Lambda
             bool forward = !e.KeyEventArgs.Shift;
             RowBase current = activeRow;
             if (current.Step(forward) || current.Parent == null) return;
-            List<RowBase> peers = current.Parent.Controls.OfType<RowBase>()
-                .Where(r => r == current || !(r is Row) || ((Row)r).IsMoveControl).OrderBy(r => r.TabIndex).ToList();
+            List<RowBase> peers = RowsInTabOrder(this)
+                .Where(r => r == current || r.Visible && (!(r is Row) || ((Row)r).IsMoveControl)).ToList();
             int i = peers.IndexOf(current);
             for (int n = 1; n <= peers.Count; n++)
             {
                 RowBase next = peers[((i + (forward ? n : -n)) % peers.Count + peers.Count) % peers.Count];
                 if (next.ActivateEdge(forward)) return;
+            }
+        }
+
+        private static IEnumerable<RowBase> RowsInTabOrder(Control parent_)
+        {
+            foreach (Control c in parent_.Controls.Cast<Control>().OrderBy(c => c.TabIndex))
+            {
+                if (c is RowBase) yield return (RowBase)c;
+                else foreach (RowBase r in RowsInTabOrder(c)) yield return r;
             }
         }
 
