@@ -100,9 +100,10 @@ namespace Hand.Fendevio.Lambda
 
         #region 結び付け・再描画
 
+        // 子孫のコントロール（タブ順）
         private IEnumerable<Control> AllControls(Control parent_)
         {
-            foreach (Control c in parent_.Controls)
+            foreach (Control c in parent_.Controls.Cast<Control>().OrderBy(c => c.TabIndex))
             {
                 yield return c;
                 foreach (Control child in AllControls(c)) yield return child;
@@ -471,22 +472,13 @@ namespace Hand.Fendevio.Lambda
             bool forward = !e.KeyEventArgs.Shift;
             RowBase current = activeRow;
             if (current.Step(forward) || current.Parent == null) return;
-            List<RowBase> peers = RowsInTabOrder(this)
+            List<RowBase> peers = AllRows()
                 .Where(r => r == current || r.Visible && (!(r is Row) || ((Row)r).IsMoveControl)).ToList();
             int i = peers.IndexOf(current);
             for (int n = 1; n <= peers.Count; n++)
             {
                 RowBase next = peers[((i + (forward ? n : -n)) % peers.Count + peers.Count) % peers.Count];
                 if (next.ActivateEdge(forward)) return;
-            }
-        }
-
-        private static IEnumerable<RowBase> RowsInTabOrder(Control parent_)
-        {
-            foreach (Control c in parent_.Controls.Cast<Control>().OrderBy(c => c.TabIndex))
-            {
-                if (c is RowBase) yield return (RowBase)c;
-                else foreach (RowBase r in RowsInTabOrder(c)) yield return r;
             }
         }
 
