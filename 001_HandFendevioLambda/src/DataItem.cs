@@ -369,10 +369,9 @@ namespace Hand.Fendevio.Lambda
                 try
                 {
                     System.Drawing.ImageConverter cv = new System.Drawing.ImageConverter();
-                    // No read-only or attribute check here, and no modified flag: setting an image
-                    // always overwrites data.
+                    // Set through setData: not while read-only, and the owner is marked modified.
                     byte[] buff = (byte[])cv.ConvertTo(value,typeof(byte[]));
-                    data = System.Convert.ToBase64String(buff);
+                    setData(System.Convert.ToBase64String(buff));
                 }
                 catch
                 {

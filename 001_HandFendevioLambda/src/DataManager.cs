@@ -607,13 +607,17 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>
         /// 終了処理：タイマー停止、ファイルロックとリカバリーファイルの解放
+        /// （データを開く前に終わったとき、前回の異常終了のリカバリーファイルは次の起動に残します）
         /// </summary>
         public void CloseProcess()
         {
             StopAutoSave();
             ReleaseFile();
-            try { DeleteRecoveryFile(); }
-            catch { }
+            if (IsDataAlive)
+            {
+                try { DeleteRecoveryFile(); }
+                catch { }
+            }
             IsDataAlive = false;
         }
     }

@@ -12,6 +12,7 @@ namespace Hand.Fendevio.Lambda
         private bool _connected = false;
         private int _instance_id = 0;
         private IntPtr _conversation_handle = IntPtr.Zero;
+        private Ddeml.DdeCallback _callback = null;
 
         #region インストラクタ
         /// <summary>
@@ -39,10 +40,10 @@ namespace Hand.Fendevio.Lambda
         public void Initialize(int afCmd)
         {
             int idInst = 0;
-            // The delegate is referenced only by this local, so the garbage collector may reclaim
-            // it while DDEML still holds the callback pointer.
-            Ddeml.DdeCallback callback = new Ddeml.DdeCallback(_dde_call_back);
-            Ddeml.DdeInitialize(ref idInst,callback,afCmd,0);
+            // The delegate is kept in a field, so the garbage collector does not reclaim it while
+            // DDEML still holds the callback pointer.
+            this._callback = new Ddeml.DdeCallback(_dde_call_back);
+            Ddeml.DdeInitialize(ref idInst,this._callback,afCmd,0);
             // Failure is detected through the returned instance id, not the DdeInitialize return
             // code.
             if(idInst == 0)
@@ -127,9 +128,8 @@ namespace Hand.Fendevio.Lambda
             // ANSI code page.
             byte[] bytes = Encoding.GetEncoding("shift_jis").GetBytes(command + "\0");
             int pdwResult = 0;
-            // The length passed is one more than the buffer, which already holds its null
-            // terminator.
-            IntPtr ret = Ddeml.DdeClientTransaction(bytes,bytes.Length + 1,this._conversation_handle,IntPtr.Zero,Ddeml.CF_TEXT,Ddeml.XTYP_EXECUTE,timeout,ref pdwResult);
+            // The length passed is that of the buffer, which already holds its null terminator.
+            IntPtr ret = Ddeml.DdeClientTransaction(bytes,bytes.Length,this._conversation_handle,IntPtr.Zero,Ddeml.CF_TEXT,Ddeml.XTYP_EXECUTE,timeout,ref pdwResult);
             if(ret == IntPtr.Zero)
             {
                 int err = Ddeml.DdeGetLastError(this._instance_id);
@@ -169,9 +169,10 @@ namespace Hand.Fendevio.Lambda
                 throw new Exception(string.Format("DDE終了エラー(2)"));
             }
             // The result is ignored; the instance is treated as released either way, and a
-            // connected conversation is not disconnected first.
+            // connected conversation ends with it.
             bool ret = Ddeml.DdeUninitialize(this._instance_id);
             this._initialized = false;
+            this._connected = false;
         }
 
         /// <summary>

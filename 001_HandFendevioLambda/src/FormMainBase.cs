@@ -791,7 +791,11 @@ namespace Hand.Fendevio.Lambda
           }
 
           configManager.Setting.OpenFileLogDataListControl = UCDataListRecentOpen;
-        } catch (Exception) { }
+        } catch (Exception ex) {
+          // 起動の失敗：理由を M85 で示して閉じる（パスワード確認が済んだことにはしない）
+          _isStartCheckOK = StartCheckError(ex.Message);
+          return;
+        }
 
         DataRecoveryProc(); //データのリカバリー確認
 

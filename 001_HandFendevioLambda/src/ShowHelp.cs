@@ -226,8 +226,15 @@ namespace Hand.Fendevio.Lambda
             ps = Process.Start(AdobeFullName, " \"" + pathPDF + "\"");
 
             // Waits until the reader can take input, so that its DDE server has a chance to be
-            // registered before the connection attempt.
-            ps.WaitForInputIdle();
+            // registered before the connection attempt. A reader that hands the file to one already
+            // running exits at once, and one without a window yet cannot be waited for.
+            try
+            {
+                ps.WaitForInputIdle();
+            }
+            catch (InvalidOperationException)
+            {
+            }
 
             string serverName = "Acroview" + pdfVer;
 
@@ -267,7 +274,7 @@ namespace Hand.Fendevio.Lambda
                 DdeClient client = new DdeClient();
 
                 //PDFファイとして開く指示
-                string appPath = String.Format(@"[DocOpen(""" + pathPDF_ + @""")][DocGoTo(NULL, {0})]", PageNum_ - 1);
+                string appPath = String.Format(@"[DocOpen(""{0}"")][DocGoTo(NULL, {1})]", pathPDF_, PageNum_ - 1);
 
                 using (client)
                 {

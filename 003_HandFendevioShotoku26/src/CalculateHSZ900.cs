@@ -67,8 +67,8 @@ namespace Hand.Fendevio.Shotoku26{
         for (int i = 1; i <= 11; i++) {
           D[string.Format("HSZ900_T_1_1_{0}", i)].C =
             D[string.Format("HSZ900_T_3_{0}_1", i)].C;     // 財産の種類に応じた一覧表の金額を「財務諸表２」へ転記する
-          // This adds tables 1 to 11 only. Table 12 is counted through its allocation rows below,
-          // so it is not added twice.
+          // This adds tables 1 to 11 only. Table 12 is counted through its allocation rows and its
+          // unmatched bucket below, so it is not added twice.
           財産計集計 += D[string.Format("HSZ900_T_1_1_{0}", i)].C;
         }
 
@@ -80,6 +80,8 @@ namespace Hand.Fendevio.Shotoku26{
             D[string.Format("HSZ900_T_3_12_{0}", i + 10)].C;
           財産計集計 += D[string.Format("HSZ900_T_1_3_{0}", i)].C;
         }
+        // 種類が該当なしの金額（T_3_12_21）は転記する行が無いが、合計には含める
+        財産計集計 += D["HSZ900_T_3_12_21"].C;
 
         // アロケーション金額の合計を求める
         D["HSZ900_T_1_3_11"].C = 財産計集計;

@@ -179,13 +179,13 @@ namespace Hand.Fendevio.Shotoku26 {
             try {
               DateTime date = Utility.WarekiToDateTime(era, yy, mm, dd);
               // Dependents born on or after Heisei 11-1-2 are 年少. Those born from Heisei 4-1-2
-              // through Heisei 8-1-1, both dates included, are 特定. Everyone else is 一般. For any
-              // valid date this replaces the category set in the first loop.
+              // through Heisei 8-1-1, both dates included, are 特定. Those born on or before Showa
+              // 20-1-1 keep the 老人/老親等 category of the first loop. Everyone else is 一般.
               if (date >= 年少) {
                 D["KKIHON_T_2_8_" + Convert.ToString(i)].S = "年少";
               } else if (老人 >= date && date >= 特定) {
                 D["KKIHON_T_2_8_" + Convert.ToString(i)].S = "特定";
-              } else {
+              } else if (date > pDate) {
                 D["KKIHON_T_2_8_" + Convert.ToString(i)].S = "一般";
               }
             } catch (Exception) {

@@ -167,8 +167,10 @@ namespace Hand.Fendevio.Shotoku26
                     // The resource name must match the embedded MenuData.xml exactly, or no menu
                     // is read.
                     System.IO.Stream xml = assembly.GetManifestResourceStream("Hand.Fendevio.Shotoku26.MenuData.xml");
-                    System.IO.StreamReader streamReader = new System.IO.StreamReader(xml, System.Text.Encoding.GetEncoding("UTF-8"));
-                    MainMenu.ReadXml(streamReader);
+                    using (System.IO.StreamReader streamReader = new System.IO.StreamReader(xml, System.Text.Encoding.GetEncoding("UTF-8")))
+                    {
+                        MainMenu.ReadXml(streamReader);
+                    }
 
                     // メニューを比較して、古いデータの削除
                     MenuManager.DeleteMenuData(MainMenu.Tables["MainMenu"], D.T.Tables["MainMenu"]);

@@ -565,11 +565,14 @@ namespace Hand.Fendevio.Shotoku26
                         // WMI returns one Win32_Processor instance per processor socket, so a
                         // multi-socket machine gets one name/clock pair each. MaxClockSpeed is in
                         // MHz.
-                        ManagementClass mc = new ManagementClass("Win32_Processor");
-                        ManagementObjectCollection moc = mc.GetInstances();
-                        foreach (ManagementObject mo in moc) {
-                            str += "Processor Name" + "," + mo["Name"].ToString() + System.Environment.NewLine;
-                            str += "Processor ClockSpeed" + "," + mo["MaxClockSpeed"].ToString() + System.Environment.NewLine;
+                        using (ManagementClass mc = new ManagementClass("Win32_Processor"))
+                        using (ManagementObjectCollection moc = mc.GetInstances()) {
+                            foreach (ManagementObject mo in moc) {
+                                using (mo) {
+                                    str += "Processor Name" + "," + mo["Name"].ToString() + System.Environment.NewLine;
+                                    str += "Processor ClockSpeed" + "," + mo["MaxClockSpeed"].ToString() + System.Environment.NewLine;
+                                }
+                            }
                         }
 
                         str += System.Environment.NewLine;
@@ -577,7 +580,9 @@ namespace Hand.Fendevio.Shotoku26
                         str += "Resolution" + "," + Screen.PrimaryScreen.Bounds.Width.ToString() + "×" + Screen.PrimaryScreen.Bounds.Height.ToString() + System.Environment.NewLine;
                         // DPI is read from a Graphics object on this window's handle, so it
                         // reflects the monitor scaling seen by this process.
-                        str += "DPI" + "," + Graphics.FromHwnd(Handle).DpiX;
+                        using (Graphics g = Graphics.FromHwnd(Handle)) {
+                            str += "DPI" + "," + g.DpiX;
+                        }
 
                         // Line breaks are replaced with the literal "&br;", so the clipboard holds
                         // a single line. The dialog still shows the original multi-line text.

@@ -84,6 +84,7 @@ namespace Hand.Fendevio.Shotoku26
                     {
                         list.Add(new DefaultValueType(fieldNo, fm.GetCell(fieldNo).ValueType));
                     }
+                    fm.Dispose();
                     ShotokuUtility.DefaultValueTypes.Add(functionCode, list);
 
                     // コピー元用記憶域

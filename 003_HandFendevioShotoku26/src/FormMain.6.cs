@@ -321,6 +321,7 @@ namespace Hand.Fendevio.Shotoku26
                                 TypeFormTMSImport.InvokeMember(("ShowDialog"),
                                                 BindingFlags.InvokeMethod, null,
                                                         frmImport, null);
+                                frmImport.Dispose();
                                 // Children are redrawn after the dialog closes so imported values
                                 // appear on the open forms.
                                 RedrawMDIChildren();

@@ -566,6 +566,12 @@ namespace Hand.Fendevio.Shotoku26
                         string subNo = activeFldNo.Split(new char[] { '_' })[3];
 
                         int rowNo = Convert.ToInt32(activeFldNo.Split(new char[] { '_' })[4]);
+                        // Delete on row 7 and Insert on row 9 do nothing: the rows around them are
+                        // not the user's kinds.
+                        if ((rowNo <= 7 && type_ == DBEditType.Delete) || (rowNo >= 9 && type_ == DBEditType.Insert))
+                        {
+                            return;
+                        }
                         string[] aboveList = new string[] { string.Format("HSZ900_T_1_4_{0}", rowNo), string.Format("HSZ900_T_1_2_{0}", rowNo), string.Format("HSZ900_T_1_3_{0}", rowNo) };
                         // Delete pairs the row with the one above it and Insert with the one
                         // below. For example, from "HSZ900_T_1_2_8" (subNo "2", rowNo 8), Delete

@@ -157,14 +157,18 @@ namespace Hand.Fendevio.Shotoku26
             // a resource is not found, GetManifestResourceStream returns null and the reader
             // constructor throws.
             System.IO.Stream Stri = Assi.GetManifestResourceStream("Hand.Fendevio.Shotoku26.MenuData.xml");
-            System.IO.StreamReader Stre = new System.IO.StreamReader(Stri, System.Text.Encoding.GetEncoding("UTF-8"));
-            mainMenuDataSet.ReadXml(Stre);
+            using (System.IO.StreamReader Stre = new System.IO.StreamReader(Stri, System.Text.Encoding.GetEncoding("UTF-8")))
+            {
+                mainMenuDataSet.ReadXml(Stre);
+            }
             Stri = Assi.GetManifestResourceStream("Hand.Fendevio.Shotoku26.Shotoku2014.xsd");
-            Stre = new System.IO.StreamReader(Stri, System.Text.Encoding.GetEncoding("UTF-8"));
             // The schema is read before change events are hooked and before the menu table is
             // copied in. Because the table is copied, later edits to mainMenuDataSet do not reach
             // T.
-            _dataManager.T.ReadXmlSchema(Stre);
+            using (System.IO.StreamReader Stre = new System.IO.StreamReader(Stri, System.Text.Encoding.GetEncoding("UTF-8")))
+            {
+                _dataManager.T.ReadXmlSchema(Stre);
+            }
             _dataManager.DBChangeEventEntry();
             // メニューをtファイルに格納
             _dataManager.T.Tables.Add(mainMenuDataSet.Tables["MainMenu"].Copy());

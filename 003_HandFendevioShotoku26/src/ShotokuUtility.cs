@@ -115,8 +115,8 @@ namespace Hand.Fendevio.Shotoku26
 
             // 該当する帳票が無かったり
             // 最終行を引数に入れても該当するフィールドがないので
-            // 常になにかのフィールドを返すようにする
-            return GetRowFieldNo(ID_, GetFirstElm3(ID_));
+            // 常になにかのフィールドを返すようにする（先頭行も無い帳票は空）
+            return elm3_ == GetFirstElm3(ID_) ? new string[0] : GetRowFieldNo(ID_, GetFirstElm3(ID_));
         }
 
         /// <summary>

@@ -644,12 +644,14 @@ namespace Hand.Fendevio.Shotoku26
                 dialog =
                     new Dialog_HSZ900New(D_, fNo_);
                 result = dialog.ShowDialog();
+                dialog.Dispose();
 			}
 			else
 			{
 			    dialog2 =
 			        new Dialog_HSZ900Modify(D_, fNo_);
 			    result = dialog2.ShowDialog();
+			    dialog2.Dispose();
 			}
             if (result == DialogResult.OK)
             {

@@ -60,19 +60,21 @@ namespace Shotoku26.Tests
         [Fact]
         public void KKIHON_扶養控除()
         {
-            // 平成10.5.1生 一般 380,000、平成6.4.1生 特定 630,000、計 1,010,000。損失震災(4)は "3"
+            // 平成10.5.1生 一般 380,000、平成6.4.1生 特定 630,000、昭和15.3.3生 老人 480,000（T_2_7 が空）、計 1,490,000。損失震災(4)は "3"
             DataManager D = NewData();
             D["X_KKIHON_T_1_22_1"].SS = "4";
-            string[] birth3 = { "平成", "10", "5", "1" }, birth4 = { "平成", "6", "4", "1" };
+            string[] birth3 = { "平成", "10", "5", "1" }, birth4 = { "平成", "6", "4", "1" }, birth5 = { "昭和", "15", "3", "3" };
             for (int e = 0; e < 4; e++)
             {
                 D["KKIHON_T_2_" + (3 + e) + "_3"].SS = birth3[e];
                 D["KKIHON_T_2_" + (3 + e) + "_4"].SS = birth4[e];
+                D["KKIHON_T_2_" + (3 + e) + "_5"].SS = birth5[e];
             }
             Run(D);
             Assert.Equal("一般", D["KKIHON_T_2_8_3"].S);
             Assert.Equal("特定", D["KKIHON_T_2_8_4"].S);
-            Assert.Equal(1010000M, D["KKIHON_T_2_10_13"].C);
+            Assert.Equal("老人", D["KKIHON_T_2_8_5"].S);
+            Assert.Equal(1490000M, D["KKIHON_T_2_10_13"].C);
             Assert.Equal("3", D["KKIHON_T_1_22_1"].S);
         }
 
@@ -196,6 +198,11 @@ namespace Shotoku26.Tests
             Assert.Equal(1000000M, D["HSZ900_T_1_3_3"].C);
             Assert.Equal(36000000M, D["HSZ900_T_1_3_11"].C);
             Assert.Equal(4, D.T.Tables["HSZ90013"].Rows.Count);
+
+            // その他の財産 の行で種類が一覧のどれでもない（未選択の）もの 500,000 も合計に入る
+            AddRow(D, "HSZ90012", "C8", 500000M);
+            Run(D);
+            Assert.Equal(36500000M, D["HSZ900_T_1_3_11"].C);
         }
 
         [Fact]

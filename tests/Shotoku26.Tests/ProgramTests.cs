@@ -315,6 +315,8 @@ namespace Shotoku26.Tests
             Assert.Equal(new[] { "A", "B", "A" }, new[] { cell(1), cell(2), cell(3) });
             Assert.Equal(string.Format(field_, 1), f.GetActiveFldNo());
             Close(w);
+            // a form without fixed rows has no row to move to: the field stays
+            Assert.Equal("KOA011_T_1_1_1", ShotokuUtility.GetMoveFieldNo("KOA011", "KOA011_T_1_1_1", true));
         }
 
         // Job: row editing in 国外財産調書: the detail grids, and moving the user-defined その他財産 kinds (rows 7-9).

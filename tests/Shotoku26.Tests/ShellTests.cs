@@ -75,6 +75,14 @@ namespace Shotoku26.Tests
             {
                 return true;
             }
+
+            public bool UpdateDecisionFails;
+
+            protected override bool DownLoadHantei()
+            {
+                if (UpdateDecisionFails) throw new IOException("update list unreadable");
+                return base.DownLoadHantei();
+            }
         }
 
         private static readonly string[] SettingFiles = { "ToolbarSetting.xml", "DockSetting_Main.xml", ConfigManager.SETTING_FILENAME };
@@ -186,12 +194,22 @@ namespace Shotoku26.Tests
         }
 
         // Job: after the program was killed, the next start asks (M147) whether to open the auto-saved data; no deletes it.
+        // A start that fails before that point stops with its reason and leaves the data for the next start.
         [Fact]
         public void RecoveryAsksAndNoDeletesAutoSavedData()
         {
             string recovery = new DataManager().RecoveryFilePath;
             Directory.CreateDirectory(Path.GetDirectoryName(recovery));
             File.WriteAllText(recovery, "");
+            // a start whose update decision fails ends there with the reason (M85): no recovery, no layout
+            Func<string> failed = Answer("OK");
+            MainWindow broken = new MainWindow { UpdateDecisionFails = true };
+            broken.Show();
+            Application.DoEvents();
+            Assert.Equal("M85", failed());
+            Assert.True(broken.IsDisposed);
+            Assert.True(File.Exists(recovery));
+
             Func<string> asked = Answer("LambdaDiscard");
             MainWindow w = Open();
             Assert.Equal("M147", asked());
