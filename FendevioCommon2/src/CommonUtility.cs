@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using Infragistics.Win.Misc;
-
 namespace Hand.Fendevio.FendevioCommon2
 {
     /// <summary>

@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.Data.Odbc;
 using System.Reflection;
 
 namespace Hand.Fendevio.FendevioCommon2 {
@@ -18,10 +16,8 @@ namespace Hand.Fendevio.FendevioCommon2 {
             // Any reflection failure is swallowed, so callers get an empty string instead of an
             // exception.
             try {
-                System.Reflection.Assembly myAssembly = Assembly.GetExecutingAssembly();
-                System.Version v = myAssembly.GetName().Version;
                 // Gives all four version parts, for example 1.2.0.0.
-                return v.ToString();
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
             catch (Exception) {
             }
