@@ -22,9 +22,9 @@ namespace Hand.Fendevio.Lambda
         public List<ColumnSettingForSaveItem> Items = new List<ColumnSettingForSaveItem>();
 
         /// <summary>
-        /// FileName の内容を obj に読み込みます。ファイルが無ければ obj はそのままです。
+        /// FileName の内容を target に読み込みます。ファイルが無ければ target はそのままです。
         /// </summary>
-        public void Load<T>(ref T obj)
+        public void Load<T>(ref T target)
         {
             if (string.IsNullOrEmpty(FileName) || !File.Exists(FileName))
             {
@@ -33,9 +33,9 @@ namespace Hand.Fendevio.Lambda
             string fileName = FileName;
             using (FileStream fs = File.OpenRead(fileName))
             {
-                obj = (T)new XmlSerializer(typeof(T)).Deserialize(fs);
+                target = (T)new XmlSerializer(typeof(T)).Deserialize(fs);
             }
-            if (obj is ColumnSettingForSave loaded)
+            if (target is ColumnSettingForSave loaded)
             {
                 loaded.FileName = fileName;
             }

@@ -155,7 +155,7 @@ namespace Hand.Fendevio.Lambda
                 {
                     // The first assignment from the default attribute is treated as initialisation
                     // and does not mark the owner modified.
-                    if(attribute != default(FieldAttribute)) owner.Modified |= true;
+                    if(attribute != default(FieldAttribute)) owner.Modified = true;
 
                     attribute = value;
 

@@ -170,7 +170,7 @@ namespace Hand.Fendevio.Lambda
             }
             // The result is ignored; the instance is treated as released either way, and a
             // connected conversation ends with it.
-            bool ret = Ddeml.DdeUninitialize(this._instance_id);
+            Ddeml.DdeUninitialize(this._instance_id);
             this._initialized = false;
             this._connected = false;
         }

@@ -576,23 +576,20 @@ namespace Hand.Fendevio.Lambda
         /// <returns></returns>
         public static int ZeirishiDialogHelpNo(ProductType product_, ZeirishiDialogType zeirishiDialog_)
         {
-            // The product and dialog pair gives a help topic number; named constants reused below
-            // only borrow their numeric values, as the topic numbers differ per product.
+            // The product and dialog pair gives a help topic number.
             switch (product_)
             {
                 case ProductType.ptHojin:
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            // Evaluates to 85.
-                            return HP_SHOHI_PRINT_OCR;
+                            return 85;
                         case ZeirishiDialogType.税理士情報マスター:
                             return 119;
                         case ZeirishiDialogType.税理士情報マスター登録:
                             return 121;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
-                            // Evaluates to 122.
-                            return HP_SHOHI_START1;
+                            return 122;
                         case ZeirishiDialogType.税理士情報インポート選択:
                             return 123;
                         case ZeirishiDialogType.税理士情報エクスポート:
@@ -607,19 +604,15 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士基本情報一括変更:
                             return 76;
                         case ZeirishiDialogType.税理士情報マスター:
-                            // Evaluates to 100.
-                            return HP_HOTEI_PRINT_WHITE;
+                            return 100;
                         case ZeirishiDialogType.税理士情報マスター登録:
                             return 102;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
-                            // Evaluates to 103.
-                            return HP_UCHIWAKE_SCHEMAERRORLIST;
+                            return 103;
                         case ZeirishiDialogType.税理士情報インポート選択:
-                            // Evaluates to 104.
-                            return HP_GENKA_START1;
+                            return 104;
                         case ZeirishiDialogType.税理士情報エクスポート:
-                            // Evaluates to 105.
-                            return HP_SHOHI_OPTION_SETTING;
+                            return 105;
                     }
                     break;
 
@@ -627,8 +620,7 @@ namespace Hand.Fendevio.Lambda
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            // Evaluates to 62.
-                            return HP_HOTEI_RESTORE;
+                            return 62;
                         case ZeirishiDialogType.税理士情報マスター:
                             return 111;
                         case ZeirishiDialogType.税理士情報マスター登録:
@@ -636,8 +628,7 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
                             return 114;
                         case ZeirishiDialogType.税理士情報インポート選択:
-                            // Evaluates to 115.
-                            return HP_HOJIN_PRINT_ADJUST;
+                            return 115;
                         case ZeirishiDialogType.税理士情報エクスポート:
                             return 116;
                     }
@@ -665,13 +656,11 @@ namespace Hand.Fendevio.Lambda
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            // Evaluates to 71.
-                            return HP_HOJIN_BACKUP;
+                            return 71;
                         case ZeirishiDialogType.税理士情報マスター:
                             return 116;
                         case ZeirishiDialogType.税理士情報マスター登録:
-                            // Evaluates to 118.
-                            return HP_HOJIN_PRINT_ATENA;
+                            return 118;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
                             return 119;
                         case ZeirishiDialogType.税理士情報インポート選択:
@@ -684,21 +673,17 @@ namespace Hand.Fendevio.Lambda
                     switch (zeirishiDialog_)
                     {
                         case ZeirishiDialogType.税理士基本情報一括変更:
-                            // Evaluates to 70.
-                            return HP_SHOTOKU_SHUSEI;
+                            return 70;
                         case ZeirishiDialogType.税理士情報マスター:
-                            // Evaluates to 91.
-                            return HP_GENKA_OPTION_SETTING;
+                            return 91;
                         case ZeirishiDialogType.税理士情報マスター登録:
-                            // Evaluates to 93.
-                            return HP_AO_A3_PRINT_ADJUST;
+                            return 93;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
                             return 94;
                         case ZeirishiDialogType.税理士情報インポート選択:
                             return 95;
                         case ZeirishiDialogType.税理士情報エクスポート:
-                            // Evaluates to 96.
-                            return HP_UCHIWAKE_OPTION_SETTING;
+                            return 96;
                     }
                     break;
                 case ProductType.ptGenka:
@@ -709,13 +694,11 @@ namespace Hand.Fendevio.Lambda
                         case ZeirishiDialogType.税理士情報マスター:
                             return 77;
                         case ZeirishiDialogType.税理士情報マスター登録:
-                            // Evaluates to 79.
-                            return HP_SHOTOKU_PRINT_WHITE;
+                            return 79;
                         case ZeirishiDialogType.税理士情報インポートファイル指定:
                             return 80;
                         case ZeirishiDialogType.税理士情報インポート選択:
-                            // Evaluates to 81.
-                            return HP_UCHIWAKE_PRINT_ADJUST;
+                            return 81;
                         case ZeirishiDialogType.税理士情報エクスポート:
                             return 82;
                     }

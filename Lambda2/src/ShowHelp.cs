@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Hand.Fendevio;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -36,9 +35,7 @@ namespace Hand.Fendevio.Lambda
 
             // Everything after the first dot is dropped, e.g. "Manual.pdf" gives "Manual2.pdf". A
             // name with a dot in the stem is cut at that dot.
-            string[] tmpStr = pdfName.Split('.');
-
-            OpenPDFHelp(tmpStr[0] + "2.pdf", 1);
+            OpenPDFHelp(pdfName.Split('.')[0] + "2.pdf", 1);
         }
 
 
@@ -69,7 +66,7 @@ namespace Hand.Fendevio.Lambda
 
             string RegPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\AcroRd32.exe";
             string RegAdobePath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Acrobat.exe";
-            string keyName = "";
+            string defaultValueName = "";
 
             //64bitOSかどうかを取得する
             bool is64bitOS = Is64BitOS();
@@ -82,7 +79,7 @@ namespace Hand.Fendevio.Lambda
                 // path of the executable. If the key is missing, keyRegeditor is null and the
                 // catch below skips the rest of the Reader lookup. AdobeFullName then stays "" and
                 // the Acrobat lookup runs.
-                AdobeFullName = (string)keyRegeditor.GetValue(keyName);
+                AdobeFullName = (string)keyRegeditor.GetValue(defaultValueName);
                 keyRegeditor.Close();
 
                 double max = 0;
@@ -90,43 +87,43 @@ namespace Hand.Fendevio.Lambda
                 //レジストリには古いものも残っているのでInstallPathのある最新のバージョンを探す
                 if (is64bitOS)
                 {
-                    string[] readerNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").GetSubKeyNames();
+                    string[] versionNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").GetSubKeyNames();
 
-                    foreach (string readerName in readerNames)
+                    foreach (string versionName in versionNames)
                     {
                         double v;
                         // A subkey name that does not parse leaves v at 0, so it never beats max
                         // and is ignored.
-                        double.TryParse(readerName, out v);
+                        double.TryParse(versionName, out v);
                         if (max < v)
                         {
                             // A version counts only if it still has an InstallPath subkey, since
                             // older versions leave keys behind after removal.
-                            Microsoft.Win32.RegistryKey keyRegeditorDate = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").OpenSubKey(readerName).OpenSubKey("InstallPath");
-                            if (keyRegeditorDate != null)
+                            Microsoft.Win32.RegistryKey installPathKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").OpenSubKey(versionName).OpenSubKey("InstallPath");
+                            if (installPathKey != null)
                             {
                                 max = v;
-                                keyRegeditorDate.Close();
+                                installPathKey.Close();
                             }
                         }
                     }
                 }
                 else
                 {
-                    string[] readerNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").GetSubKeyNames();
+                    string[] versionNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").GetSubKeyNames();
 
-                    foreach (string readerName in readerNames)
+                    foreach (string versionName in versionNames)
                     {
                         double v;
-                        double.TryParse(readerName, out v);
+                        double.TryParse(versionName, out v);
 
                         if (max < v)
                         {
-                            Microsoft.Win32.RegistryKey keyRegeditorDate = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").OpenSubKey(readerName).OpenSubKey("InstallPath");
-                            if (keyRegeditorDate != null)
+                            Microsoft.Win32.RegistryKey installPathKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Acrobat Reader").OpenSubKey(versionName).OpenSubKey("InstallPath");
+                            if (installPathKey != null)
                             {
                                 max = v;
-                                keyRegeditorDate.Close();
+                                installPathKey.Close();
                             }
                         }
                     }
@@ -155,7 +152,7 @@ namespace Hand.Fendevio.Lambda
                 {
                     //Acrobat.exeを捜す
                     Microsoft.Win32.RegistryKey keyRegeditor = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegAdobePath);
-                    AdobeFullName = (string)keyRegeditor.GetValue(keyName);
+                    AdobeFullName = (string)keyRegeditor.GetValue(defaultValueName);
                     keyRegeditor.Close();
 
                     double max = 0;
@@ -164,39 +161,39 @@ namespace Hand.Fendevio.Lambda
 
                     if (is64bitOS)
                     {
-                        string[] readerNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").GetSubKeyNames();
+                        string[] versionNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").GetSubKeyNames();
 
-                        foreach (string readerName in readerNames)
+                        foreach (string versionName in versionNames)
                         {
                             double v;
-                            double.TryParse(readerName, out v);
+                            double.TryParse(versionName, out v);
                             if (max < v)
                             {
-                                Microsoft.Win32.RegistryKey keyRegeditorDate = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").OpenSubKey(readerName).OpenSubKey("InstallPath");
-                                if (keyRegeditorDate != null)
+                                Microsoft.Win32.RegistryKey installPathKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Wow6432Node").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").OpenSubKey(versionName).OpenSubKey("InstallPath");
+                                if (installPathKey != null)
                                 {
                                     max = v;
-                                    keyRegeditorDate.Close();
+                                    installPathKey.Close();
                                 }
                             }
                         }
                     }
                     else
                     {
-                        string[] readerNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").GetSubKeyNames();
+                        string[] versionNames = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").GetSubKeyNames();
 
-                        foreach (string readerName in readerNames)
+                        foreach (string versionName in versionNames)
                         {
                             double v;
-                            double.TryParse(readerName, out v);
+                            double.TryParse(versionName, out v);
 
                             if (max < v)
                             {
-                                Microsoft.Win32.RegistryKey keyRegeditorDate = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").OpenSubKey(readerName).OpenSubKey("InstallPath");
-                                if (keyRegeditorDate != null)
+                                Microsoft.Win32.RegistryKey installPathKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Adobe").OpenSubKey("Adobe Acrobat").OpenSubKey(versionName).OpenSubKey("InstallPath");
+                                if (installPathKey != null)
                                 {
                                     max = v;
-                                    keyRegeditorDate.Close();
+                                    installPathKey.Close();
                                 }
                             }
                         }
@@ -274,13 +271,13 @@ namespace Hand.Fendevio.Lambda
                 DdeClient client = new DdeClient();
 
                 //PDFファイとして開く指示
-                string appPath = String.Format(@"[DocOpen(""{0}"")][DocGoTo(NULL, {1})]", pathPDF_, PageNum_ - 1);
+                string ddeCommand = String.Format(@"[DocOpen(""{0}"")][DocGoTo(NULL, {1})]", pathPDF_, PageNum_ - 1);
 
                 using (client)
                 {
-                    client.Initialize(0);            //初期化
+                    client.Initialize(Ddeml.APPCLASS_STANDARD);         //初期化
                     client.Connect(serverName_, "Control");//アプリケーション名＝AcroviewR9、サブシステム名＝Control
-                    client.Execute(appPath);         //実行
+                    client.Execute(ddeCommand);         //実行
 
                     client.Disconnect();             //切断 
                     client.Uninitialize();

@@ -22,14 +22,14 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>
-        /// ボタンを作り、ポップアップ parentKey_ の afterKey_ の前に置きます（afterKey_ が無ければ末尾）。
+        /// ボタンを作り、ポップアップ parentKey_ の beforeKey_ の前に置きます（beforeKey_ が無ければ末尾）。
         /// </summary>
-        public static void MakeNewToolButtonPrev(UltraToolbarsManager manager_, string key_, string caption_, string toolTip_, string parentKey_, string afterKey_, bool isFirstInGroup_)
+        public static void MakeNewToolButtonPrev(UltraToolbarsManager manager_, string key_, string caption_, string toolTip_, string parentKey_, string beforeKey_, bool isFirstInGroup_)
         {
-            MakeButton(manager_, key_, caption_, toolTip_, parentKey_, afterKey_, isFirstInGroup_, 0);
+            MakeButton(manager_, key_, caption_, toolTip_, parentKey_, beforeKey_, isFirstInGroup_, 0);
         }
 
-        private static void MakeButton(UltraToolbarsManager manager_, string key_, string caption_, string toolTip_, string parentKey_, string afterKey_, bool isFirstInGroup_, int offset_)
+        private static void MakeButton(UltraToolbarsManager manager_, string key_, string caption_, string toolTip_, string parentKey_, string anchorKey_, bool isFirstInGroup_, int offset_)
         {
             if (!manager_.Tools.Exists(key_))
             {
@@ -43,7 +43,7 @@ namespace Hand.Fendevio.Lambda
             {
                 return;
             }
-            int index = popup.Tools.IndexOf(afterKey_);
+            int index = popup.Tools.IndexOf(anchorKey_);
             popup.Tools.InsertTool(index < 0 ? popup.Tools.Count : index + offset_, key_).InstanceProps.IsFirstInGroup = isFirstInGroup_;
         }
 
