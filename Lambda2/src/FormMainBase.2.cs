@@ -13,8 +13,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 
-using Hand.Fendevio.Lambda.Controls;
-
 namespace Hand.Fendevio.Lambda
 {
   /// <summary>
@@ -71,9 +69,9 @@ namespace Hand.Fendevio.Lambda
     protected void ultraToolbarsManager1_ToolClick(object sender, ToolClickEventArgs e)
     {
       string key = e.Tool.Key;
-      int rowTool = Math.Max(Array.IndexOf(ROW_TOOLS, key), Array.IndexOf(COLUMN_TOOLS, key));
-      if (rowTool >= 0) {
-        RowEdit(ActiveMdiChild as FormMDIBase, ROW_EDIT_TYPES[rowTool]);
+      int editToolIndex = Math.Max(Array.IndexOf(ROW_TOOLS, key), Array.IndexOf(COLUMN_TOOLS, key));
+      if (editToolIndex >= 0) {
+        RowEdit(ActiveMdiChild as FormMDIBase, ROW_EDIT_TYPES[editToolIndex]);
         return;
       }
 
@@ -835,7 +833,7 @@ namespace Hand.Fendevio.Lambda
     }
 
     /// <summary>上書き/挿入モードの表示</summary>
-    protected void ChangeOverWeiteState(bool isOverWrite_)
+    protected void ChangeOverWriteState(bool isOverWrite_)
     {
       上書きToolStripMenuItem.Checked = isOverWrite_;
     }
@@ -984,8 +982,8 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     private void FendevioUpdateShow(bool force_)
     {
-      if (isNoUpdate) {
-        isNoUpdate = false;
+      if (hasUpdateResult) {
+        hasUpdateResult = false;
         if (isUpdateSuccess) {
           MessageManager.SimpleMessageShow("アップデート", "アップデートが完了しました。", "", "", MessageIconType.Information);
         } else {
@@ -1026,7 +1024,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// 情報バー：データ名と継承先が表示する項目（申告の種類・青白区分など）を項目名だけにします。
     /// </summary>
-    private void DataInfomationToolbarInitialize()
+    private void DataInformationToolbarInitialize()
     {
       if (!ultraToolbarsManager1.Toolbars.Exists("情報ツールバー")) {
         return;
@@ -1114,7 +1112,7 @@ namespace Hand.Fendevio.Lambda
           ToolBarVersionUp();
           MenuVisibleSet("デバッグ", configManager.Setting.IsDebugMode);
           ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = false;
-          DataInfomationToolbarInitialize();
+          DataInformationToolbarInitialize();
           //起動時と同じ順：メニューの使用可の設定の後に継承先のツールの設定
           MenuEnableSet();
           ToolBarSetup();

@@ -259,10 +259,10 @@ namespace Hand.Fendevio.Lambda
       // messageSetting9～15：データファイルのダイアログ
       // 
       this.MessageSettingSet(this.messageSetting9, "M140", "<0>", "データが選択されていません。\r\n処理するデータを選択して下さい。", "", MessageIconType.Information);
-      this.MessageSettingSet(this.messageSetting10, "M141", "データを開く", "データを開けませんでした。\r\n<0>", "<1>", MessageIconType.Error);
-      this.MessageSettingSet(this.messageSetting11, "M142", "データを開く", "データは他で使用中のため、読み取り専用で開きました。\r\n<0>", "", MessageIconType.Information);
+      this.MessageSettingSet(this.messageSetting10, MESSAGEID_OPENERROR, "データを開く", "データを開けませんでした。\r\n<0>", "<1>", MessageIconType.Error);
+      this.MessageSettingSet(this.messageSetting11, MESSAGEID_READONLY, "データを開く", "データは他で使用中のため、読み取り専用で開きました。\r\n<0>", "", MessageIconType.Information);
       this.MessageSettingSet(this.messageSetting12, "M143", "データ名の変更", "データ名を変更できませんでした。", "<0>", MessageIconType.Error);
-      this.MessageSettingSet(this.messageSetting13, "M144", "<0>", "<0>の結果は次のとおりです。", "<1>", MessageIconType.Information);
+      this.MessageSettingSet(this.messageSetting13, MESSAGEID_RESULT, "<0>", "<0>の結果は次のとおりです。", "<1>", MessageIconType.Information);
       this.MessageSettingSet(this.messageSetting14, "M145", "データを開く", "データが見つかりません。\r\n<0>", "", MessageIconType.Error);
       this.MessageSettingSet(this.messageSetting15, "M146", "税理士マスタ", "登録名が入力されていません。", "", MessageIconType.Information);
       // 
@@ -532,26 +532,26 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     private void InitializeToolbar()
     {
-      foreach (string[] d in TOOL_DEFINITIONS) {
-        ToolBase tool = d[0] == "P" ? new PopupMenuTool(d[1]) : d[0] == "S" ? new StateButtonTool(d[1])
-                      : d[0] == "L" ? (ToolBase)new LabelTool(d[1]) : new ButtonTool(d[1]);
-        tool.SharedProps.Caption = d[2];
-        tool.SharedProps.ToolTipText = d[3];
+      foreach (string[] definition in TOOL_DEFINITIONS) {
+        ToolBase tool = definition[0] == "P" ? new PopupMenuTool(definition[1]) : definition[0] == "S" ? new StateButtonTool(definition[1])
+                      : definition[0] == "L" ? (ToolBase)new LabelTool(definition[1]) : new ButtonTool(definition[1]);
+        tool.SharedProps.Caption = definition[2];
+        tool.SharedProps.ToolTipText = definition[3];
         this.ultraToolbarsManager1.Tools.Add(tool);
       }
       this.ultraToolbarsManager1.Tools["デバッグ"].SharedProps.Visible = false;
       this.ultraToolbarsManager1.Tools["所得税デバッグ画面"].SharedProps.Visible = false;
       this.ultraToolbarsManager1.Tools["列の編集"].SharedProps.Visible = false;
       this.ultraToolbarsManager1.Tools["非圧縮"].SharedProps.Visible = true;
-      foreach (string[] p in POPUP_CONTENTS) {
-        AddToolInstances(((PopupMenuTool)this.ultraToolbarsManager1.Tools[p[0]]).Tools, p, 1);
+      foreach (string[] contents in POPUP_CONTENTS) {
+        AddToolInstances(((PopupMenuTool)this.ultraToolbarsManager1.Tools[contents[0]]).Tools, contents, 1);
       }
-      foreach (string[] b in TOOLBAR_DEFINITIONS) {
-        UltraToolbar toolbar = this.ultraToolbarsManager1.Toolbars.AddToolbar(b[0]);
-        toolbar.Text = b[1];
-        toolbar.DockedRow = int.Parse(b[2]);
-        toolbar.IsMainMenuBar = b[0] == "MainMenu";
-        AddToolInstances(toolbar.Tools, b, 3);
+      foreach (string[] bar in TOOLBAR_DEFINITIONS) {
+        UltraToolbar toolbar = this.ultraToolbarsManager1.Toolbars.AddToolbar(bar[0]);
+        toolbar.Text = bar[1];
+        toolbar.DockedRow = int.Parse(bar[2]);
+        toolbar.IsMainMenuBar = bar[0] == "MainMenu";
+        AddToolInstances(toolbar.Tools, bar, 3);
       }
       this.ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].DockedColumn = 1;
       this.ultraToolbarsManager1.Toolbars["ページ変更ツールバー"].Visible = false;

@@ -10,16 +10,13 @@ using System.Drawing;
 using System.Runtime.InteropServices;                
 using Microsoft.Win32;
 
-using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabbedMdi;
-using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinToolTip;
 
-using Hand.Fendevio;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Lambda.Controls;
 
@@ -107,7 +104,7 @@ namespace Hand.Fendevio.Lambda
     #endregion
 
     //アップデート応答関連
-    private bool isNoUpdate;                //外部アップデート通知
+    private bool hasUpdateResult;                //外部アップデート通知
 
     private bool isUpdateSuccess;        //外部アップデート応答
 
@@ -463,19 +460,19 @@ namespace Hand.Fendevio.Lambda
         // any argument containing "UPDATEFAILED" marks failure, and the text after the first '='
         // becomes the error message. Example: "UPDATEFAILED=disk full" gives "disk full".
         if (command == "UPDATEFINISH") {
-          isNoUpdate = true;
+          hasUpdateResult = true;
           isUpdateSuccess = true;
         } else if (command.IndexOf("UPDATEFAILED") >= 0) {
-          isNoUpdate = true;
+          hasUpdateResult = true;
           isUpdateSuccess = false;
 
           // Split('=') cuts at every '=', so only the text between the first and second '=' is
           // kept. A message that itself contains '=' is cut short.
-          string[] ary = command.Split('=');
+          string[] parts = command.Split('=');
           // Without an '=' the argument still counts as a failure, and updateErrorMessage stays
           // empty.
-          if (ary.Length > 1) {
-            updateErrorMessage = ary[1];
+          if (parts.Length > 1) {
+            updateErrorMessage = parts[1];
           }
         }
 
@@ -498,7 +495,7 @@ namespace Hand.Fendevio.Lambda
       // Runs after InitializeComponent and the DataManager wiring, so only code from here on on
       // this thread sees the ja-JP culture. Passing false means user overrides from the Windows
       // regional settings are ignored.
-      System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ja-JP", false);
+      Thread.CurrentThread.CurrentCulture = new CultureInfo("ja-JP", false);
     }
 
     /// <summary>
@@ -610,7 +607,7 @@ namespace Hand.Fendevio.Lambda
             // window position.
             this.CenterToScreen();  //Formの表示状態の復元後にモニタ中央に復元した場合、検索窓表示ポジションがずれる問題を修正する
 
-            DataInfomationToolbarInitialize();	//情報表示ツールバー	
+            DataInformationToolbarInitialize();	//情報表示ツールバー	
 
             RecentDataListInitialize(); //最近開いたファイルグリッドの初期化
 
@@ -689,29 +686,29 @@ namespace Hand.Fendevio.Lambda
         return string.Empty;
       }
 
-      string fileName = string.Empty;
-      List<string> mini = new List<string>();
+      string files = string.Empty;
+      List<string> programFileNames = new List<string>();
       try
       {
         foreach (ProgramFile programFile in programFiles_.Programs)
         {
-          mini.Add(programFile.FileName);
+          programFileNames.Add(programFile.FileName);
         }
 
         // The path is relative to the current directory, not StartupPath. A missing folder throws,
         // the empty catch returns whatever was collected so far, and that is usually "".
         foreach (string f in Directory.GetFiles(@".\Update"))
         {
-          if ((mini.IndexOf(Path.GetFileName(f)) != -1))
+          if ((programFileNames.IndexOf(Path.GetFileName(f)) != -1))
           {
-            fileName = fileName + Path.GetFileName(f) + "|";
+            files = files + Path.GetFileName(f) + "|";
           }
         }
       }
       catch (Exception)
       {
       }
-      return fileName;
+      return files;
     }
 
     /// <summary>
@@ -950,7 +947,7 @@ namespace Hand.Fendevio.Lambda
           ultraDockManager1.LoadFromXML(file);
 
           //互換チェックドックのサイズを初期化
-          if (fileName_ == "ultraDockManagerDefault.xml") //初期値のパターン
+          if (fileName_ == DOCKSETTING_DEFAULT) //初期値のパターン
           {
               // dockAreaPane was fetched before LoadFromXML and may be the old pane. Only its
               // width is reused, together with the quarter-height default.
@@ -973,13 +970,13 @@ namespace Hand.Fendevio.Lambda
         //旧名称の帳票メニュータブを置き換える
         foreach (DockAreaPane dockArea in this.ultraDockManager1.DockAreas)
         {
-            foreach (DockablePaneBase adockBase in dockArea.Panes)
+            foreach (DockablePaneBase pane in dockArea.Panes)
             {
                 // Saved layouts with the old accelerator &Y in the menu tab text are changed to
                 // &A.
-                if (adockBase.TextTab.IndexOf("帳票メニュー(&Y)") >= 0)
+                if (pane.TextTab.IndexOf("帳票メニュー(&Y)") >= 0)
                 {
-                    adockBase.TextTab = "帳票メニュー(&A)";
+                    pane.TextTab = "帳票メニュー(&A)";
                 }
             }
         }
@@ -1108,9 +1105,9 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// 画面停止
     /// </summary>
-    protected void StopControlEvnet()
+    protected void StopControlEvent()
     {
-      // Must be paired with exactly one ReStartControlEvnet, or the handlers are lost or doubled.
+      // Must be paired with exactly one ReStartControlEvent, or the handlers are lost or doubled.
       _dataManager.DataChange -= ReDraw;
       _dataManager.DataChange -= JohoBarChange;
     }
@@ -1118,7 +1115,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// 画面再開
     /// </summary>
-    protected void ReStartControlEvnet()
+    protected void ReStartControlEvent()
     {
       _dataManager.DataChange += ReDraw;
       _dataManager.DataChange += JohoBarChange;
@@ -1151,7 +1148,7 @@ namespace Hand.Fendevio.Lambda
 
       //ドックの最大サイズを制限する
       Size SetSize = new Size(this.Width, ultraToolbarsManager1.GetDockHeight(DockedPosition.Top));
-      UtilityDockMan.DockPaneMaxSizeRimit(this.ultraDockManager1, SetSize);
+      UtilityDockMan.DockPaneMaxSizeLimit(this.ultraDockManager1, SetSize);
     }
   }
 }

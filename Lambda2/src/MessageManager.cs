@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.ComponentModel;
-using System.ComponentModel.Design;
 using System.Drawing;
-using System.Drawing.Design;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda
 {
   [ToolboxBitmap(typeof(System.ComponentModel.Component))]
-  [Designer(typeof(Hand.Fendevio.Lambda.MessageManagerDesigner))]
+  [Designer(typeof(MessageManagerDesigner))]
   public class MessageManager : System.ComponentModel.Component
   {
     //メッセージボタンの外見、種類を定義するコレクション
@@ -106,15 +104,15 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// メッセージボタン定義取得
     /// </summary>
-    /// <param name="_ID">ボタン定義ID</param>
+    /// <param name="ID_">ボタン定義ID</param>
     /// <returns></returns>
-    public MessageButton MessageButton(string _ID)
+    public MessageButton MessageButton(string ID_)
     {
       // This is a linear search that returns the first definition whose ID matches. With duplicate
       // IDs, later entries are never found. An unknown ID returns null.
       foreach(MessageButton m in this._messageButtons)
       {
-        if(m.ID == _ID)
+        if(m.ID == ID_)
         {
           return m;
         }
@@ -125,15 +123,15 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// メッセージ定義取得
     /// </summary>
-    /// <param name="_ID">メッセージ定義ID</param>
+    /// <param name="ID_">メッセージ定義ID</param>
     /// <returns></returns>
-    public MessageSetting MessageSetting(string _ID)
+    public MessageSetting MessageSetting(string ID_)
     {
       // The first setting with a matching ID wins, and an unknown ID returns null, which
       // MessageShow turns into an empty result.
       foreach(MessageSetting m in this._messageSettings)
       {
-        if(m.ID == _ID)
+        if(m.ID == ID_)
         {
           return m;
         }
@@ -224,12 +222,11 @@ namespace Hand.Fendevio.Lambda
     {
       try
       {
-        Form owner = owner_;
         // A missing ID makes MessageSetting return null. The next dereference then throws, and the
         // catch below turns that into an empty result with no dialog shown.
         MessageSetting setting = this.MessageSetting(ID_);
 
-        using(Hand.Fendevio.Lambda.MessageBase win = new Hand.Fendevio.Lambda.MessageBase())
+        using(MessageBase win = new MessageBase())
         {
           // The title always carries the setting's ID, not the combined ID with SubID_, separated
           // by two full-width spaces.
@@ -243,7 +240,7 @@ namespace Hand.Fendevio.Lambda
           win.ID = SubID_ != "" ? setting.ID + "(" + SubID_ + ")" : setting.ID;
           win.IconType = setting.IconType;
           win.Button.Clear();
-          List<Hand.Fendevio.Lambda.MessageButton> list = new List<MessageButton>();
+          List<MessageButton> list = new List<MessageButton>();
           for(int i = 0; i < setting.Button.Count; i++)
           {
             // Button IDs listed in the setting that have no matching definition are silently
@@ -277,8 +274,8 @@ namespace Hand.Fendevio.Lambda
           // leaves MessageCheck false rather than holding the previous dialog's value.
           this.messageCheck = false;
 
-          if(owner != null)
-            win.ShowDialog(owner);
+          if(owner_ != null)
+            win.ShowDialog(owner_);
           else
             win.ShowDialog();
 
@@ -308,10 +305,9 @@ namespace Hand.Fendevio.Lambda
     {
       try
       {
-        Form owner = owner_;
         MessageSetting setting = this.MessageSetting(ID_);
 
-        using(Hand.Fendevio.Lambda.MessageBase win = new Hand.Fendevio.Lambda.MessageBase())
+        using(MessageBase win = new MessageBase())
         {
           win.Title = ReplaceCommand(setting.Title, Argument_) + "　　（メッセージID：" + setting.ID + "）";
           win.MessageMain = ReplaceCommand(setting.MessageMain, Argument_);
@@ -320,7 +316,7 @@ namespace Hand.Fendevio.Lambda
           win.ID = SubID_ != "" ? setting.ID + "(" + SubID_ + ")" : setting.ID;
           win.IconType = setting.IconType;
           win.Button.Clear();
-          List<Hand.Fendevio.Lambda.MessageButton> list = new List<MessageButton>();
+          List<MessageButton> list = new List<MessageButton>();
           for(int i = 0; i < setting.Button.Count; i++)
           {
             MessageButton button = this.MessageButton(setting.Button[i]);
@@ -351,8 +347,8 @@ namespace Hand.Fendevio.Lambda
           win.IsCheck = IsCheck_;
           this.messageCheck = false;
 
-          if(owner != null)
-            win.ShowDialog(owner);
+          if(owner_ != null)
+            win.ShowDialog(owner_);
           else
             win.ShowDialog();
 
@@ -397,7 +393,7 @@ namespace Hand.Fendevio.Lambda
     /// <param name="ID_">メッセージ構成ID</param>
     /// <param name="Argument_">メッセージに使用する置き換え文字列</param>
     /// <returns></returns>
-    public string HMessageShow(string ID_, string SubID_, bool TopMost_, string[] Argument_, MessageFormType mt_)
+    public string HMessageShow(string ID_, string SubID_, bool TopMost_, string[] Argument_, MessageFormType formType_)
     {
       try
       {
@@ -406,7 +402,7 @@ namespace Hand.Fendevio.Lambda
         // This overload uses NewMessageBase and never takes an owner form. Keeping the dialog in
         // front relies on TopMost_ only. It also does not set CheckBoxText and does not touch
         // MessageCheck.
-        using(Hand.Fendevio.Lambda.NewMessageBase win = new Hand.Fendevio.Lambda.NewMessageBase())
+        using(NewMessageBase win = new NewMessageBase())
         {
           win.Title = this.ReplaceCommand(setting.Title, Argument_) + "　　" + "（メッセージID：" + setting.ID + "）";
           win.MessageMain = this.ReplaceCommand(setting.MessageMain, Argument_);
@@ -414,9 +410,9 @@ namespace Hand.Fendevio.Lambda
           win.IsDetailMessageDisp = this.isDetailMessageDisp;
           win.ID = SubID_ != "" ? setting.ID + "(" + SubID_ + ")" : setting.ID;
           win.IconType = setting.IconType;
-          win.IsMessageFormType = mt_;
+          win.IsMessageFormType = formType_;
           win.Button.Clear();
-          List<Hand.Fendevio.Lambda.MessageButton> list = new List<MessageButton>();
+          List<MessageButton> list = new List<MessageButton>();
           for(int i = 0; i < setting.Button.Count; i++)
           {
             MessageButton button = this.MessageButton(setting.Button[i]);
@@ -466,7 +462,7 @@ namespace Hand.Fendevio.Lambda
     {
       try
       {
-        using(Hand.Fendevio.Lambda.MessageBase win = new Hand.Fendevio.Lambda.MessageBase())
+        using(MessageBase win = new MessageBase())
         {
           win.Title = Title_;
           win.MessageMain = Message_;
@@ -474,8 +470,8 @@ namespace Hand.Fendevio.Lambda
           win.ID = ID_;
           win.IconType = IconType_;
           win.Button.Clear();
-          List<Hand.Fendevio.Lambda.MessageButton> list = new List<MessageButton>();
-          Hand.Fendevio.Lambda.MessageButton button = new MessageButton();
+          List<MessageButton> list = new List<MessageButton>();
+          MessageButton button = new MessageButton();
           // The button ID is derived from ID_, e.g. ID_ "W10" gives "Button_W10", and the same ID
           // is used for accept and cancel below.
           button.ID = "Button_" + ID_;
@@ -611,12 +607,12 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// MessageSetting定義の範囲を追加する
     /// </summary>
-    /// <param name="cs_">範囲を追加するMessageSetting定義</param>
-    public void AddRange(MessageSetting[] cs_)
+    /// <param name="items_">範囲を追加するMessageSetting定義</param>
+    public void AddRange(MessageSetting[] items_)
     {
       // AddRange goes to InnerList directly, so CollectionBase's OnInsert and OnValidate hooks do
       // not run for these items, unlike with Add.
-      InnerList.AddRange(cs_);
+      InnerList.AddRange(items_);
     }
   }
   /// <summary>
@@ -658,12 +654,12 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// MessageButton定義の範囲を追加する
     /// </summary>
-    /// <param name="cs_">範囲を追加するMessageButton定義</param>
-    public void AddRange(MessageButton[] cs_)
+    /// <param name="items_">範囲を追加するMessageButton定義</param>
+    public void AddRange(MessageButton[] items_)
     {
       // The same applies here: InnerList bypasses the CollectionBase insert hooks that Add goes
       // through.
-      InnerList.AddRange(cs_);
+      InnerList.AddRange(items_);
     }
   }
 

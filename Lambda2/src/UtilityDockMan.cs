@@ -75,7 +75,7 @@ namespace Hand.Fendevio.Lambda
         /// </summary>
         /// <param name="manager_">ドッキングマネージャ</param>
         /// <param name="size_">画面の幅と、上のツールバーが使う高さ</param>
-        public static void DockPaneMaxSizeRimit(UltraDockManager manager_, Size size_)
+        public static void DockPaneMaxSizeLimit(UltraDockManager manager_, Size size_)
         {
             foreach (DockAreaPane area in manager_.DockAreas)
             {

@@ -482,7 +482,7 @@ namespace Hand.Fendevio.Shotoku26
             mdi_.MessageMan = messageManagerKobetu;
 
             //イベント登録
-            mdi_.ChangeOverWriteState += base.ChangeOverWeiteState;
+            mdi_.ChangeOverWriteState += base.ChangeOverWriteState;
             mdi_.ChangeSelectComboBox += ChangeSelectComboBox;
             mdi_.ChangeRowEditState += ChangeRowEditState;
             mdi_.ChangeCellEditState += base.ChangeCellEditState;
