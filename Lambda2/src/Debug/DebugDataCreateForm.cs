@@ -25,14 +25,14 @@ namespace Hand.Fendevio.Lambda
             // 帳票は単一項目の表（６文字）の名前
             comboForm.Items.AddRange(dm.T.Tables.Cast<DataTable>().Select(t => t.TableName)
                 .Where(n => n.Length == 6 && n != "MainMenu").OrderBy(n => n).ToArray());
-            Button create = new Button { Name = "buttonCreate", Text = "作成", Left = 250, Top = 10, Width = 80 };
-            create.Click += (s, e) =>
+            Button buttonCreate = new Button { Name = "buttonCreate", Text = "作成", Left = 250, Top = 10, Width = 80 };
+            buttonCreate.Click += (s, e) =>
             {
                 if (comboForm.SelectedItem == null) return;
                 Create((string)comboForm.SelectedItem, (int)numRows.Value);
                 DialogResult = DialogResult.OK;
             };
-            Controls.AddRange(new Control[] { comboForm, numRows, create });
+            Controls.AddRange(new Control[] { comboForm, numRows, buttonCreate });
             ToolTip tip = new ToolTip();
             tip.SetToolTip(numRows, "明細の行数");
         }

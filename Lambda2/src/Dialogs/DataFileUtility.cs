@@ -41,7 +41,6 @@ namespace Hand.Fendevio.Lambda
                     Stream s = fs;
                     if (fs.ReadByte() == 0x1F && fs.ReadByte() == 0x8B)
                     {
-                        fs.Position = 0;
                         s = new GZipStream(fs, CompressionMode.Decompress);
                     }
                     fs.Position = 0;

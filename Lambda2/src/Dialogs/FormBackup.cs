@@ -59,25 +59,25 @@ namespace Hand.Fendevio.Lambda
             CancelButton = buttonCancel;
         }
 
-        private void AddFolderRow(string caption_, TextBox text_, int y_)
+        private void AddFolderRow(string caption_, TextBox textBox_, int y_)
         {
             Label label = new Label { Text = caption_, AutoSize = true };
             label.Location = new System.Drawing.Point(12, y_ + 3);
-            text_.SetBounds(120, y_, 300, 23);
+            textBox_.SetBounds(120, y_, 300, 23);
             Button browse = new Button { Text = "参照..." };
             browse.SetBounds(428, y_ - 1, 80, 25);
             browse.Click += (s, e) =>
             {
                 using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 {
-                    dialog.SelectedPath = text_.Text;
+                    dialog.SelectedPath = textBox_.Text;
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        text_.Text = dialog.SelectedPath;
+                        textBox_.Text = dialog.SelectedPath;
                     }
                 }
             };
-            Controls.AddRange(new Control[] { label, text_, browse });
+            Controls.AddRange(new Control[] { label, textBox_, browse });
         }
 
         /// <summary>写すファイルを選ぶ検索画面</summary>

@@ -80,12 +80,12 @@ namespace Hand.Fendevio.Lambda
             CancelButton = buttonCancel;
         }
 
-        private void AddRow(string caption_, TextBox text_, int y_)
+        private void AddRow(string caption_, TextBox textBox_, int y_)
         {
             Label label = new Label { Text = caption_, AutoSize = true };
             label.Location = new System.Drawing.Point(210, y_ + 3);
-            text_.SetBounds(320, y_, 228, 23);
-            Controls.AddRange(new Control[] { label, text_ });
+            textBox_.SetBounds(320, y_, 228, 23);
+            Controls.AddRange(new Control[] { label, textBox_ });
         }
 
         /// <summary>マスターのファイル</summary>
@@ -208,9 +208,9 @@ namespace Hand.Fendevio.Lambda
             ZeirishiEntry entry = master.Entries[index_];
             entry.Name = textName.Text.Trim();
             entry.Values = new List<string>();
-            foreach (TextBox text in textValues)
+            foreach (TextBox textBox in textValues)
             {
-                entry.Values.Add(text.Text);
+                entry.Values.Add(textBox.Text);
             }
             if (checkDefault.Checked)
             {

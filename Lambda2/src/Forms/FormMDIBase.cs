@@ -91,8 +91,8 @@ namespace Hand.Fendevio.Lambda
         {
             get
             {
-                string n = GetType().Name;
-                return n.StartsWith("Table_") ? n.Substring(6) : n;
+                string typeName = GetType().Name;
+                return typeName.StartsWith("Table_") ? typeName.Substring(6) : typeName;
             }
         }
 
@@ -173,23 +173,23 @@ namespace Hand.Fendevio.Lambda
         /// </summary>
         public virtual void DPISizeChange()
         {
-            float f = ControlsManager.GetInstance().AdjustmentWidth;
-            if (f == 1f) return;
+            float scale = ControlsManager.GetInstance().AdjustmentWidth;
+            if (scale == 1f) return;
             foreach (RowBase r in AllRows())
             {
                 Row row = r as Row;
                 RowList list = r as RowList;
                 IEnumerable<Cell> cells = row != null ? row.Cells : list.MeisaiCells.Concat(list.FooterCells);
                 IEnumerable<FixedCell> fixes = row != null ? row.FixedCells : list.HeaderFixedCells.Concat(list.MeisaiFixedCells).Concat(list.FooterFixedCells);
-                foreach (Cell c in cells) c.Bounds = Widen(c.Bounds, f);
-                foreach (FixedCell c in fixes) c.Bounds = Widen(c.Bounds, f);
-                r.Width = (int)Math.Ceiling(r.Width * f);
+                foreach (Cell c in cells) c.Bounds = Widen(c.Bounds, scale);
+                foreach (FixedCell c in fixes) c.Bounds = Widen(c.Bounds, scale);
+                r.Width = (int)Math.Ceiling(r.Width * scale);
             }
         }
 
-        private static Rectangle Widen(Rectangle r_, float f_)
+        private static Rectangle Widen(Rectangle r_, float scale_)
         {
-            return new Rectangle((int)(r_.X * f_), r_.Y, (int)Math.Ceiling(r_.Width * f_), r_.Height);
+            return new Rectangle((int)(r_.X * scale_), r_.Y, (int)Math.Ceiling(r_.Width * scale_), r_.Height);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Hand.Fendevio.Lambda
                 .Where(t => t.TableName.Length > id.Length && t.TableName.StartsWith(id) && t.TableName.Substring(id.Length).All(char.IsDigit))
                 .OrderBy(t => int.Parse(t.TableName.Substring(id.Length))))
             {
-                string n = table.TableName.Substring(id.Length);
+                string tableNo = table.TableName.Substring(id.Length);
                 RowList list = new RowList();
                 list.HeaderHeight = 22;
                 list.DesignRowCount = 5;
@@ -230,12 +230,12 @@ namespace Hand.Fendevio.Lambda
                 foreach (DataColumn col in table.Columns)
                 {
                     if (col.ColumnName == "VIEWIDX") continue;
-                    string fNo = id + "_D_" + n + "_" + col.ColumnName;
+                    string fNo = id + "_D_" + tableNo + "_" + col.ColumnName;
                     list.HeaderFixedCells.Add(new FixedCell { Bounds = new Rectangle(x, 0, 120, 22), IsBox = true, Alignment = ContentAlignment.MiddleCenter, Text = fNo });
                     list.MeisaiCells.Add(NewCell(fNo, col, new Rectangle(x, 0, 120, 22)));
                     x += 120;
                 }
-                list.Name = "rowList" + n;
+                list.Name = "rowList" + tableNo;
                 list.Bounds = new Rectangle(8, y, x + 1, 22 + 22 * list.DesignRowCount + 1);
                 list.TabIndex = tab++;
                 Controls.Add(list);
@@ -457,7 +457,7 @@ namespace Hand.Fendevio.Lambda
         public virtual void FormMDIBase_CalculatedCell(string fNo_)
         {
             ReDraw();
-            ChangeSaveState?.Invoke(this, System.EventArgs.Empty);
+            ChangeSaveState?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>

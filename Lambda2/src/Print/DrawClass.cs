@@ -182,37 +182,37 @@ namespace Hand.Fendevio.Lambda.Print
             // pixels whatever the PageUnit, and on a printer at 72 dpi, while paths keep the geometry.
             g_.PageUnit = GraphicsUnit.Pixel;
             g_.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            SizeF k = new SizeF(g_.DpiX / 25.4f, g_.DpiY / 25.4f);
+            SizeF pixelsPerMm = new SizeF(g_.DpiX / 25.4f, g_.DpiY / 25.4f);
             PointF origin = new PointF(margin.X + (config == null ? 0 : config.PrinterAdjust.X),
                                        margin.Y + (config == null ? 0 : config.PrinterAdjust.Y));
             foreach (Layout.Line l in layout.Lines)
             {
-                OutRecClass o = new OutRecClass();
-                o.FieldName = new FieldNameClass(l.Record.Name);
-                o.Range = l.Value;
-                o.Font = layout.Font;
-                o.Position = new StringFormat();
-                o.Position.LineAlignment = StringAlignment.Center;
-                o.Jyoken.個別判定要素 = l.Record.Jyoken;
+                OutRecClass outrec = new OutRecClass();
+                outrec.FieldName = new FieldNameClass(l.Record.Name);
+                outrec.Range = l.Value;
+                outrec.Font = layout.Font;
+                outrec.Position = new StringFormat();
+                outrec.Position.LineAlignment = StringAlignment.Center;
+                outrec.Jyoken.個別判定要素 = l.Record.Jyoken;
                 if (l.Record.Text != null)
                 {
-                    o.Text = (string[])l.Record.Text.Clone();
-                    o.IsJustify = new bool[Math.Max(2, o.Text.Length)];
+                    outrec.Text = (string[])l.Record.Text.Clone();
+                    outrec.IsJustify = new bool[Math.Max(2, outrec.Text.Length)];
                 }
                 // 明細は頁ごとに Rows 行ずつ送る。要素要素は名前の行番号の固定行。
-                int recno = o.FieldName._データ種類 == DataKind.要素要素 ? int.Parse(o.FieldName.要素３) - 1
+                int recno = outrec.FieldName._データ種類 == DataKind.要素要素 ? int.Parse(outrec.FieldName.要素３) - 1
                           : l.Row + (curPageNo - 1) * l.Record.Rows;
 
-                OnDataManager(ref o, recno);
-                if (onJudgeJyoken != null) onJudgeJyoken(ref o, dataManager, recno);
-                if (onProcessData != null) onProcessData(ref o);
-                if (!o.IsPrint) continue;
+                OnDataManager(ref outrec, recno);
+                if (onJudgeJyoken != null) onJudgeJyoken(ref outrec, dataManager, recno);
+                if (onProcessData != null) onProcessData(ref outrec);
+                if (!outrec.IsPrint) continue;
 
                 if ((flags_ & DataOnly) == 0 && l.Label != null)
                 {
-                    DrawString(g_, l.Label, layout.LabelFont, layout.LabelFont.Size * k.Height, ToPixel(l.LabelRange, origin, k), layout.LabelFormat);
+                    DrawString(g_, l.Label, layout.LabelFont, layout.LabelFont.Size * pixelsPerMm.Height, ToPixel(l.LabelRange, origin, pixelsPerMm), layout.LabelFormat);
                 }
-                DrawText(g_, o, ToPixel(o.Range, origin, k), k.Height);
+                DrawText(g_, outrec, ToPixel(outrec.Range, origin, pixelsPerMm), pixelsPerMm.Height);
             }
         }
 
@@ -231,15 +231,15 @@ namespace Hand.Fendevio.Lambda.Print
             }
         }
 
-        private static RectangleF ToPixel(RectangleF r_, PointF origin_, SizeF k_)
+        private static RectangleF ToPixel(RectangleF r_, PointF origin_, SizeF pixelsPerMm_)
         {
-            return new RectangleF((r_.X + origin_.X) * k_.Width, (r_.Y + origin_.Y) * k_.Height, r_.Width * k_.Width, r_.Height * k_.Height);
+            return new RectangleF((r_.X + origin_.X) * pixelsPerMm_.Width, (r_.Y + origin_.Y) * pixelsPerMm_.Height, r_.Width * pixelsPerMm_.Width, r_.Height * pixelsPerMm_.Height);
         }
 
         /// <summary>
         /// Text の各行を Range を縦に等分して描く。負数は頭に△、均等割付は１文字ずつ等間隔、Stretch は横に伸ばす。
         /// </summary>
-        private static void DrawText(Graphics g_, OutRecClass o_, RectangleF r_, float k_)
+        private static void DrawText(Graphics g_, OutRecClass o_, RectangleF r_, float pixelsPerMm_)
         {
             int n = o_.Text.Length;
             if (n == 0) return;
@@ -248,7 +248,7 @@ namespace Hand.Fendevio.Lambda.Print
             g_.TranslateTransform(r_.X, r_.Y);
             g_.ScaleTransform(o_.Stretch, 1f);
             float w = r_.Width / o_.Stretch;
-            float em = Math.Min(o_.Font.Size * k_, h * 0.9f);
+            float em = Math.Min(o_.Font.Size * pixelsPerMm_, h * 0.9f);
             using (StringFormat center = new StringFormat())
             {
                 center.Alignment = StringAlignment.Center;

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 
 namespace Hand.Fendevio.Lambda.Print

@@ -15,8 +15,8 @@ namespace Hand.Fendevio.Lambda.Print
         private PointF printerAdjust;
         private PointF printerAdjust2;
 
-        public static string FilePath = Path.Combine(Path.Combine(Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Hand"), "Lambda"), "PrinterConfig.txt");
+        public static string FilePath = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Hand", "Lambda", "PrinterConfig.txt");
 
         /// <summary>
         /// その種類の保存値を読む。保存がなければ調整なし。
