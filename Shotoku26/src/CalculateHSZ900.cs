@@ -149,7 +149,7 @@ namespace Hand.Fendevio.Shotoku26{
         DataTable dtSource;     // ソースの一覧表
         List<string> 一覧表Columns = new List<string>();
         bool dataEmpty;
-        int Row = 0;    // 1ページの行数
+        int rowCount = 0;    // 明細の行数
         int rowMax = 15;    // 第13表の１ページの最大行数
         decimal 財産計金額 = 0M;    // 一覧表の財産計金額
         decimal 遺産に係る基礎控除の対象となる財産= 0M;    // 一覧表で1ページ目だけの金額
@@ -209,12 +209,12 @@ namespace Hand.Fendevio.Shotoku26{
               明細行["C9"] = row["C9"];
               明細行["C10"] = row["C10"];
               // 表の行数を数え、最大行数で切り上げて表の番号を計算する
-              明細行["C13"] = Math.Max(1, (Row + rowMax) / rowMax);
+              明細行["C13"] = Math.Max(1, (rowCount + rowMax) / rowMax);
               // ページの最初なら分類名を表示する
               明細行["C12"] = page_kubun;
-              // After the last row of a page (Row%15 == 14), the next row shows the category name
+              // After the last row of a page (rowCount%15 == 14), the next row shows the category name
               // again. Otherwise it shows the ditto mark.
-              page_kubun = (Row % rowMax) == (rowMax - 1) ? MEISAI_KUBUN[i - 1] : "〃";
+              page_kubun = (rowCount % rowMax) == (rowMax - 1) ? MEISAI_KUBUN[i - 1] : "〃";
               明細行.EndEdit();
               dt13明細.Rows.Add(明細行);
               財産計金額 += (decimal)row["C8"];
@@ -223,7 +223,7 @@ namespace Hand.Fendevio.Shotoku26{
               if ((int)明細行["C13"] == 1) {
                 遺産に係る基礎控除の対象となる財産 += (decimal)row["C8"];
               }
-              Row++;
+              rowCount++;
             }
           }
           //明細データが2件以上の場合、最終行の次に分類計の行を挿入する
@@ -246,18 +246,18 @@ namespace Hand.Fendevio.Shotoku26{
             明細行["C9"] = "";
             明細行["C10"] = "";
             // 表の行数を数え、最大行数で切り上げて表の番号を計算する
-            明細行["C13"] = Math.Max(1, (Row + rowMax) / rowMax);
+            明細行["C13"] = Math.Max(1, (rowCount + rowMax) / rowMax);
             明細行["C12"] = "";
-            page_kubun = (Row % rowMax) == (rowMax - 1) ? MEISAI_KUBUN[i - 1] : "〃";
+            page_kubun = (rowCount % rowMax) == (rowMax - 1) ? MEISAI_KUBUN[i - 1] : "〃";
             明細行.EndEdit();
             dt13明細.Rows.Add(明細行);
-            Row++;
+            rowCount++;
           }
         }
 
         D["HSZ900_T_5_1_1"].C = 財産計金額;
         // Round up. For example, 16 rows gives 2 pages, 15 rows gives 1, and no rows gives 0.
-        D["HSZ900_T_5_1_2"].I = Row <= 0 ? 0 : Math.Max(1, (Row + (rowMax - 1)) / rowMax);	// 切り上げ
+        D["HSZ900_T_5_1_2"].I = rowCount <= 0 ? 0 : Math.Max(1, (rowCount + (rowMax - 1)) / rowMax);	// 切り上げ
         D["HSZ900_T_5_1_11"].C = D["HSZ900_T_5_1_1"].C - 遺産に係る基礎控除の対象となる財産;
       } catch (Exception e) {
         throw new LambdaException("HSZ900 DB13 Calc Error", e);

@@ -13,7 +13,7 @@ namespace Hand.Fendevio.Shotoku26 {
     }
 
     public void Calculate(DataManager D, EventArgs eventArgs_) {
-      Hand.Fendevio.Lambda.FieldAttribute 年少者Result = Hand.Fendevio.Lambda.FieldAttribute.Indispensable;
+      Hand.Fendevio.Lambda.FieldAttribute 老親等Result = Hand.Fendevio.Lambda.FieldAttribute.Indispensable;
       try {
         DateTime pDate = Utility.WarekiToDateTime("昭和", "20", "1", "1");
 
@@ -25,24 +25,24 @@ namespace Hand.Fendevio.Shotoku26 {
           string mm = D["KKIHON_T_2_5_" + Convert.ToString(i)].S;
           string dd = D["KKIHON_T_2_6_" + Convert.ToString(i)].S;
           // Every dependent starts from None, so the value given at the declaration is never used.
-          年少者Result = Hand.Fendevio.Lambda.FieldAttribute.None;
+          老親等Result = Hand.Fendevio.Lambda.FieldAttribute.None;
           if (string.IsNullOrEmpty(era) || string.IsNullOrEmpty(yy) || string.IsNullOrEmpty(mm) || string.IsNullOrEmpty(dd)
             || yy == "0" || mm == "0" || dd == "0") {
-            年少者Result = Hand.Fendevio.Lambda.FieldAttribute.None;
+            老親等Result = Hand.Fendevio.Lambda.FieldAttribute.None;
           } else {
             try {
               DateTime date = Utility.WarekiToDateTime(era, yy, mm, dd);
               // Only dependents born on or before Showa 20-1-1 become required fields and are
               // marked 老親等, unless they are already 老人.
-              年少者Result = date <= pDate ? Hand.Fendevio.Lambda.FieldAttribute.Indispensable : Hand.Fendevio.Lambda.FieldAttribute.None;
+              老親等Result = date <= pDate ? Hand.Fendevio.Lambda.FieldAttribute.Indispensable : Hand.Fendevio.Lambda.FieldAttribute.None;
             } catch (Exception) {
-              年少者Result = Hand.Fendevio.Lambda.FieldAttribute.None;
+              老親等Result = Hand.Fendevio.Lambda.FieldAttribute.None;
             }
           }
 
-          D["KKIHON_T_2_8_" + Convert.ToString(i)].A = 年少者Result;
+          D["KKIHON_T_2_8_" + Convert.ToString(i)].A = 老親等Result;
 
-          if (年少者Result == Hand.Fendevio.Lambda.FieldAttribute.Indispensable && D["KKIHON_T_2_8_" + Convert.ToString(i)].S != "老人") {
+          if (老親等Result == Hand.Fendevio.Lambda.FieldAttribute.Indispensable && D["KKIHON_T_2_8_" + Convert.ToString(i)].S != "老人") {
             D["KKIHON_T_2_8_" + Convert.ToString(i)].SS = "老親等";
           }
         }
@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Shotoku26 {
         D["KKIHON_T_1_3_2"].SS = D["KKIHON_T_1_3_3"].S != "" || D["KKIHON_T_1_3_4"].S != ""
                                  || D["KKIHON_T_1_3_5"].S != "" ? "減価連動" : "";
 
-        if (D["X_KKIHON_T_1_22_1"].I == 4) {
+        if (D["X_KKIHON_T_1_22_1"].I == (int)Table_KKIHON.SinkokuKind.損失震災) {
           // Input value 4 is stored as "3". Any other value is copied as it is.
           D["KKIHON_T_1_22_1"].SS = "3";
         } else {
@@ -164,7 +164,7 @@ namespace Hand.Fendevio.Shotoku26 {
 
         // 被扶養者の区分
         DateTime 特定 = Utility.WarekiToDateTime("平成", "4", "1", "2");
-        DateTime 老人 = Utility.WarekiToDateTime("平成", "8", "1", "1");
+        DateTime 特定終了 = Utility.WarekiToDateTime("平成", "8", "1", "1");
         DateTime 年少 = Utility.WarekiToDateTime("平成", "11", "1", "2");
         for (int i = 3;
             i < 3 + Table_KKIHON.KKIHON_FUYOSINZOKU_COUNT; i++) {
@@ -183,7 +183,7 @@ namespace Hand.Fendevio.Shotoku26 {
               // 20-1-1 keep the 老人/老親等 category of the first loop. Everyone else is 一般.
               if (date >= 年少) {
                 D["KKIHON_T_2_8_" + Convert.ToString(i)].S = "年少";
-              } else if (老人 >= date && date >= 特定) {
+              } else if (特定終了 >= date && date >= 特定) {
                 D["KKIHON_T_2_8_" + Convert.ToString(i)].S = "特定";
               } else if (date > pDate) {
                 D["KKIHON_T_2_8_" + Convert.ToString(i)].S = "一般";

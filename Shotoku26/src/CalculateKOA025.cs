@@ -150,7 +150,7 @@ namespace Hand.Fendevio.Shotoku26
                 //６　所得金額と所得控除
 
                 D["KOA025_T_6_1_4"].A = AoSiroKubun == Table_KKIHON.AoSiro.青色 ? FieldAttribute.入力 : FieldAttribute.計算;
-                // Mirrors line 115 for the family-employee total, but is locked by the settlement
+                // Mirrors KOA025_T_4_2_10 for the family-employee total, but is locked by the settlement
                 // forms instead.
                 CalcCommon.SetAtrEx(D["KOA025_T_6_2_3"], AoSiroKubun == Table_KKIHON.AoSiro.白色 ? FieldAttribute.計算 : IsKOA211 || IsKOA221 || IsKOA241 ? FieldAttribute.表示 : FieldAttribute.入力); //３　事業専従者の合計額
                 CalcCommon.SetAtrEx(D["KOA025_T_6_2_5"], IsKOB060 ? FieldAttribute.表示 : FieldAttribute.入力);                             //５　雑損控除
@@ -618,10 +618,10 @@ namespace Hand.Fendevio.Shotoku26
                         decimal sum_ = 0;
                         for (int ii = 1; ii <= Table_KOA025.KOA025_2HYO_ROWCOUNT; ii++)
                         {
-                            string SS = D["KOA025_T_1_1_" + Convert.ToString(ii)].S;
+                            string kind = D["KOA025_T_1_1_" + Convert.ToString(ii)].S;
                             // Only these exact income-kind labels are counted. Text that differs,
                             // for example in full-width parentheses, adds nothing.
-                            if (SS == "雑(年金等)" || SS == "雑(その他)" || SS == "一時" || SS == "退職" || SS == "株式等譲渡")
+                            if (kind == "雑(年金等)" || kind == "雑(その他)" || kind == "一時" || kind == "退職" || kind == "株式等譲渡")
                                 sum_ += D["KOA025_T_1_4_" + Convert.ToString(ii)].C;
                         }
                         D["KOA025_T_6_2_4"].C = sum_;
@@ -630,9 +630,9 @@ namespace Hand.Fendevio.Shotoku26
 
                 if (Utility.DataFieldInputCheck(D, "KOA025_T_6_2_5"))
                 {
-                    // The flag picks the trigger for the casualty-loss deduction. With 0 the test
-                    // is KOA013 1⑭ being positive; otherwise it is a negative T_6_1_14.
-                    if (D["KKIHON_T_1_22_1"].I == 0)
+                    // The return's kind picks the trigger for the casualty-loss deduction. With 一般A
+                    // the test is KOA013 1⑭ being positive; otherwise it is a negative T_6_1_14.
+                    if (D["KKIHON_T_1_22_1"].I == (int)Table_KKIHON.SinkokuKind.一般A)
                     {
                         D["KOA025_T_6_2_5"].C = D["KOA013_T_1_1_14"].C > 0 ? D["KOB060_T_1_1_2"].C : 0;
                     }

@@ -1,6 +1,5 @@
 using System;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio;
 
 namespace Hand.Fendevio.Shotoku26
 {
@@ -24,7 +23,7 @@ namespace Hand.Fendevio.Shotoku26
                 Table_KKIHON.AoSiro AoSiro = Table_KKIHON.GetAoSiroKubun(D);
                 Table_KKIHON.SinkokuKind SinkokuKind = Table_KKIHON.GetSinkokuKind(D);
                 // This initial value is always overwritten on the next line. Blue filers get the
-                // first group of fields enabled, and white filers get the second group (line 25).
+                // first group of fields enabled, and white filers get the second group.
                 FieldAttribute attr = FieldAttribute.ZeroDisabled;
                 attr = (AoSiro == Table_KKIHON.AoSiro.白色) ? FieldAttribute.Disabled : FieldAttribute.Normal;
                 CalcCommon.SetAtrEx(D["KOA028_T_1_6_3"], attr);
@@ -240,7 +239,7 @@ namespace Hand.Fendevio.Shotoku26
                     D["KOA028_T_2_4_6"].C = Math.Min(D["KOA028_T_2_4_0"].C, Utility.NegativeToZero(D["KOA028_T_2_1_6"].C));
 
                 // Column 6 is shared across rows in a fixed order: row 4 first, then row 5 from
-                // what row 4 left of 2_1_6, then row 3 (line 226) from what both left. Example:
+                // what row 4 left of 2_1_6, then row 3 (2_3_6) from what both left. Example:
                 // 2_1_6 = 900, row 4 can take 300 and row 5 can take 200, so row 3 may take at
                 // most 400.
                 if (Utility.DataFieldInputCheck(D, "KOA028_T_2_5_6"))
@@ -546,7 +545,7 @@ namespace Hand.Fendevio.Shotoku26
                 D["KOA128_T_3_8_23"].C = D["KOA128_T_3_1_23"].C - D["KOA128_T_3_2_23"].C;
                 // temp1 is every special deduction taken from row 3 (columns 11 to 13, 20 to 23
                 // and 27 to 29). In the disaster variant it limits columns 15 to 21 and is
-                // subtracted from the final row 3 remainder at line 818.
+                // subtracted from the final row 3 remainder in KOA128_T_4_3_1.
                 decimal temp1 = D["KOA128_T_3_3_11"].C + D["KOA128_T_3_3_12"].C + D["KOA128_T_3_3_13"].C + D["KOA128_T_3_3_20"].C +
                     D["KOA128_T_3_3_21"].C + D["KOA128_T_3_3_22"].C + D["KOA128_T_3_3_23"].C + D["KOA128_T_3_3_27"].C + D["KOA128_T_3_3_28"].C + D["KOA128_T_3_3_29"].C;
 
@@ -782,15 +781,14 @@ namespace Hand.Fendevio.Shotoku26
                 if (Utility.DataFieldInputCheck(D, "KOA028_T_2_2_10"))
                     D["KOA028_T_2_2_10"].C = D["KOA028_T_2_3_10"].C;
 
-                // temp2 leaves out columns 21 to 23 because the lines below subtract them one by
-                // one. JyokonAll3 plus those three therefore equals temp1.
-                decimal temp2 = D["KOA128_T_3_3_11"].C + D["KOA128_T_3_3_12"].C + D["KOA128_T_3_3_13"].C + D["KOA128_T_3_3_20"].C +
+                // JyokonAll3 leaves out columns 21 to 23 because the lines below subtract them one
+                // by one. JyokonAll3 plus those three therefore equals temp1.
+                decimal JyokonAll3 = D["KOA128_T_3_3_11"].C + D["KOA128_T_3_3_12"].C + D["KOA128_T_3_3_13"].C + D["KOA128_T_3_3_20"].C +
                                 D["KOA128_T_3_3_27"].C + D["KOA128_T_3_3_28"].C + D["KOA128_T_3_3_29"].C;      //一般株式等と上場株式等に係る譲渡損失から控除（雑損、医療、寄付、特定中山間、特定支出、特定理美容、特定災害）
-                decimal JyokonAll3 = temp2;
 
                 // Columns 31 and 32 are taken from the row 3 remainder after every carried column
-                // (2_3_22), less the special deductions already used. Line 743 and lines 769 to
-                // 787 continue the same chain through columns 33, 41, 42 and 43.
+                // (2_3_22), less the special deductions already used. Columns 33, 41, 42 and 43 below
+                // continue the same chain.
                 D["KOA128_T_3_3_31"].C = Math.Min(Utility.NegativeToZero(D["KOA028_T_2_3_22"].C - JyokonAll3 - D["KOA128_T_3_3_21"].C - D["KOA128_T_3_3_22"].C -
                                                 D["KOA128_T_3_3_23"].C), D["KOA128_T_3_1_31"].C);
                 D["KOA128_T_3_3_32"].C = Math.Min(Utility.NegativeToZero(D["KOA028_T_2_3_22"].C - JyokonAll3 - D["KOA128_T_3_3_21"].C - D["KOA128_T_3_3_22"].C -
@@ -887,7 +885,7 @@ namespace Hand.Fendevio.Shotoku26
                 D["KOA028_T_2_8_21"].C = D["KOA028_T_2_1_21"].C - D["KOA028_T_2_2_21"].C;
 
                 // In the disaster variant these per-row residues after all special deductions
-                // drive the separate amounts in section 4 (see line 849 onward). The plain loss
+                // drive the separate amounts in section 4 (see the row 4 and row 5 splits below). The plain loss
                 // variant uses the 2_x_22 remainders instead.
                 D["KOA128_T_4_3_1"].C = Utility.NegativeToZero(D["KOA028_T_2_3_22"].C - D["KOA128_T_3_3_31"].C - D["KOA128_T_3_3_32"].C - D["KOA128_T_3_3_33"].C - D["KOA128_T_3_3_41"].C - D["KOA128_T_3_3_42"].C - D["KOA128_T_3_3_43"].C - temp1);
                 D["KOA128_T_4_4_1"].C = Utility.NegativeToZero(D["KOA028_T_2_4_22"].C - D["KOA128_T_3_4_23"].C - D["KOA128_T_3_4_33"].C - D["KOA128_T_3_4_43"].C - D["KOA128_T_3_4_13"].C);
@@ -923,46 +921,46 @@ namespace Hand.Fendevio.Shotoku26
                 // The row 4 residue is split at the KODE01_T_1_6_10 limit: the part up to it goes
                 // to 4_1_2 and the excess to 4_1_1. Example: 5,000,000 with a limit of 3,000,000
                 // gives 3,000,000 and 2,000,000. Zero or negative clears both.
-                decimal ZatuSyotoku = SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 ? D["KOA128_T_4_4_1"].C : D["KOA028_T_2_4_22"].C;
-                if (ZatuSyotoku <= 0)
+                decimal TankiJouto = SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 ? D["KOA128_T_4_4_1"].C : D["KOA028_T_2_4_22"].C;
+                if (TankiJouto <= 0)
                 {
                     D["KOA028_T_4_1_2"].C = 0;
                     D["KOA028_T_4_1_1"].C = 0;
                 }
                 else
                 {
-                    D["KOA028_T_4_1_2"].C = Math.Min(ZatuSyotoku, D["KODE01_T_1_6_10"].C);
-                    D["KOA028_T_4_1_1"].C = Utility.NegativeToZero(ZatuSyotoku - D["KODE01_T_1_6_10"].C);
+                    D["KOA028_T_4_1_2"].C = Math.Min(TankiJouto, D["KODE01_T_1_6_10"].C);
+                    D["KOA028_T_4_1_1"].C = Utility.NegativeToZero(TankiJouto - D["KODE01_T_1_6_10"].C);
                 }
 
                 // The row 5 residue is split into three tiers: first up to KODE01_T_1_6_15 into
                 // 4_1_5, then up to KODE01_T_1_6_14 into 4_1_4, and the rest into 4_1_3. Example:
                 // 10,000 with tiers of 3,000 and 4,000 gives 3,000, 4,000 and 3,000. The three
                 // parts always add up to the residue.
-                decimal Iryou = SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 ? D["KOA128_T_4_5_1"].C : D["KOA028_T_2_5_22"].C;
-                if (Iryou <= 0)
+                decimal ChoukiJouto = SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 ? D["KOA128_T_4_5_1"].C : D["KOA028_T_2_5_22"].C;
+                if (ChoukiJouto <= 0)
                 {
                     D["KOA028_T_4_1_3"].C = 0;
                     D["KOA028_T_4_1_4"].C = 0;
                     D["KOA028_T_4_1_5"].C = 0;
                 }
-                else if (Iryou <= D["KODE01_T_1_6_15"].C)
+                else if (ChoukiJouto <= D["KODE01_T_1_6_15"].C)
                 {
-                    D["KOA028_T_4_1_5"].C = Iryou;
+                    D["KOA028_T_4_1_5"].C = ChoukiJouto;
                     D["KOA028_T_4_1_3"].C = 0;
                     D["KOA028_T_4_1_4"].C = 0;
                 }
-                else if ((Iryou - D["KODE01_T_1_6_15"].C) <= D["KODE01_T_1_6_14"].C)
+                else if ((ChoukiJouto - D["KODE01_T_1_6_15"].C) <= D["KODE01_T_1_6_14"].C)
                 {
                     D["KOA028_T_4_1_5"].C = D["KODE01_T_1_6_15"].C;
-                    D["KOA028_T_4_1_4"].C = Iryou - D["KODE01_T_1_6_15"].C;
+                    D["KOA028_T_4_1_4"].C = ChoukiJouto - D["KODE01_T_1_6_15"].C;
                     D["KOA028_T_4_1_3"].C = 0;
                 }
                 else
                 {
                     D["KOA028_T_4_1_5"].C = D["KODE01_T_1_6_15"].C;
                     D["KOA028_T_4_1_4"].C = D["KODE01_T_1_6_14"].C;
-                    D["KOA028_T_4_1_3"].C = Iryou - D["KODE01_T_1_6_14"].C - D["KODE01_T_1_6_15"].C;
+                    D["KOA028_T_4_1_3"].C = ChoukiJouto - D["KODE01_T_1_6_14"].C - D["KODE01_T_1_6_15"].C;
                 }
 
                 // Each separate amount is reduced by its KOA026 counterpart and floored at zero.
@@ -1005,7 +1003,7 @@ namespace Hand.Fendevio.Shotoku26
                 if (Utility.DataFieldInputCheck(D, "KOA028_T_5_1_6"))
                     D["KOA028_T_5_1_6"].C = Utility.RoundDown(temp7 - temp8, 3);
 
-                // Column 7 is always zero here, and its tax at line 938 is zero too.
+                // Column 7 is always zero here, and its tax KOA028_T_5_2_7 is zero too.
                 D["KOA028_T_5_1_7"].C = 0;
 
                 decimal temp9 = SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 ? D["KOA128_T_4_9_1"].C : D["KOA028_T_2_9_22"].C;
@@ -1049,18 +1047,18 @@ namespace Hand.Fendevio.Shotoku26
 
                 //2018年震災増示対応
                 decimal temp13 = Utility.PositiveToZero(D["KOA027_T_2_7_6"].C);
-                decimal variable = Math.Max(temp13, -D["KOA128_T_1_4_1"].C);
+                decimal limit30 = Math.Max(temp13, -D["KOA128_T_1_4_1"].C);
                 // Columns 27 and 30 are filled only for a white filer on a disaster-loss return,
-                // and are zero in every other case. Example: KOA128_T_1_1_1 = -500 and variable =
+                // and are zero in every other case. Example: KOA128_T_1_1_1 = -500 and limit30 =
                 // -200 give 27 = 300 and 30 = 200.
                 if (SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 && AoSiro == Table_KKIHON.AoSiro.白色)
                 {
                     if (D["KOA128_T_1_1_1"].C != 0)
                     {
-                        if (D["KOA128_T_1_1_1"].C < variable)
+                        if (D["KOA128_T_1_1_1"].C < limit30)
                         {
-                            D["KOA028_T_2_1_27"].C = -(D["KOA128_T_1_1_1"].C - variable);
-                            D["KOA028_T_2_1_30"].C = -variable;
+                            D["KOA028_T_2_1_27"].C = -(D["KOA128_T_1_1_1"].C - limit30);
+                            D["KOA028_T_2_1_30"].C = -limit30;
                         }
                         else
                         {

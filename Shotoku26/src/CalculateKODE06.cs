@@ -374,7 +374,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_1"].C = (decimal)0;
+                        D["KODE06_T_1_3_1"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称２
@@ -388,7 +388,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_2"].C = (decimal)0;
+                        D["KODE06_T_1_3_2"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称３
@@ -402,7 +402,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_3"].C = (decimal)0;
+                        D["KODE06_T_1_3_3"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称４
@@ -416,7 +416,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_4"].C = (decimal)0;
+                        D["KODE06_T_1_3_4"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称５
@@ -430,7 +430,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_5"].C = (decimal)0;
+                        D["KODE06_T_1_3_5"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称６
@@ -444,7 +444,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_6"].C = (decimal)0;
+                        D["KODE06_T_1_3_6"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称７
@@ -458,7 +458,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_7"].C = (decimal)0;
+                        D["KODE06_T_1_3_7"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称８
@@ -472,7 +472,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_8"].C = (decimal)0;
+                        D["KODE06_T_1_3_8"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称９
@@ -486,7 +486,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_9"].C = (decimal)0;
+                        D["KODE06_T_1_3_9"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称10
@@ -496,7 +496,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_3_10"].C = (decimal)0;
+                        D["KODE06_T_1_3_10"].C = 0;
                     }
                     #endregion
                 }
@@ -517,7 +517,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_1"].C = (decimal)0;
+                        D["KODE06_T_1_4_1"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称２
@@ -527,7 +527,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_2"].C = (decimal)0;
+                        D["KODE06_T_1_4_2"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称３
@@ -537,7 +537,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_3"].C = (decimal)0;
+                        D["KODE06_T_1_4_3"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称４
@@ -547,7 +547,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_4"].C = (decimal)0;
+                        D["KODE06_T_1_4_4"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称５
@@ -557,7 +557,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_5"].C = (decimal)0;
+                        D["KODE06_T_1_4_5"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称６
@@ -567,7 +567,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_6"].C = (decimal)0;
+                        D["KODE06_T_1_4_6"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称７
@@ -577,7 +577,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_7"].C = (decimal)0;
+                        D["KODE06_T_1_4_7"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称８
@@ -587,7 +587,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_8"].C = (decimal)0;
+                        D["KODE06_T_1_4_8"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称９
@@ -597,7 +597,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_9"].C = (decimal)0;
+                        D["KODE06_T_1_4_9"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称10
@@ -607,7 +607,7 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     }
                     else
                     {
-                        D["KODE06_T_1_4_10"].C = (decimal)0;
+                        D["KODE06_T_1_4_10"].C = 0;
                     }
                     #endregion
                 }
@@ -623,51 +623,51 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     if ((ao == Table_KKIHON.AoSiro.青色) && SEIZOU && (D["KODE06_T_1_1_1"].S != "") && (D["KODE06_T_1_4_1"].C > 0))
                     {
                         //青色で製造原価が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_1"].C = (decimal)1;
+                        D["KODE06_T_1_5_1"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORI && (D["KODE06_T_1_1_1"].S != ""))
                     {
                         //白色で事業所得（農業以外）の申告に入る
-                        D["KODE06_T_1_5_1"].C = (decimal)1;
+                        D["KODE06_T_1_5_1"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_1"].C = (decimal)0;
+                        D["KODE06_T_1_5_1"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称２
                     if ((ao == Table_KKIHON.AoSiro.青色) && SEIZOU && (D["KODE06_T_1_1_2"].S != "") && (D["KODE06_T_1_4_2"].C > 0))
                     {
                         //青色で製造原価が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_2"].C = (decimal)1;
+                        D["KODE06_T_1_5_2"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORI && (D["KODE06_T_1_1_2"].S != ""))
                     {
                         //白色で事業所得（農業以外）の申告に入る
-                        D["KODE06_T_1_5_2"].C = (decimal)1;
+                        D["KODE06_T_1_5_2"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_2"].C = (decimal)0;
+                        D["KODE06_T_1_5_2"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称３
                     if ((ao == Table_KKIHON.AoSiro.青色) && SEIZOU && (D["KODE06_T_1_1_3"].S != "") && (D["KODE06_T_1_4_3"].C > 0))
                     {
                         //青色で製造原価が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_3"].C = (decimal)1;
+                        D["KODE06_T_1_5_3"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORI && (D["KODE06_T_1_1_3"].S != ""))
                     {
                         //白色で事業所得（農業以外）の申告に入る
-                        D["KODE06_T_1_5_3"].C = (decimal)1;
+                        D["KODE06_T_1_5_3"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_3"].C = (decimal)0;
+                        D["KODE06_T_1_5_3"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称４
@@ -676,34 +676,34 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     if ((ao == Table_KKIHON.AoSiro.青色) && SEIZOU && (D["KODE06_T_1_1_4"].S != "") && (D["KODE06_T_1_4_4"].C > 0))
                     {
                         //青色で製造原価が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_4"].C = (decimal)1;
+                        D["KODE06_T_1_5_4"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORII && (D["KODE06_T_1_1_4"].S != ""))
                     {
                         //白色で事業所得（農業）の申告に入る
-                        D["KODE06_T_1_5_4"].C = (decimal)1;
+                        D["KODE06_T_1_5_4"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_4"].C = (decimal)0;
+                        D["KODE06_T_1_5_4"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称５
                     if ((ao == Table_KKIHON.AoSiro.青色) && SEIZOU && (D["KODE06_T_1_1_5"].S != "") && (D["KODE06_T_1_4_5"].C > 0))
                     {
                         //青色で製造原価が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_5"].C = (decimal)1;
+                        D["KODE06_T_1_5_5"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORII && (D["KODE06_T_1_1_5"].S != ""))
                     {
                         //白色で事業所得（農業）の申告に入る
-                        D["KODE06_T_1_5_5"].C = (decimal)1;
+                        D["KODE06_T_1_5_5"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_5"].C = (decimal)0;
+                        D["KODE06_T_1_5_5"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称６
@@ -712,34 +712,34 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     if ((ao == Table_KKIHON.AoSiro.青色) && HANKUBA && (D["KODE06_T_1_1_6"].S != "") && (D["KODE06_T_1_4_6"].C > 0))
                     {
                         //青色で販売管理費が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_6"].C = (decimal)1;
+                        D["KODE06_T_1_5_6"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORII && (D["KODE06_T_1_1_6"].S != ""))
                     {
                         //白色で事業所得（農業）の申告に入る
-                        D["KODE06_T_1_5_6"].C = (decimal)1;
+                        D["KODE06_T_1_5_6"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_6"].C = (decimal)0;
+                        D["KODE06_T_1_5_6"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称７
                     if ((ao == Table_KKIHON.AoSiro.青色) && HANKUBA && (D["KODE06_T_1_1_7"].S != "") && (D["KODE06_T_1_4_7"].C > 0))
                     {
                         //青色で販売管理費が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_7"].C = (decimal)1;
+                        D["KODE06_T_1_5_7"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORII && (D["KODE06_T_1_1_7"].S != ""))
                     {
                         //白色で事業所得（農業）の申告に入る
-                        D["KODE06_T_1_5_7"].C = (decimal)1;
+                        D["KODE06_T_1_5_7"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_7"].C = (decimal)0;
+                        D["KODE06_T_1_5_7"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称８
@@ -748,34 +748,34 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     if ((ao == Table_KKIHON.AoSiro.青色) && HANKUBA && (D["KODE06_T_1_1_8"].S != "") && (D["KODE06_T_1_4_8"].C > 0))
                     {
                         //青色で販売管理費が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_8"].C = (decimal)1;
+                        D["KODE06_T_1_5_8"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORIII && (D["KODE06_T_1_1_8"].S != ""))
                     {
                         //白色で不動産所得の申告に入る
-                        D["KODE06_T_1_5_8"].C = (decimal)1;
+                        D["KODE06_T_1_5_8"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_8"].C = (decimal)0;
+                        D["KODE06_T_1_5_8"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称９
                     if ((ao == Table_KKIHON.AoSiro.青色) && HANKUBA && (D["KODE06_T_1_1_9"].S != "") && (D["KODE06_T_1_4_9"].C > 0))
                     {
                         //青色で販売管理費が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_9"].C = (decimal)1;
+                        D["KODE06_T_1_5_9"].C = 1;
                     }
                     else if ((ao == Table_KKIHON.AoSiro.白色) && JYUTORIII && (D["KODE06_T_1_1_9"].S != ""))
                     {
                         //白色で不動産所得の申告に入る
-                        D["KODE06_T_1_5_9"].C = (decimal)1;
+                        D["KODE06_T_1_5_9"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_9"].C = (decimal)0;
+                        D["KODE06_T_1_5_9"].C = 0;
                     }
                     #endregion
                     #region 項目DataKind.名称10
@@ -785,12 +785,12 @@ Table_KKIHON.AoSiro.白色) && JYUTORI)
                     if ((ao == Table_KKIHON.AoSiro.青色) && HANKUBB && (D["KODE06_T_1_1_10"].S != "") && (D["KODE06_T_1_4_10"].C > 0))
                     {
                         //青色で販売管理費が有効で一枚目が記載されている場合
-                        D["KODE06_T_1_5_10"].C = (decimal)1;
+                        D["KODE06_T_1_5_10"].C = 1;
                     }
                     else
                     {
                         //上記以外は使用しない
-                        D["KODE06_T_1_5_10"].C = (decimal)0;
+                        D["KODE06_T_1_5_10"].C = 0;
                     }
                     #endregion
                 }

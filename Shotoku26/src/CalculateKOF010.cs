@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
 
@@ -45,26 +44,26 @@ namespace Hand.Fendevio.Shotoku26
                 /* 第一表AB 税額控除計算 */
                 switch (zeigakuKeisanKubun)
                 {
-                    case 3:
+                    case (int)Table_KKIHON.SinkokuKind.損失:
                         D["KOF010_T_1_1_1"].C = 0;
                         break;
-                    case 0:
+                    case (int)Table_KKIHON.SinkokuKind.一般A:
                         D["KOF010_T_1_1_1"].C = D["KOA011_T_2_1_7"].C - D["KOA021_T_2_6_8"].C - D["KOA011_T_2_1_6"].C;
                         break;
-                    case 1:
+                    case (int)Table_KKIHON.SinkokuKind.一般B:
                         D["KOF010_T_1_1_1"].C = shotokuzeiGakuNo;
                         break;
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         D["KOF010_T_1_1_1"].C = shotokuzeiGakuNo + D["KOA026_T_2_8_4"].C;
                         break;
                 }
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 0:
+                    case (int)Table_KKIHON.SinkokuKind.一般A:
                         D["KOF010_T_1_1_2"].C = D["KOA012_T_1_1_18"].C;
                         break;
-                    case 3:
+                    case (int)Table_KKIHON.SinkokuKind.損失:
                         D["KOF010_T_1_1_2"].C = 0;
                         break;
                     default:
@@ -74,11 +73,11 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 0:
-                    case 1:
+                    case (int)Table_KKIHON.SinkokuKind.一般A:
+                    case (int)Table_KKIHON.SinkokuKind.一般B:
                         D["KOF010_T_1_1_3"].C = Utility.RoundDown(Utility.NegativeToZero(D["KOF010_T_1_1_1"].C - D["KOF010_T_1_1_2"].C), 3);
                         break;
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         // In class 2 the KOA026 T_2_8_4 amount is rounded on its own and added.
                         // This holds only while T_1_1_2 fits within shotokuzeiGakuNo; otherwise
                         // the whole T_1_1_1 − T_1_1_2 is used.
@@ -93,11 +92,11 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 0:
-                    case 1:
+                    case (int)Table_KKIHON.SinkokuKind.一般A:
+                    case (int)Table_KKIHON.SinkokuKind.一般B:
                         D["KOF010_T_1_1_4"].C = CalcCommon.CalcZeigakuHyo(D["KOF010_T_1_1_3"].C);
                         break;
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         D["KOF010_T_1_1_4"].C = (D["KOF010_T_1_1_2"].C <= shotokuzeiGakuNo) ?
                             CalcCommon.CalcZeigakuHyo(Utility.RoundDown(Utility.NegativeToZero(shotokuzeiGakuNo - D["KOF010_T_1_1_2"].C), 3)) + Utility.RoundDown(Utility.RoundDown(Utility.NegativeToZero(D["KOA026_T_2_8_4"].C), 3) * 0.15M, 0) :
                             Utility.RoundDown(Utility.RoundDown(Utility.NegativeToZero(D["KOF010_T_1_1_1"].C - D["KOF010_T_1_1_2"].C), 3) * 0.15M, 0);
@@ -109,10 +108,10 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 0:
+                    case (int)Table_KKIHON.SinkokuKind.一般A:
                         D["KOF010_T_1_1_5"].C = D["KOA025_T_6_1_3"].C + D["KOA025_T_6_1_5"].C + D["KOA025_T_6_1_6"].C + D["KOA025_T_6_1_20"].C + D["KOA025_T_6_1_8"].C;
                         break;
-                    case 3:
+                    case (int)Table_KKIHON.SinkokuKind.損失:
                         D["KOF010_T_1_1_5"].C = 0;
                         break;
                     default:
@@ -121,10 +120,10 @@ namespace Hand.Fendevio.Shotoku26
                 }
 
                 D["KOF010_T_1_1_6"].C = Utility.NegativeToZero(D["KOF010_T_1_1_4"].C - D["KOF010_T_1_1_5"].C);
-                D["KOF010_T_1_1_7"].C = (zeigakuKeisanKubun == 3) ? 0 : D["KOA025_T_6_1_11"].C;
+                D["KOF010_T_1_1_7"].C = (zeigakuKeisanKubun == (int)Table_KKIHON.SinkokuKind.損失) ? 0 : D["KOA025_T_6_1_11"].C;
                 D["KOF010_T_1_1_8"].C = Utility.NegativeToZero(D["KOF010_T_1_1_6"].C - D["KOF010_T_1_1_7"].C);
 
-                D["KOF010_T_1_1_9"].C = (zeigakuKeisanKubun == 3) ? 0 :
+                D["KOF010_T_1_1_9"].C = (zeigakuKeisanKubun == (int)Table_KKIHON.SinkokuKind.損失) ? 0 :
                     Utility.RoundUp(((D["KOA025_T_6_1_13"].C - D["KOA025_T_6_2_4"].C) * 100) / 102.1M, 0);
                 D["KOF010_T_1_1_10"].C = Utility.NegativeToZero(Utility.RoundDown(D["KOF010_T_1_1_8"].C - D["KOF010_T_1_1_9"].C, 2));
 
@@ -135,8 +134,8 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 1:
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.一般B:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                             // A "開始" marker replaces the start month and day with KOA025 values;
                             // otherwise they are 1/1. A "廃止" marker replaces the end; otherwise it
                             // is 12/31.
@@ -161,8 +160,8 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 1:
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.一般B:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         D["KOF010_T_2_3_1"].C = D["KOA021_T_2_6_1"].C;
                         break;
                     default:
@@ -170,8 +169,8 @@ namespace Hand.Fendevio.Shotoku26
                         break;
                 }
 
-                if (zeigakuKeisanKubun == 1 ||
-                    zeigakuKeisanKubun == 2)
+                if (zeigakuKeisanKubun == (int)Table_KKIHON.SinkokuKind.一般B ||
+                    zeigakuKeisanKubun == (int)Table_KKIHON.SinkokuKind.分離)
                 {
                     if (D["KOF010_T_2_2_2"].S == "課税")
                     {
@@ -226,12 +225,12 @@ namespace Hand.Fendevio.Shotoku26
                 // 税額控除合計額
                 switch (zeigakuKeisanKubun)
                 {
-                    case 0:
+                    case (int)Table_KKIHON.SinkokuKind.一般A:
                         D["KOF010_T_3_0_1"].S = "第一表⑤";
                         D["KOF010_T_3_1_1"].C = D["KOA011_T_2_1_7"].C;
                         break;
-                    case 1:
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.一般B:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         D["KOF010_T_3_0_1"].S = "第一表⑨";
                         D["KOF010_T_3_1_1"].C = D["KOA021_T_2_7_14"].C;
                         break;
@@ -264,7 +263,7 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         D["KOF010_T_3_1_5"].C = D["KOA026_T_1_7_1"].C;
                         D["KOF010_T_3_1_6"].C = D["KOA026_T_1_7_2"].C;
                         D["KOF010_T_3_1_7"].C = D["KOA026_T_1_7_4"].C;
@@ -275,7 +274,7 @@ namespace Hand.Fendevio.Shotoku26
                         D["KOF010_T_3_1_12"].C = D["KOA026_T_2_8_4"].C;
                         D["KOF010_T_3_1_13"].C = D["KOA026_T_2_8_3"].C;
                         break;
-                    case 3:
+                    case (int)Table_KKIHON.SinkokuKind.損失:
                         D["KOF010_T_3_1_5"].C = D["KOA028_T_4_3_1"].C;
                         D["KOF010_T_3_1_6"].C = D["KOA028_T_4_3_2"].C;
                         D["KOF010_T_3_1_7"].C = D["KOA028_T_4_3_3"].C;
@@ -301,7 +300,7 @@ namespace Hand.Fendevio.Shotoku26
 
                 switch (zeigakuKeisanKubun)
                 {
-                    case 2:
+                    case (int)Table_KKIHON.SinkokuKind.分離:
                         D["KOF010_T_3_1_14"].C = D["KOA026_T_3_6_1"].C;
                         D["KOF010_T_3_1_15"].C = D["KOA026_T_3_6_2"].C;
                         break;
@@ -582,7 +581,7 @@ namespace Hand.Fendevio.Shotoku26
                 // together with the age, KODE09 or T_3_2_7 condition, or when T_3_1_16 is at most
                 // su36. Every amount in sections 4_2 and 4_3 is multiplied by it, so a 0 zeroes
                 // all of them.
-                D["KOF010_T_4_0_0"].I = ((sand && sandSu33) != false || D["KOF010_T_3_1_16"].C <= su36) ? 0 : 1;
+                D["KOF010_T_4_0_0"].I = ((sand && sandSu33) || D["KOF010_T_3_1_16"].C <= su36) ? 0 : 1;
 
                 D["KOF010_T_4_2_0"].C = 6.000M;
                 D["KOF010_T_4_2_1"].C = D["KOF010_T_4_0_0"].C * Utility.RoundDown(D["KOF010_T_4_1_1"].C * D["KOF010_T_4_2_0"].C / 100, 0);

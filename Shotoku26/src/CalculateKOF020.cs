@@ -1,6 +1,5 @@
 using System;
 using Hand.Fendevio.Lambda;
-using System.Windows.Forms;
 
 namespace Hand.Fendevio.Shotoku26
 {
@@ -141,19 +140,19 @@ namespace Hand.Fendevio.Shotoku26
 				D["KOF020_T_2_3_8"].C =
 					kaime == 2 ? Utility.RoundDown(K6 / 4, 3) :
 						(D["KOF020_T_2_2_4"].S == "普通徴収" ? Utility.RoundDown(K6 / 4, 3) + betsu24 : Utility.RoundDown(K6 / 4, 3));
-				// The ninth period always repeats the eighth, matching the three equal quarters
-				// that line 111 assumes.
+				// The ninth period always repeats the eighth, matching the three equal K6 / 4
+				// quarters above.
 				D["KOF020_T_2_3_9"].C = D["KOF020_T_2_3_8"].C;
 
 				// 介護保険料
 				D["KOF020_T_3_1_1"].C = D["KOF010_T_2_3_14"].C; //所得割額
-				decimal ToukiReiwa = Utility.RoundDown(D["KOF020_T_3_1_1"].C * D["KOF020_T_3_1_2"].C / 100, 2);
+				decimal kaigoHokenryo = Utility.RoundDown(D["KOF020_T_3_1_1"].C * D["KOF020_T_3_1_2"].C / 100, 2);
 				// No relief is given when the premium is 10000 or less; above that the relief is
 				// half of it, rounded down.
-				D["KOF020_T_3_1_4"].C = ToukiReiwa <= 10000 ? 0 : Utility.RoundDown(ToukiReiwa / 2, 3); //負担軽減額
+				D["KOF020_T_3_1_4"].C = kaigoHokenryo <= 10000 ? 0 : Utility.RoundDown(kaigoHokenryo / 2, 3); //負担軽減額
 				// The initial amount is what remains after the relief, so the two always add back
-				// to ToukiReiwa.
-				D["KOF020_T_3_1_3"].C = ToukiReiwa - D["KOF020_T_3_1_4"].C; //特徴初期
+				// to kaigoHokenryo.
+				D["KOF020_T_3_1_3"].C = kaigoHokenryo - D["KOF020_T_3_1_4"].C; //特徴初期
 
 				// 税抜・税込を分けて計算
 				D["KOF020_T_4_2_1"].C = D["KOF020_T_4_2_2"].C != 0 ? 0 : D["KOA025_T_6_3_2"].C == 0 ? (choshu != 0 ? D["KOA025_T_6_1_16"].C : D["KOA013_T_1_1_13"].C) : (choshu != 0 ? D["KOA025_T_6_3_1"].C : D["KOA013_T_3_1_1"].C);
