@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Shotoku26
@@ -63,9 +62,9 @@ namespace Hand.Fendevio.Shotoku26
             this.Toolbars.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManager1_ToolClick);
             LambdaMainProperty.ProductType = ProductType.所得税;
             _dataManager.Product = ProductType.所得税;
-            _dataManager.Edition = 2014;
+            _dataManager.Edition = Program.CHRISTIAN_ERA;
             _dataManager.Version = FormVersionInfo.ProgramVersion;
-            _dataManager.Ban = "26";
+            _dataManager.Ban = Program.NENDO;
 
             _dataManager.getListNameProc = new DataManager.GetListNameProc(CalculateMain.GetListName);
             _dataManager.getDenshiListProc = new DataManager.GetDenshiListProc(CalculateMain.GetDenshiList);
@@ -103,7 +102,7 @@ namespace Hand.Fendevio.Shotoku26
             int.TryParse(this.configManager.Setting.Ban, out intSetBan);
             // Settings from any other edition are migrated once. Ban is then set to "26" further
             // down, so later runs skip this block.
-            if (this.configManager.Setting.Ban != "26")
+            if (this.configManager.Setting.Ban != Program.NENDO)
             {
                 configManager.Setting.OldConfigFix();
 
@@ -114,12 +113,12 @@ namespace Hand.Fendevio.Shotoku26
                     Hand.Fendevio.Lambda.UserControlDataList.GridSettingFileFix("NameKana", "HojinName");
 
                     // 列の設定画面で、氏名フリガナを表示とする。
-                    ColumnSettingForSave ueServer = new ColumnSettingForSave();
-                    ueServer.FileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, UserControlDataList.COLUMNSETTING_FILENAME);
+                    ColumnSettingForSave columnSetting = new ColumnSettingForSave();
+                    columnSetting.FileName = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, UserControlDataList.COLUMNSETTING_FILENAME);
                     // The column setting file is loaded, changed and written back. Only the first
                     // item with key "NameKana" is made visible.
-                    ueServer.Load<ColumnSettingForSave>(ref ueServer);
-                    foreach (ColumnSettingForSaveItem item in ueServer.Items)
+                    columnSetting.Load<ColumnSettingForSave>(ref columnSetting);
+                    foreach (ColumnSettingForSaveItem item in columnSetting.Items)
                     {
                         if (item.Key == "NameKana")
                         {
@@ -127,11 +126,11 @@ namespace Hand.Fendevio.Shotoku26
                             break;
                         }
                     }
-                    ueServer.Save<ColumnSettingForSave>();
+                    columnSetting.Save<ColumnSettingForSave>();
                 }
             }
             configManager.ProductType = ProductType.所得税;
-            configManager.Ban = "26";
+            configManager.Ban = Program.NENDO;
 
             // The calculation manager is built after the configuration gets its product type and
             // edition.
@@ -152,22 +151,22 @@ namespace Hand.Fendevio.Shotoku26
                 this.TreeTyohyo.EndUpdate();
             }
 
-            System.Reflection.Assembly Assi = System.Reflection.Assembly.GetExecutingAssembly();
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             // The resource names must match the project's default namespace plus the file name. If
             // a resource is not found, GetManifestResourceStream returns null and the reader
             // constructor throws.
-            System.IO.Stream Stri = Assi.GetManifestResourceStream("Hand.Fendevio.Shotoku26.MenuData.xml");
-            using (System.IO.StreamReader Stre = new System.IO.StreamReader(Stri, System.Text.Encoding.GetEncoding("UTF-8")))
+            System.IO.Stream stream = assembly.GetManifestResourceStream("Hand.Fendevio.Shotoku26.MenuData.xml");
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("UTF-8")))
             {
-                mainMenuDataSet.ReadXml(Stre);
+                mainMenuDataSet.ReadXml(reader);
             }
-            Stri = Assi.GetManifestResourceStream("Hand.Fendevio.Shotoku26.Shotoku2014.xsd");
+            stream = assembly.GetManifestResourceStream("Hand.Fendevio.Shotoku26.Shotoku2014.xsd");
             // The schema is read before change events are hooked and before the menu table is
             // copied in. Because the table is copied, later edits to mainMenuDataSet do not reach
             // T.
-            using (System.IO.StreamReader Stre = new System.IO.StreamReader(Stri, System.Text.Encoding.GetEncoding("UTF-8")))
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("UTF-8")))
             {
-                _dataManager.T.ReadXmlSchema(Stre);
+                _dataManager.T.ReadXmlSchema(reader);
             }
             _dataManager.DBChangeEventEntry();
             // メニューをtファイルに格納
@@ -177,7 +176,7 @@ namespace Hand.Fendevio.Shotoku26
             ShowHelp.pdfName = "Shotoku" + _dataManager.Ban + ".pdf";
 
             // バージョンアップしたときはリストの更新を行う
-            if (this.configManager.Setting.ListVersion != _dataManager.Version.ToString())
+            if (this.configManager.Setting.ListVersion != _dataManager.Version)
             {
                 try
                 {
@@ -262,7 +261,7 @@ namespace Hand.Fendevio.Shotoku26
                 {
                     // The list version is recorded even when the update failed, so a failed update
                     // is not retried on the next start.
-                    this.configManager.Setting.ListVersion = _dataManager.Version.ToString();
+                    this.configManager.Setting.ListVersion = _dataManager.Version;
                 }
             }
 
@@ -271,11 +270,11 @@ namespace Hand.Fendevio.Shotoku26
                 // TMSData.dll is optional. When the file is missing or fails to load,
                 // TypeFormTMSImport stays null or is reset to null, so code using it must check
                 // for null.
-                string assiName2046 = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "TMSData.dll");
-                if (System.IO.File.Exists(assiName2046))
+                string tmsDataPath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "TMSData.dll");
+                if (System.IO.File.Exists(tmsDataPath))
                 {
-                    System.Reflection.Assembly dll2046 = System.Reflection.Assembly.LoadFile(assiName2046);
-                    this.TypeFormTMSImport = dll2046.GetType("Hand.Fendevio.TMSData.FormTMSImport");
+                    System.Reflection.Assembly tmsDataAssembly = System.Reflection.Assembly.LoadFile(tmsDataPath);
+                    this.TypeFormTMSImport = tmsDataAssembly.GetType("Hand.Fendevio.TMSData.FormTMSImport");
                 }
             }
             catch
@@ -360,23 +359,23 @@ namespace Hand.Fendevio.Shotoku26
 
             try
             {
-                if (Hand.Fendevio.Lambda2.VersionClass.GetVersion() != "2.0.9.0")
+                if (Hand.Fendevio.Lambda2.VersionClass.GetVersion() != Program.LambdaDLLVERSION)
                 {
                     retStr += "Lambda2.dll , ";
                 }
-                if (Hand.Fendevio.FendevioCommon2.VersionClass.GetVersion() != "2.0.7.0")
+                if (Hand.Fendevio.FendevioCommon2.VersionClass.GetVersion() != Program.COMMONDLLVERSION)
                 {
                     retStr += "FendevioCommon2.dll , ";
                 }
-                if (FendevioShared26.VersionClass.GetVersion() != "1.0.1.0")
+                if (FendevioShared26.VersionClass.GetVersion() != Program.SHAREDDLLVERSION)
                 {
                     retStr += "FendevioShared26.dll , ";
                 }
-                if (Athena.DenshiMaster2.VersionClass.GetVersion() != "4.0.0.0")
+                if (Athena.DenshiMaster2.VersionClass.GetVersion() != Program.DENSHIDLLVERSION)
                 {
                     retStr += "DenshiMaster2.dll , ";
                 }
-                if (Hand.Fendevio.SchemaCheck.VersionClass.GetVersion() != "1.0.2.0")
+                if (Hand.Fendevio.SchemaCheck.VersionClass.GetVersion() != Program.SCHEMADLLVERSION)
                 {
                     retStr += "SchemaCheck.dll , ";
                 }
@@ -438,7 +437,7 @@ namespace Hand.Fendevio.Shotoku26
                 this.MenuVisibleSet("所得税デバッグ画面", true);
             }
 
-            ((System.Windows.Forms.Control)ultraButtonMenuSet).Visible = true;
+            ultraButtonMenuSet.Visible = true;
 
             base.MenuVisibleSet("データ繰越Old", false);
             base.MenuVisibleSet("データ繰越New", false);
@@ -495,15 +494,15 @@ namespace Hand.Fendevio.Shotoku26
                 // Every toolbar docked below the row editing toolbar moves down one row. This
                 // frees the row right under it for the column edit toolbar. "Gyo_Edit_ToolBar"
                 // must already exist, or the indexer throws.
-                int debugrow = this.Toolbars.Toolbars["Gyo_Edit_ToolBar"].DockedRow;
+                int gyoEditRow = this.Toolbars.Toolbars["Gyo_Edit_ToolBar"].DockedRow;
                 foreach (var tool in this.Toolbars.Toolbars)
                 {
-                    if (tool.DockedRow > debugrow)
+                    if (tool.DockedRow > gyoEditRow)
                     {
                         tool.DockedRow += 1;
                     }
                 }
-                this.Toolbars.Toolbars["Retu_Edit_ToolBar"].DockedRow = debugrow + 1;
+                this.Toolbars.Toolbars["Retu_Edit_ToolBar"].DockedRow = gyoEditRow + 1;
                 this.Toolbars.Toolbars["Retu_Edit_ToolBar"].DockedColumn = 0;
             }
 
@@ -543,7 +542,7 @@ namespace Hand.Fendevio.Shotoku26
                 "減価償却データ連動", "減価償却データ連動(&T)", "減価償却データを連動します", "ファイル", "翌年度準備処理", false);
 
             // 納付額管理表
-            if (((Infragistics.Win.UltraWinToolbars.UltraToolbarBase)this.ultraToolbarsManager1.Toolbars["MainMenu"]).Tools.Exists("納付額管理表"))
+            if (this.ultraToolbarsManager1.Toolbars["MainMenu"].Tools.Exists("納付額管理表"))
             {
                 this.RemoveToolPopup("納付額管理表");
             }
