@@ -2,7 +2,6 @@ using System.Collections;
 using System.Drawing.Printing;
 using System.Drawing;
 using System.Windows.Forms;
-using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 
 namespace Hand.Fendevio.Shotoku26

@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Athena.DenshiMaster2;
 namespace Hand.Fendevio.Shotoku26
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using Hand.Fendevio.Lambda;
-using FendevioShared26;
 using System;
-using System.Windows.Forms;
 
 namespace Hand.Fendevio.Shotoku26
 {

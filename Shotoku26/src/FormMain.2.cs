@@ -1,12 +1,5 @@
 using System.Data;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-using Infragistics.Win.UltraWinToolbars;
-using System.Management;
 
-using Hand.Fendevio;
-using Lambda2 = Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda;
 using Hand.Fendevio.SchemaCheck;
 
 namespace Hand.Fendevio.Shotoku26

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Management; // プロセッサのクロック数を確認するために必要
-using Infragistics.Win;
-using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Athena.DenshiMaster2;
 
 namespace Hand.Fendevio.Shotoku26

@@ -1,14 +1,6 @@
 using System;
-using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
-using Infragistics;
-using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinTabbedMdi;
-using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win;
 
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.SchemaCheck;

@@ -7,11 +7,7 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.SchemaCheck;
 
-using Infragistics.Win;
-using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.UltraWinTree;
 
 namespace Hand.Fendevio.Shotoku26
 {

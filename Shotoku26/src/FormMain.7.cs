@@ -5,12 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Controls;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinTabbedMdi;
-using Infragistics.Win.UltraWinDock;
 using System.IO;
 
 namespace Hand.Fendevio.Shotoku26

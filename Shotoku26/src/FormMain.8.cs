@@ -1,19 +1,8 @@
 namespace Hand.Fendevio.Shotoku26
 {
-	using System;
-	using System.Collections.Generic;
-	using System.ComponentModel;
-	using System.Drawing;
-	using System.IO.Compression;
-	using System.Windows.Forms;
-	using System.Xml;
 	using Hand.Fendevio.Lambda;
-	using Hand.Fendevio.SchemaCheck;
 	using Infragistics.Win;
-	using Infragistics.Win.UltraWinToolbars;
 	using Infragistics.Win.UltraWinToolTip;
-	using Infragistics.Win.UltraWinTree;
-	using Size = System.Drawing.Size;
 
 	/// <summary>
 	///  メイン画面

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using Hand.Fendevio.Lambda.Print;
 

@@ -1,4 +1,3 @@
-using System;
 using Hand.Fendevio.Lambda.Print;
 
 

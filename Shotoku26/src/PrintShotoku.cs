@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Hand.Fendevio;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Lambda.Print;
 
 namespace Hand.Fendevio.Shotoku26

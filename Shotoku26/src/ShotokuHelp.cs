@@ -1,14 +1,3 @@
-using System.Windows.Forms;
-using System.Data.OleDb;
-using Microsoft.Win32;
-using Infragistics.Win;
-using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.UltraWinTabControl;
-
-using Hand;
-using Hand.Fendevio;
-using Hand.Fendevio.Shotoku26;
-
 namespace Hand.Fendevio.Shotoku26
 {
 	/// <summary>

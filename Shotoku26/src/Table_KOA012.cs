@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
