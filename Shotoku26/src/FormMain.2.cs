@@ -29,13 +29,13 @@ namespace Hand.Fendevio.Shotoku26
                     SetMenuListSub(ParentKey_, "KOA080_SINKOKU", SinkokuKind_ == Table_KKIHON.SinkokuKind.分離);
                     // KOA024 and KOA025 are shown for every kind except 一般A, including a kind that
                     // none of the other checks name.
-                    SetMenuListSub(ParentKey_, "KOA024_SINKOKU", !(SinkokuKind_ == Table_KKIHON.SinkokuKind.一般A));
-                    SetMenuListSub(ParentKey_, "KOA025_SINKOKU", !(SinkokuKind_ == Table_KKIHON.SinkokuKind.一般A));
+                    SetMenuListSub(ParentKey_, "KOA024_SINKOKU", SinkokuKind_ != Table_KKIHON.SinkokuKind.一般A);
+                    SetMenuListSub(ParentKey_, "KOA025_SINKOKU", SinkokuKind_ != Table_KKIHON.SinkokuKind.一般A);
                     SetMenuListSub(ParentKey_, "KOA026_SINKOKU", SinkokuKind_ == Table_KKIHON.SinkokuKind.分離);
                     SetMenuListSub(ParentKey_, "KOA027_SINKOKU", SinkokuKind_ == Table_KKIHON.SinkokuKind.損失 || SinkokuKind_ == Table_KKIHON.SinkokuKind.損失震災);
                     SetMenuListSub(ParentKey_, "KOA028_SINKOKU", SinkokuKind_ == Table_KKIHON.SinkokuKind.損失);
                     SetMenuListSub(ParentKey_, "KOA128_SINKOKU", SinkokuKind_ == Table_KKIHON.SinkokuKind.損失震災);
-                    SetMenuListSub(ParentKey_, "KOA029_SINKOKU", !(isShinkoku_));
+                    SetMenuListSub(ParentKey_, "KOA029_SINKOKU", !isShinkoku_);
                 }
 
                 if (kubun_ == "KESSAN" || kubun_ == "SYUSHI")

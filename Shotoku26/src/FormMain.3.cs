@@ -143,11 +143,11 @@ namespace Hand.Fendevio.Shotoku26
                             // Recalculating the basic data before printing marks the data as
                             // modified. The flag is saved here and put back afterwards, so
                             // printing alone never leaves the user with unsaved changes.
-                            bool mb = _dataManager.Modified;
+                            bool wasModified = _dataManager.Modified;
 
                             CalcCommon.CalculateKIHONStart(_dataManager);
 
-                            _dataManager.Modified = mb;
+                            _dataManager.Modified = wasModified;
 
                             PrintShotoku pr = new PrintShotoku(_dataManager) { MainForm = this };
                             pr.Hakushi();
@@ -171,11 +171,11 @@ namespace Hand.Fendevio.Shotoku26
                         }
                         PrintShotoku.IsActived = true;
                         try {
-                            bool mb = _dataManager.Modified;
+                            bool wasModified = _dataManager.Modified;
 
                             CalcCommon.CalculateKIHONStart(_dataManager);
 
-                            _dataManager.Modified = mb;
+                            _dataManager.Modified = wasModified;
 
                             PrintShotoku pr = new PrintShotoku(_dataManager) { MainForm = this };
                             // The key passed to OCR must match one of the case labels above.
@@ -193,11 +193,11 @@ namespace Hand.Fendevio.Shotoku26
                         }
                         PrintShotoku.IsActived = true;
                         try {
-                            bool mb = _dataManager.Modified;
+                            bool wasModified = _dataManager.Modified;
 
                             CalcCommon.CalculateKIHONStart(_dataManager);
 
-                            _dataManager.Modified = mb;
+                            _dataManager.Modified = wasModified;
 
                             PrintShotoku pr = new PrintShotoku(_dataManager);
 
@@ -208,9 +208,9 @@ namespace Hand.Fendevio.Shotoku26
 
                             // Child form names have the form "ID_KUBUN", and only the ID part
                             // selects the preview. For example, "KOC050_KEISAN" gives "KOC050".
-                            string[] buf = ActiveMdiChild.Name.Split('_');
+                            string[] nameParts = ActiveMdiChild.Name.Split('_');
 
-                            switch (buf[0]) {
+                            switch (nameParts[0]) {
                                 // 国外財産調書合計表
                                 case "KZTMP1":
                                 case "KZTMP2":
@@ -223,7 +223,7 @@ namespace Hand.Fendevio.Shotoku26
                                     // "KOC050".
                                     if (((TabControl)ActiveMdiChild.Controls[0]).SelectedIndex > 0)
                                     {
-                                        buf[0] = string.Format("{0}_{1}", buf[0], ((TabControl)ActiveMdiChild.Controls[0]).SelectedIndex);
+                                        nameParts[0] = string.Format("{0}_{1}", nameParts[0], ((TabControl)ActiveMdiChild.Controls[0]).SelectedIndex);
                                     }
                                     break;
 
@@ -231,7 +231,7 @@ namespace Hand.Fendevio.Shotoku26
                                     break;
                             }
 
-                            pr.Preview(buf[0], -1);
+                            pr.Preview(nameParts[0], -1);
                         }
                         finally {
                             PrintShotoku.IsActived = false;
@@ -297,13 +297,13 @@ namespace Hand.Fendevio.Shotoku26
 
                                         #region 削除になったメニューの画面を開いていたら閉じる
 
-                                        var dfl = new List<string>(); // 削除になったプログラムのキー文字列一覧
+                                        var deletedFormKeys = new List<string>(); // 削除になったプログラムのキー文字列一覧
 
-                                        MenuUtility.GetDeleteFormList(_dataManager, old, dfl);
+                                        MenuUtility.GetDeleteFormList(_dataManager, old, deletedFormKeys);
 
-                                        var seldel = _dataManager.T.Tables["MainMenu"].Select("VISIBLE = false");
+                                        var hiddenRows = _dataManager.T.Tables["MainMenu"].Select("VISIBLE = false");
 
-                                        foreach (var rw in seldel) {
+                                        foreach (var rw in hiddenRows) {
                                             // Open child forms are keyed as ID + "_" + KUBUN, so
                                             // every hidden menu row closes its matching window if
                                             // one is open.
@@ -390,19 +390,19 @@ namespace Hand.Fendevio.Shotoku26
                                         }
 
                                         // 表示されている画面の所定の表示処理
-                                        FormMDIBase frm = SearchChildForm("KOA025_SINKOKU");
+                                        FormMDIBase koa025Form = SearchChildForm("KOA025_SINKOKU");
                                         // Open KOA025/KOA013 windows get both radio buttons
                                         // enabled or disabled to match KOB060 visibility, without
                                         // being closed.
-                                        if (frm != null) {
-                                            (frm as Table_KOA025).RadioButtonSet(0, sel.Length > 0);
-                                            (frm as Table_KOA025).RadioButtonSet(1, sel.Length > 0);
+                                        if (koa025Form != null) {
+                                            (koa025Form as Table_KOA025).RadioButtonSet(0, sel.Length > 0);
+                                            (koa025Form as Table_KOA025).RadioButtonSet(1, sel.Length > 0);
                                         }
 
-                                        FormMDIBase frm2 = SearchChildForm("KOA013_SINKOKU");
-                                        if (frm2 != null) {
-                                            (frm2 as Table_KOA013).RadioButtonSet(0, sel.Length > 0);
-                                            (frm2 as Table_KOA013).RadioButtonSet(1, sel.Length > 0);
+                                        FormMDIBase koa013Form = SearchChildForm("KOA013_SINKOKU");
+                                        if (koa013Form != null) {
+                                            (koa013Form as Table_KOA013).RadioButtonSet(0, sel.Length > 0);
+                                            (koa013Form as Table_KOA013).RadioButtonSet(1, sel.Length > 0);
                                         }
 
                                         // This runs only on the hidden-to-visible transition. It
@@ -410,26 +410,26 @@ namespace Hand.Fendevio.Shotoku26
                                         // when the text is non-empty; columns 3 and 4 count when
                                         // the value is nonzero. The first hit stops the scan.
                                         if (sel.Length > 0 && sel2.Length <= 0) {
-                                            bool chknum = false;
+                                            bool hasEntry = false;
                                             for (int i = 1; i < 7; i++) {
-                                                chknum = !string.IsNullOrEmpty(_dataManager["KOA025_T_1_1_" + Convert.ToString(i)].S);
-                                                if (chknum == true) {
+                                                hasEntry = !string.IsNullOrEmpty(_dataManager["KOA025_T_1_1_" + Convert.ToString(i)].S);
+                                                if (hasEntry) {
                                                     break;
                                                 }
-                                                chknum = !string.IsNullOrEmpty(_dataManager["KOA025_T_1_2_" + Convert.ToString(i)].S);
-                                                if (chknum == true) {
+                                                hasEntry = !string.IsNullOrEmpty(_dataManager["KOA025_T_1_2_" + Convert.ToString(i)].S);
+                                                if (hasEntry) {
                                                     break;
                                                 }
-                                                chknum = (_dataManager["KOA025_T_1_3_" + Convert.ToString(i)].C != 0) ;
-                                                if (chknum == true) {
+                                                hasEntry = (_dataManager["KOA025_T_1_3_" + Convert.ToString(i)].C != 0) ;
+                                                if (hasEntry) {
                                                     break;
                                                 }
-                                                chknum = (_dataManager["KOA025_T_1_4_" + Convert.ToString(i)].C != 0) ;
-                                                if (chknum == true) {
+                                                hasEntry = (_dataManager["KOA025_T_1_4_" + Convert.ToString(i)].C != 0) ;
+                                                if (hasEntry) {
                                                     break;
                                                 }
                                             }
-                                            if (chknum == true) {
+                                            if (hasEntry) {
                                                 // Entered values are cleared only if the user
                                                 // answers Yes to SHOTOKU005. Cleared texts are set
                                                 // to "", the numeric values to "0", and the method
@@ -502,9 +502,9 @@ namespace Hand.Fendevio.Shotoku26
                         // Only the ID part of the active child's name, before the first '_',
                         // selects the print settings. A true result means something changed, so
                         // the child is redrawn.
-                        string buf3 = ActiveMdiChild.Name.Split('_')[0];
+                        string formId = ActiveMdiChild.Name.Split('_')[0];
 
-                        if (ProcessSelect(buf3, e.Tool.Key)) {
+                        if (ProcessSelect(formId, e.Tool.Key)) {
                             // 更新があったので画面を再描画
                             ActiveChildRedraw();
                         }
@@ -594,9 +594,8 @@ namespace Hand.Fendevio.Shotoku26
 
                     case "目次":
 
-                        int index = 0;
                         // The contents item opens the PDF help at index 0.
-                        ShowHelp.ShowPDFHelp(index);
+                        ShowHelp.ShowPDFHelp(0);
 
                         break;
 

@@ -41,10 +41,10 @@ namespace Hand.Fendevio.Shotoku26
                     Key_.IndexOf("_SYUSHI") >= 0 || Key_.IndexOf("_KESSAN") >= 0 ||
                     Key_.IndexOf("_KEISAN") >= 0 || Key_.IndexOf("_DENSHI") >= 0 || Key_.IndexOf("_SONOTA") >= 0)
             {
-                string[] id = Key_.Split('_');
+                string[] keyParts = Key_.Split('_');
                 // This relies on the ID coming before the first underscore and the group after it,
                 // for example "KOA011_SINKOKU".
-                this.MakeMdiChild(id[0], id[1], Text_);
+                this.MakeMdiChild(keyParts[0], keyParts[1], Text_);
             }
         }
         #endregion
@@ -87,7 +87,7 @@ namespace Hand.Fendevio.Shotoku26
             // The same error tab is relabelled by the filer's choice in X_KKIHON_T_1_23_1: a value
             // of 0 gives the 青色決算書 key, and 1 gives 収支内訳書. Any other value leaves the setting as
             // it was. This must run before the schema error list shows its tabs.
-            if ((_schemaClass != null))
+            if (_schemaClass != null)
             {
                 foreach (TabPageSetting setting in _schemaClass.ErrorTabPages)
                 {
@@ -121,7 +121,7 @@ namespace Hand.Fendevio.Shotoku26
             {
                 fm = GetMdiChildInstance(id_);
 
-                switch ((id_))
+                switch (id_)
                 {
                     case "KZKIHO":
                         (fm as Table_KZKIHO).MessageManagerLambda = this.messageManagerLambda;
@@ -189,7 +189,7 @@ namespace Hand.Fendevio.Shotoku26
                         break;
                 }
                 // IDs unknown to GetMdiChildInstance fall through here and do nothing.
-                if ((fm != null))
+                if (fm != null)
                 {
                     this.SettingMdi(fm, id_, kubun_, text_);
                 }
@@ -207,7 +207,7 @@ namespace Hand.Fendevio.Shotoku26
         private FormMDIBase GetMdiChildInstance(string id_)
         {
             FormMDIBase fm = null;
-            switch ((id_))
+            switch (id_)
             {
                 case "KKIHON":
                     fm = new Table_KKIHON(_dataManager);
@@ -494,7 +494,7 @@ namespace Hand.Fendevio.Shotoku26
             FormMDIBase fm = null;
             if (!this.IsMdiChildExistence(id_ + "_" + kubun_))
             {
-                switch ((id_))
+                switch (id_)
                 {
                     case "KOA213":
                         fm = new Table_KOA213Debug(_dataManager);
@@ -561,7 +561,7 @@ namespace Hand.Fendevio.Shotoku26
                         fm = new Table_KOB240(_dataManager);
                         break;
                 }
-                if ((fm != null))
+                if (fm != null)
                 {
                     this.SettingMdi(fm, id_, kubun_, text_);
                 }
@@ -595,7 +595,7 @@ namespace Hand.Fendevio.Shotoku26
             try
             {
                 _schemaClass = SchemaUtility.GetSchemaCheckClass(this._dataManager);
-                if ((_schemaClass != null))
+                if (_schemaClass != null)
                 {
                     _schemaIkkatsu = new SchemaIkkatsuCheck(
                        _schemaClass, _dataManager, this.TreeTyohyo);
@@ -677,7 +677,7 @@ namespace Hand.Fendevio.Shotoku26
             if (viewidx_ == 0)
             {
                 FormMDIBase fm = this.ActiveMdiChild as FormMDIBase;
-                switch ((ID_))
+                switch (ID_)
                 {
                     case "KKIHON":
                         (fm as Table_KKIHON).tabControl1.SelectedIndex = !fieldNo_.StartsWith("X_")
@@ -691,21 +691,21 @@ namespace Hand.Fendevio.Shotoku26
                         // page, 3 the second, 4 and 5 the third, 6 and 7 the fourth. Any other
                         // part leaves the default of 0.
                         int[] tabIdx = { 0 };
-                        switch ((fieldNo_.Split('_')[2]))
+                        switch (fieldNo_.Split('_')[2])
                         {
-                            case ("1"):
-                            case ("2"):
+                            case "1":
+                            case "2":
                                 tabIdx[0] = 0;
                                 break;
-                            case ("3"):
+                            case "3":
                                 tabIdx[0] = 1;
                                 break;
-                            case ("4"):
-                            case ("5"):
+                            case "4":
+                            case "5":
                                 tabIdx[0] = 2;
                                 break;
-                            case ("6"):
-                            case ("7"):
+                            case "6":
+                            case "7":
                                 tabIdx[0] = 3;
                                 break;
                         }
@@ -725,7 +725,7 @@ namespace Hand.Fendevio.Shotoku26
                         // at -1 when the part is not its own, so only the matching control is
                         // switched. An unlisted part switches neither.
                         int[] tabIdxKoa = { -1, -1 };
-                        switch ((fieldNo_.Split('_')[2]))
+                        switch (fieldNo_.Split('_')[2])
                         {
                             case "3":
                                 tabIdxKoa[0] = 0;
@@ -769,7 +769,7 @@ namespace Hand.Fendevio.Shotoku26
                         // Parts 1 through 9 map one-to-one to tab indexes 0 through 8. Any other
                         // part keeps -1 and the current tab is left as it is.
                         int[] tabIdx24 = { -1 };
-                        switch ((fieldNo_.Split('_')[2]))
+                        switch (fieldNo_.Split('_')[2])
                         {
                             case "1":
                                 tabIdx24[0] = 0;
@@ -812,32 +812,32 @@ namespace Hand.Fendevio.Shotoku26
                         // to 6 page 1, parts 7 to 10 page 2, and parts 11 to 14 page 3. Unlisted
                         // parts fall back to page 0.
                         int[] tabIdxKoc = { 0 };
-                        switch ((fieldNo_.Split('_')[2]))
+                        switch (fieldNo_.Split('_')[2])
                         {
-                            case ("1"):
+                            case "1":
                                 tabIdxKoc[0] = 0;
                                 break;
-                            case ("2"):
-                            case ("3"):
-                            case ("4"):
-                            case ("5"):
-                            case ("6"):
+                            case "2":
+                            case "3":
+                            case "4":
+                            case "5":
+                            case "6":
                                 tabIdxKoc[0] = 1;
                                 break;
-                            case ("7"):
-                            case ("8"):
-                            case ("9"):
-                            case ("10"):
+                            case "7":
+                            case "8":
+                            case "9":
+                            case "10":
                                 tabIdxKoc[0] = 2;
                                 break;
-                            case ("11"):
-                            case ("12"):
-                            case ("13"):
-                            case ("14"):
+                            case "11":
+                            case "12":
+                            case "13":
+                            case "14":
                                 tabIdxKoc[0] = 3;
                                 break;
                         }
-                        switch ((ID_))
+                        switch (ID_)
                         {
                             case "KOC050":
                                 (fm as Table_KOC050).tabControl1.SelectedIndex = tabIdxKoc[0];
@@ -858,13 +858,13 @@ namespace Hand.Fendevio.Shotoku26
             else
             {
                 FormMDIBase fm = this.ActiveMdiChild as FormMDIBase;
-                switch ((ID_))
+                switch (ID_)
                 {
                     case "HSZ900":
                         // Parts 1 through 12 map to tab indexes 0 through 11. Unlisted parts keep
                         // -1 and leave the tab unchanged.
                         int[] tabIdx = { -1 };
-                        switch ((fieldNo_.Split('_')[2]))
+                        switch (fieldNo_.Split('_')[2])
                         {
                             case "1":
                                 tabIdx[0] = 0;
@@ -934,9 +934,7 @@ namespace Hand.Fendevio.Shotoku26
         private string SetCellValue(string columnName_,string ID_,DataRow row_ )
         {
             // This always returns an empty string, whatever column or row is passed.
-            string strRet = "";
-
-            return strRet;
+            return "";
         }
 
         #endregion

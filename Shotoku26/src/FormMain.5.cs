@@ -27,7 +27,7 @@ namespace Hand.Fendevio.Shotoku26
         private bool TyohyoKobetuCheck(string ID_, string kubun_, ref STargets target_)
         {
             Dictionary<string, string> param = new Dictionary<string, string>();
-            ShinkokuKubunCD kubun = Table_KKIHON.GetShinkokuKubun(_dataManager);
+            ShinkokuKubunCD shinkokuKubun = Table_KKIHON.GetShinkokuKubun(_dataManager);
             Table_KKIHON.SinkokuKind sinkokuKind = Table_KKIHON.GetSinkokuKind(_dataManager);
             Table_KKIHON.AoSiro aoSiroKubun = Table_KKIHON.GetAoSiroKubun(_dataManager);
 
@@ -44,7 +44,7 @@ namespace Hand.Fendevio.Shotoku26
                 case "KOA011":
                 case "KOA012":
                 case "KOA013":
-                    return (kubun == ShinkokuKubunCD.確定申告書 && sinkokuKind == Table_KKIHON.SinkokuKind.一般A);
+                    return (shinkokuKubun == ShinkokuKubunCD.確定申告書 && sinkokuKind == Table_KKIHON.SinkokuKind.一般A);
                 case "KOA021":
                     return (sinkokuKind == Table_KKIHON.SinkokuKind.一般B);
                 case "KOA022":
@@ -69,7 +69,7 @@ namespace Hand.Fendevio.Shotoku26
                 case "KOA128":
                     return (sinkokuKind == Table_KKIHON.SinkokuKind.損失震災);
                 case "KOA029":
-                    return (kubun == ShinkokuKubunCD.修正申告書);
+                    return (shinkokuKubun == ShinkokuKubunCD.修正申告書);
                 case "KOA211":
                 case "KOA212":
                 case "KOA213":

@@ -28,259 +28,259 @@ namespace Hand.Fendevio.Shotoku26
                     switch (thisForm.Name)
                     {
                         case "KKIHON_KIHON":
-                            Lambda.ShowHelp.ShowPDFHelp(155); 
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KKIHON); 
                             break;
                         case "KZKIHO_KIHON":
-                            Lambda.ShowHelp.ShowPDFHelp(159);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZKIHO);
                             break;
                         case "KZDAIS_KIHON":
-                            Lambda.ShowHelp.ShowPDFHelp(161);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZDAIS);
                             break;
                         case "KZTMP1_KIHON":
-                            Lambda.ShowHelp.ShowPDFHelp(163);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZTMP1);
                             break;
                         case "KZTMP2_KIHON":
-                            Lambda.ShowHelp.ShowPDFHelp(171);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZTMP2);
                             break;
 
                         case "KOA011_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(179);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA011);
                             break;
                         case "KOA012_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(179);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA012);
                             break;
                         case "KOA013_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(179);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA013);
                             break;
                         case "KOA021_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(193);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA021);
                             break;
                         case "KOA022_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(193);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA022);
                             break;
                         case "KOA023_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(193);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA023);
                             break;
                         case "KOA024_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(193);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA024);
                             break;
                         case "KOA025_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(193);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA025);
                             break;
                         case "KOA026_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(209);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA026);
                             break;
                         case "KOA027_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(219);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA027);
                             break;
                         case "KOA028_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(223);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA028);
                             break;
                         case "KOA128_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(227);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA128);
                             break;
                         case "KOA029_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(231);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA029);
                             break;
                         case "KOA080_SINKOKU":
-                            Lambda.ShowHelp.ShowPDFHelp(215);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA080);
                             break;
                         case "KOA211_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(237);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA211);
                             break;
                         case "KOA212_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(241);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA212);
                             break;
                         case "KOA213_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(245);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA213);
                             break;
                         case "KOA214_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(249);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA214);
                             break;
                         case "KOA241_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(253);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA241);
                             break;
                         case "KOA242_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(255);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA242);
                             break;
                         case "KOA243_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(259);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA243);
                             break;
                         case "KOA244_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(263);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA244);
                             break;
                         case "KOA221_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(267);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA221);
                             break;
                         case "KOA222_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(269);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA222);
                             break;
                         case "KOA223_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(273);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA223);
                             break;
                         case "KOA224_KESSAN":
-                            Lambda.ShowHelp.ShowPDFHelp(275);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA224);
                             break;
                         case "KOA111_SYUSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(277);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA111);
                             break;
                         case "KOA112_SYUSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(281);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA112);
                             break;
                         case "KOA121_SYUSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(285);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA121);
                             break;
                         case "KOA122_SYUSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(289);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA122);
                             break;
                         case "KOA131_SYUSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(293);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA131);
                             break;
                         case "KOA132_SYUSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(297);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA132);
                             break;
 
                         case "KOB060_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(301);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB060);
                             break;
                         case "KOB560_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(303);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB560);
                             break;
                         case "KOB050_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(305);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB050);
                             break;
                         case "KOB010_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(309);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB010);
                             break;
                         case "KOB131_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(313);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB131);
                             break;
                         case "KOB133_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(319);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB133);
                             break;
                         case "KOB132_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(321);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB132);
                             break;
                         case "KOB200_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(323);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB200);
                             break;
                         case "KOB920_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(325);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB920);
                             break;
                         case "KOB930_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(327);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB930);
                             break;
                         case "KOB071_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(353);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB071);
                             break;
                         case "KOB072_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(355);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB072);
                             break;
                         case "KOB073_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(357);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB073);
                             break;
                         case "KOB100_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(329);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB100);
                             break;
                         case "KOC081_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(331);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC081);
                             break;
                         case "KOC082_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(335);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC082);
                             break;
                         case "KOC111_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(331);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC111);
                             break;
                         case "KOC112_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(335);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC112);
                             break;
                         case "KOA090_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(339);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA090);
                             break;
                         case "KOA070_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(339);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA070);
                             break;
                         case "KOB550_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(343);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB550);
                             break;
                         case "KOA050_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(345);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA050);
                             break;
                         case "KOA055_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(347);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA055);
                             break;
                         // These three names fall through to one help page; the same pattern is
                         // used for KOC050 through KOC052 below.
                         case "KOC020_KEISAN":
                         case "KOC021_KEISAN":
                         case "KOC022_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(369);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC022);
                             break;
                         case "KOC050_KEISAN":
                         case "KOC051_KEISAN":
                         case "KOC052_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(359);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC052);
                             break;
                         case "KOS021_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(349);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOS021);
                             break;
                         case "KOS022_KEISAN":
-                            Lambda.ShowHelp.ShowPDFHelp(351);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOS022);
                             break;
 
                         case "DKIHON_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(375);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_DKIHON);
                             break;
 
                         case "TEA060_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(377);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_TEA060);
                             break;
 
                         case "KOE010_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(379);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE010);
                             break;
                         case "KOE020_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(381);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE020);
                             break;
                         case "KOE030_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(383);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE030);
                             break;
                         case "KOE040_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(385);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE040);
                             break;
                         case "KOE050_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(387);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE050);
                             break;
                         case "KOE060_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(389);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE060);
                             break;
                         case "KOE070_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(391);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE070);
                             break;
                         case "KOE080_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(393);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE080);
                             break;
                         case "KOE090_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(395);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE090);
                             break;
                         case "KOE100_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(397);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE100);
                             break;
                         case "KOE999_DENSHI":
-                            Lambda.ShowHelp.ShowPDFHelp(399);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE999);
                             break;
 
                         case "KOF010_SONOTA":
-                            Lambda.ShowHelp.ShowPDFHelp(407);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOF010);
                             break;
                         case "KOF020_SONOTA":
-                            Lambda.ShowHelp.ShowPDFHelp(403);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOF020);
                             break;
                         case "KOF030_SONOTA":
-                            Lambda.ShowHelp.ShowPDFHelp(415);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOF030);
                             break;
                         case "HSZ900_SONOTA":
-                            Lambda.ShowHelp.ShowPDFHelp(417);
+                            Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_HSZ900);
                             break;
                     }
                 }
@@ -318,7 +318,7 @@ namespace Hand.Fendevio.Shotoku26
                                 // ShowDialog is also called through reflection because the type is
                                 // only known as a Type object; it blocks until the import dialog
                                 // closes.
-                                TypeFormTMSImport.InvokeMember(("ShowDialog"),
+                                TypeFormTMSImport.InvokeMember("ShowDialog",
                                                 BindingFlags.InvokeMethod, null,
                                                         frmImport, null);
                                 frmImport.Dispose();
@@ -645,9 +645,7 @@ namespace Hand.Fendevio.Shotoku26
         private List<string> NotDeleteListItems(string fieldName_)
         {
             // This always returns an empty list, whatever fieldName_ is.
-            List<string> ret_ = new List<string>();
-
-            return ret_;
+            return new List<string>();
         }
 
         #endregion

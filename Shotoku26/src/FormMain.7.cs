@@ -35,11 +35,11 @@ namespace Hand.Fendevio.Shotoku26
             }
 
             List<string> oldList = new List<string>();
-            DataRow[] rows_;
+            DataRow[] oldRows;
             if (oldTable_ != null)
             {
-                rows_ = oldTable_.Select("VISIBLE = true");
-                foreach (DataRow row in rows_)
+                oldRows = oldTable_.Select("VISIBLE = true");
+                foreach (DataRow row in oldRows)
                 {
                     oldList.Add(row["ID"] + "_" + row["KUBUN"]);
                 }
@@ -48,13 +48,13 @@ namespace Hand.Fendevio.Shotoku26
             // After this loop newList holds only forms that are visible in the new table and were
             // not visible in the old one, so the defaults below go only to freshly selected forms.
             // When oldTable_ is null, every visible form counts as new.
-            foreach (string fNo in oldList)
+            foreach (string formKey in oldList)
             {
-                if (newList.IndexOf(fNo) >= 0)
+                if (newList.IndexOf(formKey) >= 0)
                 {
                     // List.Remove drops only the first match, so a key listed twice in the new
                     // table still counts as new.
-                    newList.Remove(fNo);
+                    newList.Remove(formKey);
                 }
             }
 
@@ -67,7 +67,7 @@ namespace Hand.Fendevio.Shotoku26
                 this._dataManager["KKIHON_T_1_21_1"].SS = "確定";
                 this._dataManager["X_KKIHON_T_1_22_1"].SS = "1";
                 this._dataManager["X_KKIHON_T_1_23_1"].SS = "0";
-                this._dataManager["X_TEISYUTSUDAYyy"].SS = "27";
+                this._dataManager["X_TEISYUTSUDAYyy"].SS = Program.TEISYUTSUYEAR;
                 this._dataManager["KKIHON_T_1_24_1"].SS = "1";
                 this._dataManager["KKIHON_T_1_26_1"].SS = "1";
                 this._dataManager["KKIHON_T_1_2_2"].SS = "住所地で申告";
@@ -80,7 +80,7 @@ namespace Hand.Fendevio.Shotoku26
             if (newList.IndexOf("KZDAIS_KIHON") >= 0)
             {
                 this._dataManager["KZDAIR_T_5_1_1"].SS = "1";
-                this._dataManager["KZDAIR_T_5_1_3"].SS = "26";
+                this._dataManager["KZDAIR_T_5_1_3"].SS = Program.NENDO;
             }
 
             #endregion
@@ -106,8 +106,8 @@ namespace Hand.Fendevio.Shotoku26
                 {
                     // KOA025_T_1_0_1 is set to "2" only when MainMenu has no visible KOB060 row.
                     // An exception here skips only this default.
-                    DataRow[] rows__ = this._dataManager.T.Tables["MainMenu"].Select("ID = 'KOB060' AND VISIBLE = true");
-                    if (rows__.Length <= 0)
+                    DataRow[] kob060Rows = this._dataManager.T.Tables["MainMenu"].Select("ID = 'KOB060' AND VISIBLE = true");
+                    if (kob060Rows.Length <= 0)
                     {
                         this._dataManager["KOA025_T_1_0_1"].SS = "2";
                     }
@@ -497,7 +497,7 @@ namespace Hand.Fendevio.Shotoku26
                 return;
             }
 
-            string openid__ = "";
+            string openId = "";
             try
             {
                 // Data events stay off during the import dialog and the full recalculation. They
@@ -506,7 +506,7 @@ namespace Hand.Fendevio.Shotoku26
                 using (FormGenkaImport frmGenkaIF = new FormGenkaImport(this._dataManager, this.messageManagerLambda, this.messageManagerKobetu))
                 {
                     frmGenkaIF.ShowDialog();
-                    openid__ = frmGenkaIF.OpenID;
+                    openId = frmGenkaIF.OpenID;
                 }
 
                 // A single full recalculation runs after the import, in place of per-field events.
@@ -523,12 +523,12 @@ namespace Hand.Fendevio.Shotoku26
 
             // OpenID stays empty unless the dialog reports a form to open. A value such as
             // "KOA210_KESSAN" splits into ID "KOA210" and KUBUN "KESSAN".
-            if (openid__ != "")
+            if (openId != "")
             {
-                UltraTreeNode node = this.TreeTyohyo.GetNodeByKey(openid__);
+                UltraTreeNode node = this.TreeTyohyo.GetNodeByKey(openId);
                 string caption = node.Text;
 
-                string[] items = openid__.Split(new char[] { '_' });
+                string[] items = openId.Split(new char[] { '_' });
                 this.MakeMdiChild(items[0], items[1], caption);
             }
         }
@@ -546,7 +546,7 @@ namespace Hand.Fendevio.Shotoku26
         {
             // Row editing is chosen by child window name. Names not listed here get the base
             // behaviour.
-            switch (((Control)mdi_).Name)
+            switch (mdi_.Name)
             {
             case "HSZ900_SONOTA":
                 #region HSZ900_SONOTA_DLUL
@@ -558,7 +558,7 @@ namespace Hand.Fendevio.Shotoku26
                     if (new string[] { "HSZ900_T_1_4_7", "HSZ900_T_1_2_7", "HSZ900_T_1_3_7", "HSZ900_T_1_4_8", "HSZ900_T_1_2_8", "HSZ900_T_1_3_8", "HSZ900_T_1_4_9", "HSZ900_T_1_2_9", "HSZ900_T_1_3_9" }.Contains(activeFldNo))
                     {
                         #region HSZ900_SONOTA_DLUL 対応中
-                        string fNoHead = ((Control)mdi_).Name.Split(new char[] { '_' })[0];
+                        string fNoHead = mdi_.Name.Split(new char[] { '_' })[0];
                         string subNo = activeFldNo.Split(new char[] { '_' })[3];
 
                         int rowNo = Convert.ToInt32(activeFldNo.Split(new char[] { '_' })[4]);
@@ -568,21 +568,21 @@ namespace Hand.Fendevio.Shotoku26
                         {
                             return;
                         }
-                        string[] aboveList = new string[] { string.Format("HSZ900_T_1_4_{0}", rowNo), string.Format("HSZ900_T_1_2_{0}", rowNo), string.Format("HSZ900_T_1_3_{0}", rowNo) };
+                        string[] fieldsA = new string[] { string.Format("HSZ900_T_1_4_{0}", rowNo), string.Format("HSZ900_T_1_2_{0}", rowNo), string.Format("HSZ900_T_1_3_{0}", rowNo) };
                         // Delete pairs the row with the one above it and Insert with the one
                         // below. For example, from "HSZ900_T_1_2_8" (subNo "2", rowNo 8), Delete
                         // targets row 7 and Insert targets row 9.
                         int targetRowNo = type_ == DBEditType.Delete ? rowNo - 1 : rowNo + 1;
-                        string[] biginList = new string[] { string.Format("HSZ900_T_1_4_{0}", targetRowNo), string.Format("HSZ900_T_1_2_{0}", targetRowNo), string.Format("HSZ900_T_1_3_{0}", targetRowNo) };
-                        for (int idx = 0; idx < biginList.Length; idx++)
+                        string[] fieldsB = new string[] { string.Format("HSZ900_T_1_4_{0}", targetRowNo), string.Format("HSZ900_T_1_2_{0}", targetRowNo), string.Format("HSZ900_T_1_3_{0}", targetRowNo) };
+                        for (int idx = 0; idx < fieldsB.Length; idx++)
                         {
-                            Utility.ChangeTreeData(this._dataManager, aboveList[idx], biginList[idx]);
+                            Utility.ChangeTreeData(this._dataManager, fieldsA[idx], fieldsB[idx]);
                             // Input buttons are refreshed only for column 2 fields, in both the
                             // current row and the target row.
-                            if (aboveList[idx].Split(new char[] { '_' })[3] == "2")
+                            if (fieldsA[idx].Split(new char[] { '_' })[3] == "2")
                             {
-                                (mdi_ as Table_HSZ900).SetInputButton(this._dataManager, aboveList[idx]);
-                                (mdi_ as Table_HSZ900).SetInputButton(this._dataManager, biginList[idx]);
+                                (mdi_ as Table_HSZ900).SetInputButton(this._dataManager, fieldsA[idx]);
+                                (mdi_ as Table_HSZ900).SetInputButton(this._dataManager, fieldsB[idx]);
                             }
                         }
                         (mdi_ as Table_HSZ900).SetSonotaZaisanList(this._dataManager);
@@ -612,7 +612,7 @@ namespace Hand.Fendevio.Shotoku26
                 {
                     // The prefix is taken from the child name; for example "TEA060_DENSHI" gives
                     // "TEA060".
-                    string fNoHead = ((Control)mdi_).Name.Split(new char[] { '_' })[0];
+                    string fNoHead = mdi_.Name.Split(new char[] { '_' })[0];
                     int firstRow = ShotokuUtility.GetFirstElm3(fNoHead);
                     int lastRow = ShotokuUtility.GetLastElm3(fNoHead);
 
@@ -635,12 +635,12 @@ namespace Hand.Fendevio.Shotoku26
                             return;
                         }
 
-                        string[] aboveList = ShotokuUtility.GetRowFieldNo(fNoHead, rowNo);
+                        string[] fieldsA = ShotokuUtility.GetRowFieldNo(fNoHead, rowNo);
                         int targetRowNo = type_ == DBEditType.Delete ? rowNo - 1 : rowNo + 1;
-                        string[] biginList = ShotokuUtility.GetRowFieldNo(fNoHead, targetRowNo);
-                        for (int idx = 0; idx < biginList.Length; idx++)
+                        string[] fieldsB = ShotokuUtility.GetRowFieldNo(fNoHead, targetRowNo);
+                        for (int idx = 0; idx < fieldsB.Length; idx++)
                         {
-                            Utility.ChangeTreeData(this._dataManager, aboveList[idx], biginList[idx]);
+                            Utility.ChangeTreeData(this._dataManager, fieldsA[idx], fieldsB[idx]);
                         }
                         isChanged = true;
                         break;
@@ -653,11 +653,11 @@ namespace Hand.Fendevio.Shotoku26
                         // values.
                         for (int idx = lastRow; rowNo < idx; idx--)
                         {
-                            aboveList = ShotokuUtility.GetRowFieldNo(fNoHead, idx - 1);
-                            biginList = ShotokuUtility.GetRowFieldNo(fNoHead, idx);
-                            for (int idx2 = 0; idx2 < biginList.Length; idx2++)
+                            fieldsA = ShotokuUtility.GetRowFieldNo(fNoHead, idx - 1);
+                            fieldsB = ShotokuUtility.GetRowFieldNo(fNoHead, idx);
+                            for (int idx2 = 0; idx2 < fieldsB.Length; idx2++)
                             {
-                                Utility.ChangeTreeData(this._dataManager, aboveList[idx2], biginList[idx2]);
+                                Utility.ChangeTreeData(this._dataManager, fieldsA[idx2], fieldsB[idx2]);
                             }
                         }
                         foreach (string item in ShotokuUtility.GetRowFieldNo(fNoHead, rowNo))
@@ -678,11 +678,11 @@ namespace Hand.Fendevio.Shotoku26
                         // reset to default values.
                         for (int idx = rowNo; idx < lastRow; idx++)
                         {
-                            aboveList = ShotokuUtility.GetRowFieldNo(fNoHead, idx);
-                            biginList = ShotokuUtility.GetRowFieldNo(fNoHead, idx + 1);
-                            for (int idx2 = 0; idx2 < biginList.Length; idx2++)
+                            fieldsA = ShotokuUtility.GetRowFieldNo(fNoHead, idx);
+                            fieldsB = ShotokuUtility.GetRowFieldNo(fNoHead, idx + 1);
+                            for (int idx2 = 0; idx2 < fieldsB.Length; idx2++)
                             {
-                                Utility.ChangeTreeData(this._dataManager, aboveList[idx2], biginList[idx2]);
+                                Utility.ChangeTreeData(this._dataManager, fieldsA[idx2], fieldsB[idx2]);
                             }
                         }
                         foreach (string item in ShotokuUtility.GetRowFieldNo(fNoHead, lastRow))
