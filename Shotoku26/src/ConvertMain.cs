@@ -22,8 +22,8 @@ namespace Hand.Fendevio.Shotoku26
                 // Stamps the running program's edition, ban and version before conversion, so the
                 // converted data carries the current identifiers rather than the source file's.
                 D["X_Nendo"].SS = D.Edition.ToString();
-                D["X_Ban"].SS = D.Ban.ToString();
-                D["X_Version"].SS = D.Version.ToString();
+                D["X_Ban"].SS = D.Ban;
+                D["X_Version"].SS = D.Version;
                 D["X_JUNBI"].S = "";
                 D["X_STATUS"].SS = DataStatusType.NORMAL.ToString();
 
@@ -33,9 +33,6 @@ namespace Hand.Fendevio.Shotoku26
             {
                 throw;
             }
-
-            return;
-
         }
         /// <summary>
         /// 資料集計 を実行します
@@ -46,8 +43,8 @@ namespace Hand.Fendevio.Shotoku26
             try
             {
                 D["X_Nendo"].SS = D.Edition.ToString();
-                D["X_Ban"].SS = D.Ban.ToString();
-                D["X_Version"].SS = D.Version.ToString();
+                D["X_Ban"].SS = D.Ban;
+                D["X_Version"].SS = D.Version;
                 D["X_JUNBI"].S = "";
                 D["X_STATUS"].SS = DataStatusType.NORMAL.ToString();
 
@@ -63,9 +60,6 @@ namespace Hand.Fendevio.Shotoku26
             {
                 throw;
             }
-
-            return;
-
         }
         /// <summary>
         /// 更正用資料作成 を実行します
@@ -91,9 +85,6 @@ namespace Hand.Fendevio.Shotoku26
             {
                 throw;
             }
-
-            return;
-
         }
 
 		public static void Syusei(DataManager D)
@@ -106,9 +97,6 @@ namespace Hand.Fendevio.Shotoku26
 			{
 				throw;
 			}
-
-			return;
-
 		}
 
         /// <summary>
@@ -144,7 +132,7 @@ namespace Hand.Fendevio.Shotoku26
 
                 // 2013年度データから2014に読み込む場合の暫定対応
                 //　２次改修で入力をロックしているのでリードオンリー解除
-                if (D.FileEdition == "2013" || (D.FileEdition == "2014" && Convert.ToDouble(D.FileVersion) < 1.1))
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA || (D.FileEdition == "2014" && Convert.ToDouble(D.FileVersion) < 1.1))
                 {
                     // The version is compared as a number, so "1.0" unlocks these fields and "1.1"
                     // or later does not. Edition 2013 skips this block and only gets the menu
@@ -180,7 +168,7 @@ namespace Hand.Fendevio.Shotoku26
                     MenuManager.AddMenuData(MainMenu.Tables["MainMenu"], D.T.Tables["MainMenu"]);
 
                     // 2013年度のデータから読み込んだ場合調定のSORT値が変わってしまっているのを修正
-                    if (D.FileEdition == "2013")
+                    if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                     {
                         // Hidden level-1 KEISAN entries take their SORT from the shipped menu when
                         // ID and KUBUN both match; entries with no match keep their old value.
@@ -240,7 +228,6 @@ namespace Hand.Fendevio.Shotoku26
             {
                 throw;
             }
-            return;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Hand.Fendevio.Shotoku26
                 // Form year 26 is written here; it is set as fixed text, not taken from the saved
                 // data.
                 D["KZDAIR_T_5_1_1"].SS = "1";
-                D["KZDAIR_T_5_1_3"].SS = "26";
+                D["KZDAIR_T_5_1_3"].SS = Program.NENDO;
                 // KZDAIR_T_4_1_1 is copied here because it is deleted near the end of this method;
                 // moving this copy below that delete would lose the value.
                 D["KZDAIR_T_6_1_1"].SS = D["KZDAIR_T_4_1_1"].S;

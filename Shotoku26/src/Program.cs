@@ -52,7 +52,6 @@ namespace Hand.Fendevio.Shotoku26
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FormMain());
-            return;
         }
     }
 }

@@ -61,9 +61,7 @@ namespace Hand.Fendevio.Shotoku26
                 // Past the first or last row, GetRowFieldNo falls back to row 1. Moving up from
                 // row 1 therefore stays on row 1, and moving down from the last row wraps to row
                 // 1.
-                string prevOrNextRecordFirstFieldNo = GetRowFieldNo(ID_, isUp_ ? elm - 1 : elm + 1)[foundIndex];
-
-                return prevOrNextRecordFirstFieldNo;
+                return GetRowFieldNo(ID_, isUp_ ? elm - 1 : elm + 1)[foundIndex];
 
             }
             catch { }

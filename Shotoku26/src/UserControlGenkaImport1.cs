@@ -67,10 +67,10 @@ namespace Hand.Fendevio.Shotoku26
         /// </summary>
         internal static DataManager ReadGenkaData(string path_)
         {
-            DataManager g = new DataManager { AutoSaveInterval = TimeSpan.Zero };
+            DataManager genkaData = new DataManager { AutoSaveInterval = TimeSpan.Zero };
             try
             {
-                g.Load(path_);
+                genkaData.Load(path_);
             }
             catch (Exception)
             {
@@ -78,11 +78,11 @@ namespace Hand.Fendevio.Shotoku26
             }
             finally
             {
-                IDisposable file = g.DataFile as IDisposable;
+                IDisposable file = genkaData.DataFile as IDisposable;
                 if (file != null) file.Dispose();
-                g.DataFile = null;
+                genkaData.DataFile = null;
             }
-            return g.T.Tables[FormGenkaImport.GENKA_TABLE] != null ? g : null;
+            return genkaData.T.Tables[FormGenkaImport.GENKA_TABLE] != null ? genkaData : null;
         }
 
         /// <summary>
@@ -95,12 +95,12 @@ namespace Hand.Fendevio.Shotoku26
             string myName = Path.GetFileNameWithoutExtension(dm.FilePath ?? "");
             foreach (string path in Directory.GetFiles(textFolder.Text).OrderBy(p => p))
             {
-                DataManager g = ReadGenkaData(path);
-                if (g == null) continue;
+                DataManager genkaData = ReadGenkaData(path);
+                if (genkaData == null) continue;
                 string name = Path.GetFileNameWithoutExtension(path);
-                if (checkNendo.Checked && g.FileEdition != dm.Edition.ToString()) continue;
+                if (checkNendo.Checked && genkaData.FileEdition != dm.Edition.ToString()) continue;
                 if (checkName.Checked && name != myName) continue;
-                ListViewItem item = new ListViewItem(new string[] { name, g.FileEdition, File.GetLastWriteTime(path).ToString("yyyy/MM/dd HH:mm") });
+                ListViewItem item = new ListViewItem(new string[] { name, genkaData.FileEdition, File.GetLastWriteTime(path).ToString("yyyy/MM/dd HH:mm") });
                 item.Tag = path;
                 listData.Items.Add(item);
             }
