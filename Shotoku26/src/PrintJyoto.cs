@@ -46,7 +46,7 @@ namespace Hand.Fendevio.Shotoku26
 			{
 				this.onJyokenZero+=new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(this.Zero);
 				this.onProcessData+=new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(this.ZeirishiName);	//税理士の住所・氏名を設定
-				this.onProcessData+=new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(this.IsInjiSetting);	//印字順設定に伴うフィールド制御
+				this.onProcessData+=new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(this.ApplyInjiSetting);	//印字順設定に伴うフィールド制御
 			}
 			/// <summary>
 			/// Decides whether a zero value in a field still prints: true prints it, false lets the
@@ -133,7 +133,7 @@ namespace Hand.Fendevio.Shotoku26
 			/// <summary>
 			/// Suppresses fields whose KOF003 flag is 0, even if they hold data.
 			/// </summary>
-			private void IsInjiSetting(ref Hand.Fendevio.Lambda.Print.OutRecClass outrec_)
+			private void ApplyInjiSetting(ref Hand.Fendevio.Lambda.Print.OutRecClass outrec_)
 			{
 				switch (outrec_.FieldName.ToString())
 				{

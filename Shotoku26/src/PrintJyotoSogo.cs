@@ -49,14 +49,14 @@ namespace Hand.Fendevio.Shotoku26
 				this.onJyokenZero+=new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(this.Zero);
 
 				this.onJudgeJyoken+=new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(this.JyokenPrint);	//Ｘ__ 判定条件
-				this.onProcessData+=new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(this.IsInjiSetting);	//印字順設定に伴うフィールド制御
+				this.onProcessData+=new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(this.ApplyInjiSetting);	//印字順設定に伴うフィールド制御
 			}
             private bool Zero(Hand.Fendevio.Lambda.Print.FieldNameClass fieldname_,Hand.Fendevio.Lambda.DataManager dm_,int recno_)
 			{
 				// Builds the key without the tag or third element, so the same rule applies to
 				// every column and tag.
-				string _tmp_value = string.Format("_T_{0}_{1}_", fieldname_.要素１ , fieldname_.要素２);
-				switch (_tmp_value)
+				string key = string.Format("_T_{0}_{1}_", fieldname_.要素１ , fieldname_.要素２);
+				switch (key)
 				{
 					case "_T_4_5_":	//(7) 他の各月に取得した資産に譲渡 取得/譲渡          暦日数
 
@@ -120,7 +120,7 @@ namespace Hand.Fendevio.Shotoku26
 			/// Runs as ProcessData after the conditions above, so a KOF003 flag of 0 still hides
 			/// the field even when JyokenPrint set IsPrint to true.
 			/// </summary>
-			private void IsInjiSetting(ref Hand.Fendevio.Lambda.Print.OutRecClass outrec_)
+			private void ApplyInjiSetting(ref Hand.Fendevio.Lambda.Print.OutRecClass outrec_)
 			{
 				switch (outrec_.FieldName.ToString())
 				{

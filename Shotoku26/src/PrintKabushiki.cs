@@ -41,10 +41,10 @@ namespace Hand.Fendevio.Shotoku26
 			{
 				// Handlers are chained onto the base delegates, so any that are already registered
 				// still run before these ones.
-				onJyokenZero = (Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero)System.Delegate.Combine(onJyokenZero, new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero));
-				onJudgeJyoken = (Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken)System.Delegate.Combine(onJudgeJyoken, new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(JyokenPrint));
-				onProcessData = (Hand.Fendevio.Lambda.Print.DrawClass.ProcessData)System.Delegate.Combine(onProcessData, new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(ZeirishiName));
-				onProcessData = (Hand.Fendevio.Lambda.Print.DrawClass.ProcessData)System.Delegate.Combine(onProcessData, new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(IsInjiSetting));
+				onJyokenZero += new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero);
+				onJudgeJyoken += new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(JyokenPrint);
+				onProcessData += new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(ZeirishiName);
+				onProcessData += new Hand.Fendevio.Lambda.Print.DrawClass.ProcessData(ApplyInjiSetting);
 			}
 
             //ゼロ設定はデータがゼロ時のみ行われる。
@@ -179,7 +179,7 @@ namespace Hand.Fendevio.Shotoku26
             /// <summary>
             /// 税理士制度利用(3)、関与(4)項目(5)
             /// </summary>
-            private void IsInjiSetting(ref OutRecClass outrec_)
+            private void ApplyInjiSetting(ref OutRecClass outrec_)
             {
                 switch (outrec_.FieldName.ToString())
                 {
@@ -213,35 +213,34 @@ namespace Hand.Fendevio.Shotoku26
         #region 株式等明細書印刷クラス
         public class DrawKOC112 : Lambda.Print.DrawClass
         {
-            int row1;
+            int rowsPerPage;
 			public DrawKOC112(string id_, string printdll_, Hand.Fendevio.Lambda.DataManager dm_) : base(id_, printdll_, dm_)
 			{
-				onJyokenZero = (Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero)System.Delegate.Combine(onJyokenZero, new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero));
-				onJudgeJyoken = (Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken)System.Delegate.Combine(onJudgeJyoken, new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(JyokenPrint));
+				onJyokenZero += new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero);
+				onJudgeJyoken += new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(JyokenPrint);
 				base.DataRows = new System.Data.DataRow[1][];
 				base.DataRows[0] = dm_.T.Tables["KOC1141"].Select(string.Empty, "VIEWIDX");
 				// KOC082 holds 5 KOC113 rows per page and the other forms hold 2. This also sets
 				// the offset OnDataManager adds to element 3 on later pages.
-				row1 = ((id_.Equals("KOC082")) ? 5 : 2);
-				int num = (id_.Equals("KOC082")) ? 5 : 2;
-				int num2 = 1;
+				rowsPerPage = ((id_.Equals("KOC082")) ? 5 : 2);
+				int slotPages = 1;
 				for (int i = 10; i >= 1; i--)
 				{
 					if (dm_["KOC113_T_1_11_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_12_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_13_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_1_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_14_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_15_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_16_" + System.Convert.ToString(i)].S != "" || dm_["KOC113_T_1_2_" + System.Convert.ToString(i)].C != 0 || dm_["KOC113_T_1_3_" + System.Convert.ToString(i)].C != 0 || dm_["KOC113_T_1_4_" + System.Convert.ToString(i)].C != 0 || dm_["KOC113_T_1_6_" + System.Convert.ToString(i)].C != 0 || dm_["KOC113_T_1_7_" + System.Convert.ToString(i)].C != 0)
 					{
 						// The last non-empty slot decides how many pages the fixed KOC113 rows
-						// need, rounded up by row1. Example: slot 7 used with row1 = 5 gives (7 +
-						// 4) / 5 = 2 pages. The loop runs from 10 down, so the first hit is the
-						// highest used slot, and when none is used num2 stays at 1.
-						num2 = (i + (row1 - 1)) / row1;
+						// need, rounded up by rowsPerPage. Example: slot 7 used with rowsPerPage = 5
+						// gives (7 + 4) / 5 = 2 pages. The loop runs from 10 down, so the first hit
+						// is the highest used slot, and when none is used slotPages stays at 1.
+						slotPages = (i + (rowsPerPage - 1)) / rowsPerPage;
 						break;
 					}
 				}
 				// The detail table KOC1141 is paged separately by the same per-page count, and the
-				// larger of the two page counts wins. Example: 11 records with num = 5 gives (11 +
-				// 4) / 5 = 3 pages.
-				int value = (Hand.Fendevio.Lambda.Print.PrintUtility.RecordCount(dm_.T.Tables["KOC1141"], string.Empty) + (num - 1)) / num;
-				base.MaxPageNo = Math.Max(num2, value);
+				// larger of the two page counts wins. Example: 11 records with rowsPerPage = 5 gives
+				// (11 + 4) / 5 = 3 pages.
+				int detailPages = (Hand.Fendevio.Lambda.Print.PrintUtility.RecordCount(dm_.T.Tables["KOC1141"], string.Empty) + (rowsPerPage - 1)) / rowsPerPage;
+				base.MaxPageNo = Math.Max(slotPages, detailPages);
 			}
 			public override void OnDataManager(ref Hand.Fendevio.Lambda.Print.OutRecClass outrec_, int recno_)
 			{
@@ -266,8 +265,8 @@ namespace Hand.Fendevio.Shotoku26
 						break;
 					case 2:
 						// Element 3 is shifted by the rows already printed on earlier pages.
-						// Example: with row1 = 2 on page 2, slot 1 becomes slot 3.
-						outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (base.CurPageNo - 1) * row1);
+						// Example: with rowsPerPage = 2 on page 2, slot 1 becomes slot 3.
+						outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (base.CurPageNo - 1) * rowsPerPage);
 						break;
 					case 3:
 					case 4:
@@ -286,7 +285,7 @@ namespace Hand.Fendevio.Shotoku26
 						}
 						else
 						{
-							outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (base.CurPageNo - 1) * row1);
+							outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (base.CurPageNo - 1) * rowsPerPage);
 						}
 						break;
 					}
@@ -381,15 +380,15 @@ namespace Hand.Fendevio.Shotoku26
                 case ("KOA090"):
                 case ("KOA091"):
                     {
-                        DrawKOA070 draw091 = new DrawKOA070("KOA090", "ShotokuPrn26.dll", dm_);
-                        draw091.RowJiyou = 5;
-                        draw091.IsJiyou = Lambda.Print.PrintUtility.RecordCount(dm_.T.Tables["KOA0901"], string.Empty) > draw091.RowJiyou;
-                        drawClasses.Add(draw091);
+                        DrawKOA070 draw090 = new DrawKOA070("KOA090", "ShotokuPrn26.dll", dm_);
+                        draw090.RowJiyou = 5;
+                        draw090.IsJiyou = Lambda.Print.PrintUtility.RecordCount(dm_.T.Tables["KOA0901"], string.Empty) > draw090.RowJiyou;
+                        drawClasses.Add(draw090);
 
-                        if (draw091.IsJiyou)
+                        if (draw090.IsJiyou)
                         {
                             DrawKOA070_1 draw070_1 = new DrawKOA070_1("KOA070_1", "ShotokuPrn26.dll", dm_);
-                            draw070_1.StartRec = draw091.RowJiyou - 1;
+                            draw070_1.StartRec = draw090.RowJiyou - 1;
                             drawClasses.Add(draw070_1);
                         }
                         drawClasses.Add(new DrawKOA071("KOA091", "ShotokuPrn26.dll", dm_));
@@ -418,8 +417,8 @@ namespace Hand.Fendevio.Shotoku26
             }
 			public DrawKOA070(string id_, string printdll_, Hand.Fendevio.Lambda.DataManager dm_) : base(id_, printdll_, dm_)
 			{
-				onJyokenZero = (Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero)System.Delegate.Combine(onJyokenZero, new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero));
-				onJudgeJyoken = (Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken)System.Delegate.Combine(onJudgeJyoken, new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(JyokenPrint));
+				onJyokenZero += new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero);
+				onJudgeJyoken += new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(JyokenPrint);
 				base.DataRows = new System.Data.DataRow[1][];
 				base.DataRows[0] = dm_.T.Tables["KOA0901"].Select(string.Empty, "VIEWIDX");
 			}
@@ -508,7 +507,7 @@ namespace Hand.Fendevio.Shotoku26
         {
 			public DrawKOA071(string id_, string printdll_, Hand.Fendevio.Lambda.DataManager dm_) : base(id_, printdll_, dm_)
 			{
-				onJyokenZero = (Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero)System.Delegate.Combine(onJyokenZero, new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero));
+				onJyokenZero += new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(Zero);
 			}
 
             private bool Zero(FieldNameClass fieldname_, Hand.Fendevio.Lambda.DataManager dm_, int recno_)
@@ -618,9 +617,9 @@ namespace Hand.Fendevio.Shotoku26
                 onJudgeJyoken += new judgeJyoken(JyokenPrint);
 
                 base.DataRows = new System.Data.DataRow[1][];
-                string cs = "C1 <> '' OR C2 <> 0 OR C3 <> 0 OR C4 <> 0 OR C5 <> 0";
-                base.DataRows[0] = dm_.T.Tables["KOA0901"].Select(cs,"VIEWIDX");
-                int rowSum = Lambda.Print.PrintUtility.RecordCount(dm_.T.Tables["KOA0901"],cs);
+                string filter = "C1 <> '' OR C2 <> 0 OR C3 <> 0 OR C4 <> 0 OR C5 <> 0";
+                base.DataRows[0] = dm_.T.Tables["KOA0901"].Select(filter,"VIEWIDX");
+                int rowSum = Lambda.Print.PrintUtility.RecordCount(dm_.T.Tables["KOA0901"],filter);
                 if (rowSum > 0)
                 {
                     // Only rows that have any content are counted. When none match, MaxPageNo

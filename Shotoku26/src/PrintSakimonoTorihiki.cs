@@ -32,7 +32,7 @@ namespace Hand.Fendevio.Shotoku26
 		/// </summary>
 		public class DrawKOB550 : DrawClass, Hand.Fendevio.Lambda.Print.IDrawClass
 		{
-			private int _row = 3;
+			private int _rowsPerPage = 3;
 			private int _RowsCount = 0;
 			/// <summary>
 			/// コンストラクタです。
@@ -46,16 +46,16 @@ namespace Hand.Fendevio.Shotoku26
 
 				// The detail table is named from the six-character prefix plus "1", and rows are
 				// read in VIEWIDX order.
-				string _table_name = id_.Substring(0, 6) + "1";
+				string tableName = id_.Substring(0, 6) + "1";
                 
 				base.DataRows = new DataRow[1][];
-				base.DataRows[0] = dm_.T.Tables[_table_name].Select(string.Empty, "VIEWIDX");
-				_RowsCount = PrintUtility.RecordCount(dm_.T.Tables[_table_name], string.Empty);
+				base.DataRows[0] = dm_.T.Tables[tableName].Select(string.Empty, "VIEWIDX");
+				_RowsCount = PrintUtility.RecordCount(dm_.T.Tables[tableName], string.Empty);
                 if (_RowsCount > 0)
                 {
                     // Ceiling division by three rows per page; for example 7 rows give (7+2)/3 = 3
                     // pages. With no rows MaxPageNo is not set here.
-                    base.MaxPageNo = (_RowsCount + (_row - 1)) / _row;
+                    base.MaxPageNo = (_RowsCount + (_rowsPerPage - 1)) / _rowsPerPage;
                 }
 			}
 			private bool Zero(Hand.Fendevio.Lambda.Print.FieldNameClass fieldname_,Hand.Fendevio.Lambda.DataManager dm_,int recno_)

@@ -91,21 +91,21 @@ namespace Hand.Fendevio.Shotoku26
             try
             {
                 PrintClass pc = this.Load(id_);
-                    HandDocument A3Doc = new HandDocument();
-                    A3Doc.PrintMode = PrintMode.Preview;
+                    HandDocument doc = new HandDocument();
+                    doc.PrintMode = PrintMode.Preview;
                     // HSZ900 gets a fixed combined document name. Every other code takes the name
                     // given by its PrintClass.
                     switch (id_)
                     {
                         case ID.HSZ900:
-                            A3Doc.DocumentName = "国外財産調書及び合計表";
+                            doc.DocumentName = "国外財産調書及び合計表";
                             break;
                         default:
-                            A3Doc.DocumentName = pc.DocumentName;
+                            doc.DocumentName = pc.DocumentName;
                             break;
                     }
 
-                    A3Doc.DrawClassList.AddRange(pc.DrawClasses);
+                    doc.DrawClassList.AddRange(pc.DrawClasses);
 
                     using (PrintPreviewDialog dlg = new PrintPreviewDialog())
                     {
@@ -123,7 +123,7 @@ namespace Hand.Fendevio.Shotoku26
                         }
 
                         dlg.ID = id_;
-                        dlg.Document = A3Doc;
+                        dlg.Document = doc;
                         dlg.DataManager = this.DataManager;
                         dlg.MessageMan = this.MessageMan;
                         dlg.Option1 = false;
@@ -156,11 +156,11 @@ namespace Hand.Fendevio.Shotoku26
                 MessageMan.MessageShow("M64", lex.GetExceptionDetailString());
             }
         }
-        public void OCR(string Type_)
+        public void OCR(string key_)
         {
             try
             {
-                using (PrintOCRDialog dlg = new PrintOCRDialog(Type_))
+                using (PrintOCRDialog dlg = new PrintOCRDialog(key_))
                 {
                     dlg.DataManager = this.DataManager;
                     dlg.MainForm = this._mainForm;

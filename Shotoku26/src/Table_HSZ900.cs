@@ -470,35 +470,33 @@ namespace Hand.Fendevio.Shotoku26
         {
             try
             {
-                RowEditState e;
-                string m;
-                e = new RowEditState();
-                e.IsLength = true;
-                e.IsInsert = false;
-                e.IsDelete = false;
-                e.IsCopy = false;
-                e.IsPaste = false;
-                m = GetActiveFldNo();
-                switch (m)
+                RowEditState state;
+                state = new RowEditState();
+                state.IsLength = true;
+                state.IsInsert = false;
+                state.IsDelete = false;
+                state.IsCopy = false;
+                state.IsPaste = false;
+                switch (GetActiveFldNo())
                 {
                     case "HSZ900_T_1_4_7":
                     case "HSZ900_T_1_2_7":
                     case "HSZ900_T_1_3_7":
-                        e.IsTop = false;
-                        e.IsBottom = true;
-                        return e;
+                        state.IsTop = false;
+                        state.IsBottom = true;
+                        return state;
                     case "HSZ900_T_1_4_8":
                     case "HSZ900_T_1_2_8":
                     case "HSZ900_T_1_3_8":
-                        e.IsTop = true;
-                        e.IsBottom = true;
-                        return e;
+                        state.IsTop = true;
+                        state.IsBottom = true;
+                        return state;
                     case "HSZ900_T_1_4_9":
                     case "HSZ900_T_1_2_9":
                     case "HSZ900_T_1_3_9":
-                        e.IsTop = true;
-                        e.IsBottom = false;
-                        return e;
+                        state.IsTop = true;
+                        state.IsBottom = false;
+                        return state;
                 }
             }
             catch { }
@@ -518,10 +516,10 @@ namespace Hand.Fendevio.Shotoku26
                 {
                     Hand.Fendevio.Lambda.LISTDB.LISTTABLERow tableRow;
                     tableRow = ListManager.SelectDataRow(SonotaZaisanFieldNo, SonotaZaisanFieldNo);
-                    List<string> listString;
-                    listString = new List<string>();
+                    List<string> kindNames;
+                    kindNames = new List<string>();
 					// 固定項目
-                    listString.AddRange(SonotaList.ToArray());
+                    kindNames.AddRange(SonotaList.ToArray());
 
 					// n行目入力分追加
                     for (int i = 7; i <= 9; i++)
@@ -534,7 +532,7 @@ namespace Hand.Fendevio.Shotoku26
                             // "その他の財産(上記以外)" stays at the end. The custom names keep their order.
                             // With names A and B the list becomes the six other fixed items, then
                             // A, B, and the catch-all, for 9 entries. Empty slots are skipped.
-                            listString.Insert(listString.Count - 1, inputText);
+                            kindNames.Insert(kindNames.Count - 1, inputText);
                         }
                     }
                     
@@ -542,7 +540,7 @@ namespace Hand.Fendevio.Shotoku26
                     // The array gets two more rows than the list. Rows 0 and 1 stay empty, and
                     // column 1 is always empty. With 9 names it is 11 by 2, and row 2 holds the
                     // first fixed category.
-                    setDefaultListArray = new string[listString.Count + 2, 2];
+                    setDefaultListArray = new string[kindNames.Count + 2, 2];
                     for (int i = 0; i < setDefaultListArray.GetLength(0); i++)
                     {
                         switch (i)
@@ -552,7 +550,7 @@ namespace Hand.Fendevio.Shotoku26
                                 setDefaultListArray[i, 0] = "";
                                 break;
                             default:
-                                setDefaultListArray[i, 0] = listString[i - 2];
+                                setDefaultListArray[i, 0] = kindNames[i - 2];
                                 break;
                         }
                         setDefaultListArray[i, 1] = "";
@@ -627,8 +625,8 @@ namespace Hand.Fendevio.Shotoku26
         // 項目入力ダイアログを表示します。必要に応じて「登録」「変更」ダイアログで開きます。
         private void ShowInputDialog(DataManager D_, string fNo_)
         {
-            Dialog_HSZ900New dialog = null;
-            Dialog_HSZ900Modify dialog2 = null;
+            Dialog_HSZ900New newDialog = null;
+            Dialog_HSZ900Modify modifyDialog = null;
 
             DialogResult result;
             string oldSonotaText;
@@ -641,17 +639,17 @@ namespace Hand.Fendevio.Shotoku26
             isNew = oldSonotaText == "";
             if (isNew)
             {
-                dialog =
+                newDialog =
                     new Dialog_HSZ900New(D_, fNo_);
-                result = dialog.ShowDialog();
-                dialog.Dispose();
+                result = newDialog.ShowDialog();
+                newDialog.Dispose();
 			}
 			else
 			{
-			    dialog2 =
+			    modifyDialog =
 			        new Dialog_HSZ900Modify(D_, fNo_);
-			    result = dialog2.ShowDialog();
-			    dialog2.Dispose();
+			    result = modifyDialog.ShowDialog();
+			    modifyDialog.Dispose();
 			}
             if (result == DialogResult.OK)
             {
@@ -709,11 +707,11 @@ namespace Hand.Fendevio.Shotoku26
                 // The designer gives each tab page an explicit LightGray background, so the pages
                 // do not follow the form's colour on their own. This copies the form colour onto
                 // every page, and any exception is ignored.
-                foreach (TabPage tp_sub in tabControl1.TabPages)
+                foreach (TabPage page in tabControl1.TabPages)
                 {
-                    if (tp_sub.BackColor != this.BackColor)
+                    if (page.BackColor != this.BackColor)
                     {
-                        tp_sub.BackColor = this.BackColor;
+                        page.BackColor = this.BackColor;
                     }
                 }
             }
