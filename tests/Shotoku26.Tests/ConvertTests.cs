@@ -23,7 +23,7 @@ namespace Shotoku26.Tests
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
 
-        // FormMain と同じく設定したデータで、FormMain.3.cs の変換・準備入力の画面の処理を呼びます
+        // FormMain と同じく設定したデータで、FormMain.ToolClick.cs の変換・準備入力の画面の処理を呼びます
         private class TestMain : FormMainBase
         {
             public TestMain()
