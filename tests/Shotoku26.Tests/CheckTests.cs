@@ -54,7 +54,11 @@ namespace Shotoku26.Tests
         {
             Main w = new Main();
             w.Show();
-            for (int i = 0; i < 20 && w.Data.T.Tables.Count == 0; i++) Application.DoEvents();
+            // the start page is answered by the timer: wait (at most 5 s) until its 新規作成 has opened 基本情報
+            for (int i = 0; i < 500 && w.ActiveMdiChild == null; i++) {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             Application.DoEvents();
             return w;
         }
