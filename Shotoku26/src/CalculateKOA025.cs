@@ -150,8 +150,8 @@ namespace Hand.Fendevio.Shotoku26
                 //６　所得金額と所得控除
 
                 D["KOA025_T_6_1_4"].A = AoSiroKubun == Table_KKIHON.AoSiro.青色 ? FieldAttribute.入力 : FieldAttribute.計算;
-                // Mirrors KOA025_T_4_2_10 for the family-employee total, but is locked by the settlement
-                // forms instead.
+                // Mirrors KOA025_T_4_2_10 for the family-employee total, but is locked by the
+                // settlement forms instead.
                 CalcCommon.SetAtrEx(D["KOA025_T_6_2_3"], AoSiroKubun == Table_KKIHON.AoSiro.白色 ? FieldAttribute.計算 : IsKOA211 || IsKOA221 || IsKOA241 ? FieldAttribute.表示 : FieldAttribute.入力); //３　事業専従者の合計額
                 CalcCommon.SetAtrEx(D["KOA025_T_6_2_5"], IsKOB060 ? FieldAttribute.表示 : FieldAttribute.入力);                             //５　雑損控除
                 CalcCommon.SetAtrEx(D["KOA025_T_6_1_6"], IsKOB200 ? FieldAttribute.表示 : FieldAttribute.入力);                             //６　社会保険料控除

@@ -787,8 +787,8 @@ namespace Hand.Fendevio.Shotoku26
                                 D["KOA128_T_3_3_27"].C + D["KOA128_T_3_3_28"].C + D["KOA128_T_3_3_29"].C;      //一般株式等と上場株式等に係る譲渡損失から控除（雑損、医療、寄付、特定中山間、特定支出、特定理美容、特定災害）
 
                 // Columns 31 and 32 are taken from the row 3 remainder after every carried column
-                // (2_3_22), less the special deductions already used. Columns 33, 41, 42 and 43 below
-                // continue the same chain.
+                // (2_3_22), less the special deductions already used. Columns 33, 41, 42 and 43
+                // below continue the same chain.
                 D["KOA128_T_3_3_31"].C = Math.Min(Utility.NegativeToZero(D["KOA028_T_2_3_22"].C - JyokonAll3 - D["KOA128_T_3_3_21"].C - D["KOA128_T_3_3_22"].C -
                                                 D["KOA128_T_3_3_23"].C), D["KOA128_T_3_1_31"].C);
                 D["KOA128_T_3_3_32"].C = Math.Min(Utility.NegativeToZero(D["KOA028_T_2_3_22"].C - JyokonAll3 - D["KOA128_T_3_3_21"].C - D["KOA128_T_3_3_22"].C -
@@ -885,8 +885,8 @@ namespace Hand.Fendevio.Shotoku26
                 D["KOA028_T_2_8_21"].C = D["KOA028_T_2_1_21"].C - D["KOA028_T_2_2_21"].C;
 
                 // In the disaster variant these per-row residues after all special deductions
-                // drive the separate amounts in section 4 (see the row 4 and row 5 splits below). The plain loss
-                // variant uses the 2_x_22 remainders instead.
+                // drive the separate amounts in section 4 (see the row 4 and row 5 splits below).
+                // The plain loss variant uses the 2_x_22 remainders instead.
                 D["KOA128_T_4_3_1"].C = Utility.NegativeToZero(D["KOA028_T_2_3_22"].C - D["KOA128_T_3_3_31"].C - D["KOA128_T_3_3_32"].C - D["KOA128_T_3_3_33"].C - D["KOA128_T_3_3_41"].C - D["KOA128_T_3_3_42"].C - D["KOA128_T_3_3_43"].C - temp1);
                 D["KOA128_T_4_4_1"].C = Utility.NegativeToZero(D["KOA028_T_2_4_22"].C - D["KOA128_T_3_4_23"].C - D["KOA128_T_3_4_33"].C - D["KOA128_T_3_4_43"].C - D["KOA128_T_3_4_13"].C);
                 D["KOA128_T_4_5_1"].C = Utility.NegativeToZero(D["KOA028_T_2_5_22"].C - D["KOA128_T_3_5_23"].C - D["KOA128_T_3_5_33"].C - D["KOA128_T_3_5_43"].C - D["KOA128_T_3_5_13"].C);
